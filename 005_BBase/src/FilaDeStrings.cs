@@ -1,0 +1,117 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using System.Runtime.InteropServices;
+
+namespace BBase
+{
+    /// <summary>
+    /// Circular FIFO between lLngInicio and lLngFim, wrapping past lLngMax back to 0.
+    /// </summary>
+    [ProgId("FilaDeStrings_NET.FilaDeStrings")]
+    public class FilaDeStrings
+    {
+        private string[] lStrFila;
+        private int lLngCount;
+        private int lLngInicio;
+        private int lLngFim;
+        private int lLngMax;
+
+        /// <summary>
+        /// Only grows the buffer; values not above Count are ignored.
+        /// </summary>
+        public int TamanhoInicial
+        {
+            set
+            {
+                if (value > lLngCount)
+                {
+                    Array.Resize(ref lStrFila, value + 1);
+                }
+            }
+        }
+        public int Count
+        {
+            get
+            {
+                int result;
+                result = lLngCount;
+                return result;
+            }
+        }
+        public bool TemNumero
+        {
+            get
+            {
+                bool result;
+                result = lLngCount > 0;
+                return result;
+            }
+        }
+
+        public void Add(string aStrDado)
+        {
+            // When full, the item is appended at the end of the array, outside the ring, and
+            // lLngMax is left as it is.
+            if (lLngCount >= lLngMax)
+            {
+                Array.Resize(ref lStrFila, lLngCount + 1);
+                lStrFila[lLngCount] = aStrDado;
+            }
+            else
+            {
+                lStrFila[lLngFim] = aStrDado;
+                lLngFim = lLngFim + 1;
+                if (lLngFim > lLngMax) lLngFim = 0;
+            }
+            lLngCount = lLngCount + 1;
+        }
+        public string Remove()
+        {
+            string result = null;
+            if (!TemNumero)
+            {
+                // An empty queue raises error 513 instead of returning a value.
+                Information.Err().Raise(513, "FilaNumerica", "A fila está vazia");
+            }
+            if (lLngInicio != lLngFim)
+            {
+                result = lStrFila[lLngInicio];
+                lLngInicio = lLngInicio + 1;
+                if (lLngInicio > lLngMax) lLngInicio = 0;
+                lLngCount = lLngCount - 1;
+            }
+            else
+            {
+                // Start and end indexes meet while items remain, so the appended overflow is
+                // pending; the ring is extended over it and the call repeats.
+                lLngInicio = lLngMax;
+                lLngFim = 0;
+                lLngMax = lLngMax + lLngCount - 1;
+                result = Remove();
+            }
+            return result;
+        }
+        /// <summary>
+        /// Resets the indexes only; the buffer and lLngMax keep their size.
+        /// </summary>
+        public void Clear()
+        {
+            lLngCount = 0;
+            lLngInicio = 0;
+            lLngFim = 0;
+        }
+
+        private void Class_Initialize_Renamed()
+        {
+            // Initial ring holds indexes 0 to 5.
+            lLngMax = 5;
+            Array.Resize(ref lStrFila, lLngMax + 1);
+        }
+        public FilaDeStrings()
+        {
+            Class_Initialize_Renamed();
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System.Runtime.InteropServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace BBase
+{
+    /// <summary>
+    /// Queue of doubles in a circular buffer of lLngMax + 1 slots, with lLngInicio as read position
+    /// and lLngFim as write position.
+    /// </summary>
+    [ProgId("FilaNumerica_NET.FilaNumerica")]
+    public class FilaNumerica
+    {
+
+        private double[] lDblFila;
+        private int lLngCount;
+        private int lLngInicio;
+        private int lLngFim;
+        private int lLngMax;
+        /// <summary>
+        /// Only grows the buffer; a value not above Count leaves it unchanged. The array gets value
+        /// + 1 slots.
+        /// </summary>
+        public int TamanhoInicial
+        {
+            set
+            {
+                if (value > lLngCount)
+                {
+                    lDblFila = (double[])Utils.CopyArray(lDblFila, new double[value + 1]);
+                }
+            }
+        }
+        /// <summary>
+        /// Indexes the raw buffer, not queue order, so index 0 is not necessarily the oldest
+        /// number.
+        /// </summary>
+        public object this[short index]
+        {
+            get
+            {
+                object returnval = lDblFila[index];
+                return returnval;
+            }
+        }
+        public int Count
+        {
+            get
+            {
+                int returnval = lLngCount;
+                return returnval;
+            }
+        }
+        public bool TemNumero
+        {
+            get
+            {
+                bool returnval = lLngCount > 0;
+                return returnval;
+            }
+        }
+        public void Add(double aDblNumero)
+        {
+            // When full, the number is stored at index lLngCount of an array grown to lLngCount +
+            // 1 slots; the positions are not moved here.
+            if (lLngCount >= lLngMax)
+            {
+                lDblFila = (double[])Utils.CopyArray(lDblFila, new double[lLngCount + 1]);
+                lDblFila[lLngCount] = aDblNumero;
+            }
+            else
+            {
+                lDblFila[lLngFim] = aDblNumero;
+                lLngFim = lLngFim + 1;
+                // Wraps the write position after the last slot; with lLngMax 5, index 6 becomes 0.
+                if (lLngFim > lLngMax)
+                {
+                    lLngFim = 0;
+                }
+            }
+            lLngCount += 1;
+        }
+        public double Remove()
+        {
+            if (!TemNumero)
+            {
+                // Raises error 513 on an empty queue, so callers must check TemNumero or handle
+                // the error.
+                Information.Err().Raise(513, "FilaNumerica", "A fila está vazia");
+            }
+            double returnval;
+            if (lLngInicio != lLngFim)
+            {
+                returnval = lDblFila[lLngInicio];
+                lLngInicio = lLngInicio + 1;
+                if (lLngInicio > lLngMax)
+                {
+                    lLngInicio = 0;
+                }
+                lLngCount -= 1;
+            }
+            else
+            {
+                // Equal positions with numbers left means items sit beyond lLngMax. The read
+                // position jumps there and lLngMax is widened, then the call repeats.
+                lLngInicio = lLngMax;
+                lLngFim = 0;
+                lLngMax = lLngMax + lLngCount - 1;
+                returnval = Remove();
+            }
+            return returnval;
+        }
+        public void Clear()
+        {
+            lLngCount = 0;
+            lLngInicio = 0;
+            lLngFim = 0;
+        }
+        private void Class_Initialize_Renamed()
+        {
+            // Inicializa dimensionamento da fila
+            lLngMax = 5;
+            // Six slots, indices 0 to 5.
+            lDblFila = new double[lLngMax + 1];
+        }
+
+        public FilaNumerica()
+        {
+            Class_Initialize_Renamed();
+        }
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace CalraVel.Modelo
+{
+    /// <summary>
+    /// Tare entry holding a code, a name and the tare weight.
+    /// </summary>
+    class Tara
+    {
+        public string Codigo { get; set; }
+        public string Nome { get; set; }
+        public double PesoTara { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CalraVel
+{
+    class clsCell
+    {
+    }
+}
