@@ -115,7 +115,12 @@ namespace clsBanco
             Mdb = 0,
             Oracle = 1,
             SqlServer = 2,
-            MySql = 3
+            MySql = 3,
+
+            // Names the programs use for the same providers
+            Access = Mdb, MSAccess = Mdb, tbAccess = Mdb,
+            SQL = SqlServer, SQLServer = SqlServer,
+            MySQL = MySql, Mysql = MySql
         }
     }
 

@@ -21,6 +21,13 @@ namespace clsBanco
       Int = 3,
 
       DateTime = 4,
+
+      // Names the programs use for the same types
+      wt_Text = Varchar, wt_varchar = Varchar, String = Varchar, Text = Varchar,
+      wt_Bool = Bool, wt_boleano = Bool, Boolean = Bool,
+      wt_Numeric = Real, wt_float = Real,
+      wt_IdNumeric = Int, wt_inteiro_longo = Int, Integer = Int, Number = Int,
+      wt_DateTime = DateTime, wt_dataHora = DateTime,
     };
 
     ConnectionManager.TiposDeBanco lTipoBanco;

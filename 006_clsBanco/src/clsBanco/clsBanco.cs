@@ -512,6 +512,11 @@ namespace clsBanco
             oCampoEValor.Add(aStrCampoNome, aStrCampoValor);
         }
 
+        public void AddCol(string aStrCampoNome, TiposDeDados.WtType oWtType)
+        {
+            AddCol(aStrCampoNome, oWtType, 255);
+        }
+
         public void AddCol(string aStrCampoNome, TiposDeDados.WtType oWtType, int aIntSize)
         {
             oCampoEValor.Add(aStrCampoNome, oWtType, aIntSize, false, lTipoBanco);
@@ -546,20 +551,20 @@ namespace clsBanco
         /// using the given key columns in the WHERE clause. Each command is bound to the current
         /// connection.
         /// </summary>
-        public void CriaUpdateDeleteCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaUpdateDeleteCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             lIdbUpdateCommand = lComandos.CriaUpdateCommand(aStrTabela, aStrCampoChave, oCampoEValor);
             lIdbUpdateCommand.Connection = lIdbConnection;
             CriaDeleteCommand(aStrTabela, aStrCampoChave);
         }
 
-        public void CriaDeleteCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaDeleteCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             lIdbDeleteCommand = lComandos.CriaDeleteCommand(aStrTabela, aStrCampoChave, oCampoEValor);
             lIdbDeleteCommand.Connection = lIdbConnection;
         }
 
-        public void CriaInsertUpdateCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaInsertUpdateCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             CriaInsertCommand(aStrTabela);
             CriaUpdateDeleteCommand(aStrTabela, aStrCampoChave);
@@ -582,6 +587,15 @@ namespace clsBanco
         }
 
         public int State => lIntState;
+
+        /// <summary>
+        /// Values of State, under the names the programs compare it with.
+        /// </summary>
+        public static class adStateEnum
+        {
+            public const int adStateClosed = 0;
+            public const int adStateOpen = 1;
+        }
         #endregion
         #region "Field"
 
@@ -992,7 +1006,7 @@ namespace clsBanco
         /// the items. It also keeps a copy of the matching rows in the same order, so
         /// CampoVinculado can read other columns of a chosen item.
         /// </summary>
-        public void PreencheCombo(ComboBox aCombo, string aStrCampo, bool aBlnFiltrar)
+        public void PreencheCombo(ComboBox aCombo, string aStrCampo, bool aBlnFiltrar = false)
         {
             var sTxt = default(string);
             var sFiltro = default(string);
