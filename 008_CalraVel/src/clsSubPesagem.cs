@@ -6,6 +6,12 @@ namespace CalraVel
 {
 	internal class clsSubPesagem
 	{
+		/// <summary>SubPesagens.procstatus of a damaged (discarded) piece, left out of the ticket.</summary>
+		public enum MyProcStatus
+		{
+			danifica = CalraVel.Constantes.PesagemStatus.Refilo
+		}
+
 		private double lDblPesoTotal;
 		private List<SubPesagem> listaDeSubpesagens;
 

@@ -14,8 +14,6 @@ using System.Linq;
 using CalraVel;
 using CalraVel.Constantes;
 using CalraVel.Modelo;
-using WTButtonNet.CCore;
-using WTButtonNet.ButtonAPI;
 using System.Net.Mail;
 using ZXing.Common;
 using ZXing;

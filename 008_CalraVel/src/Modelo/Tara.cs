@@ -8,5 +8,12 @@ namespace CalraVel.Modelo
         public string Codigo { get; set; }
         public string Nome { get; set; }
         public double PesoTara { get; set; }
+
+        /// <summary>Index of modDeclara.Taras and the status stored in taras_da_pesagem.</summary>
+        public enum Status
+        {
+            entrada = 0,
+            saida = 1
+        }
     }
 }

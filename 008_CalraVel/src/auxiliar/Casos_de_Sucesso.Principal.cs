@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CalraVel.Conexoes;
-using CalraVel.Pesagens;
 using CalraVel.Constantes;
 using System.Net.Mail;
 

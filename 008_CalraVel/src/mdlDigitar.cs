@@ -1,0 +1,89 @@
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace CalraVel
+{
+    /// <summary>
+    /// Text helpers for tickets and input boxes; static port of BBase.Digitar (005) with the
+    /// signatures this program calls.
+    /// </summary>
+    internal static class mdlDigitar
+    {
+        public enum AlinhaMento
+        {
+            Esquerda = 0,
+            Direita = 1,
+            Centro = 2
+        }
+
+        /// <summary>
+        /// Pads the text to the width with the fill character. Longer text is cut when cortar is
+        /// set; right alignment keeps the rightmost characters. Odd centre padding goes right.
+        /// </summary>
+        public static string FormatS(string texto, int tamanho, char caract = ' ', AlinhaMento alinhamento = AlinhaMento.Direita, bool cortar = true)
+        {
+            string s = texto ?? "";
+            if (tamanho < 0) tamanho = 0;
+            if (s.Length > tamanho && cortar)
+            {
+                s = alinhamento == AlinhaMento.Direita ? s.Substring(s.Length - tamanho) : s.Substring(0, tamanho);
+            }
+            else if (s.Length < tamanho)
+            {
+                int falta = tamanho - s.Length;
+                switch (alinhamento)
+                {
+                    case AlinhaMento.Esquerda:
+                        s += new string(caract, falta);
+                        break;
+                    case AlinhaMento.Direita:
+                        s = new string(caract, falta) + s;
+                        break;
+                    case AlinhaMento.Centro:
+                        s = new string(caract, falta / 2) + s + new string(caract, falta / 2 + falta % 2);
+                        break;
+                }
+            }
+            return s;
+        }
+
+        /// <summary>
+        /// Key filter for numeric boxes: digits, Backspace, Delete, Ctrl+C and Ctrl+V pass. With
+        /// podeVirgula a '.' or ',' becomes the decimal separator, once per text of the sender.
+        /// Refused keys are marked handled.
+        /// </summary>
+        public static bool Fu_TeclaNumerica(KeyPressEventArgs e, bool podeVirgula = false, object sender = null)
+        {
+            char tecla = e.KeyChar;
+            bool aceita = (tecla >= '0' && tecla <= '9') || tecla == (char)127 || tecla == (char)8 || tecla == (char)3 || tecla == (char)22;
+            if (podeVirgula)
+            {
+                char separador = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
+                if (tecla == '.' || tecla == ',')
+                {
+                    tecla = separador;
+                    e.KeyChar = separador;
+                }
+                if (tecla == separador)
+                {
+                    string texto = (sender as Control)?.Text ?? "";
+                    if (sender is TextBoxBase caixa && caixa.SelectionLength > 0)
+                        texto = texto.Remove(caixa.SelectionStart, caixa.SelectionLength);
+                    aceita = texto.IndexOf(separador) < 0;
+                }
+            }
+            if (!aceita) e.Handled = true;
+            return aceita;
+        }
+
+        /// <summary>Selects the whole text of an enabled text box.</summary>
+        public static void SelecText(object controle)
+        {
+            if (controle is TextBoxBase caixa && caixa.Enabled)
+            {
+                caixa.SelectionStart = 0;
+                caixa.SelectionLength = caixa.Text.Length;
+            }
+        }
+    }
+}
