@@ -28,6 +28,8 @@ namespace CalraVel
         public string ModoS { get; set; }
         public string Motorista { get; set; }
         public string Nfiscal { get; set; }
+        /// <summary>Summary of the invoices of the ticket, set on its last row.</summary>
+        public string NfResumo { get; set; }
         public string NomePri { get; set; }
         public string NomeSec { get; set; }
         public string NumPesagemSbFmt { get; set; }
@@ -56,6 +58,8 @@ namespace CalraVel
         public string QuantidadeFmt { get; set; }
         public string Rg { get; set; }
         public string Setor { get; set; }
+        /// <summary>Status of the weighing (0 entrada, 1 saída, 2 pré-cadastro, ...).</summary>
+        public int status { get; set; }
         public double SomaPesoInf { get; set; }
         public double SomaPesoLiquido { get; set; }
         public string TaraFinalFmt { get; set; }

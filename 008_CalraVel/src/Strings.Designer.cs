@@ -1307,6 +1307,12 @@ namespace CalraVel
             get { return ResourceManager.GetString("Pesagem_de_saída", resourceCulture); }
         }
 
+        /// <summary>Pesagem não permitida: excesso de peso</summary>
+        internal static string Pesagem_não_permitida_excesso_
+        {
+            get { return ResourceManager.GetString("Pesagem_não_permitida_excesso_", resourceCulture); }
+        }
+
         /// <summary>Pesagem(ns)</summary>
         internal static string Pesagem_s
         {

@@ -19,10 +19,15 @@ namespace CalraVel
         /// <summary>
         /// Pads the text to the width with the fill character. Longer text is cut when cortar is
         /// set; right alignment keeps the rightmost characters. Odd centre padding goes right.
+        /// A numeric text is first written with formato (e.g. "#,##0.00") when one is given.
         /// </summary>
-        public static string FormatS(string texto, int tamanho, char caract = ' ', AlinhaMento alinhamento = AlinhaMento.Direita, bool cortar = true)
+        public static string FormatS(string texto, int tamanho, char caract = ' ', AlinhaMento alinhamento = AlinhaMento.Direita, bool cortar = true, string formato = "")
         {
             string s = texto ?? "";
+            if (!string.IsNullOrEmpty(formato) && double.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out double numero))
+            {
+                s = numero.ToString(formato);
+            }
             if (tamanho < 0) tamanho = 0;
             if (s.Length > tamanho && cortar)
             {
@@ -45,6 +50,12 @@ namespace CalraVel
                 }
             }
             return s;
+        }
+
+        /// <summary>Pads the text by a printed field's rule.</summary>
+        public static string FormatS(string texto, Modelo.Formato formato)
+        {
+            return FormatS(texto, formato.Tamanho, formato.Caractere, formato.Alinhamento, formato.Cortar, formato.Format);
         }
 
         /// <summary>
