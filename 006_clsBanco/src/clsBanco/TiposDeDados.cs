@@ -83,7 +83,7 @@ namespace clsBanco
         case WtType.Int:
           return MySql.Data.MySqlClient.MySqlDbType.Int32;
         case WtType.Real:
-          return MySql.Data.MySqlClient.MySqlDbType.Float;
+          return MySql.Data.MySqlClient.MySqlDbType.Double;
       }
       throw new ApplicationException("Tipo de dado inválido: " + awtType.ToString() + "(" + Convert.ToInt32(awtType).ToString() + ")");
     }

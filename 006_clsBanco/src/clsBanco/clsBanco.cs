@@ -93,16 +93,19 @@ namespace clsBanco
         }
 
         /// <summary>
-        /// Adds a column with a literal SQL value that is stored exactly as given. Only the name
-        /// and value arrays grow here; type, size and auto-increment are filled only by the other
-        /// overload.
+        /// Adds a column with a literal SQL value that is stored exactly as given. Type and size
+        /// are left at their defaults, and the column is never auto-increment.
         /// </summary>
         public void Add(string aStrCampoNome, string aStrCampoValor)
         {
             Array.Resize(ref lStrCampoNome, lIntCount + 1);
             Array.Resize(ref lStrCampoValor, lIntCount + 1);
+            Array.Resize(ref lWtType, lIntCount + 1);
+            Array.Resize(ref lIntSize, lIntCount + 1);
+            Array.Resize(ref lBlnAutoIncrement, lIntCount + 1);
             lStrCampoNome[lIntCount] = aStrCampoNome;
             lStrCampoValor[lIntCount] = aStrCampoValor;
+            lBlnAutoIncrement[lIntCount] = false;
             lIntCount = lIntCount + 1;
         }
 
@@ -312,7 +315,6 @@ namespace clsBanco
             // EndEdit commits the row being edited in the BindingSource first. Without it, the
             // last change is not yet in the DataTable and would not be saved.
             lBindingSource.EndEdit();
-            var olebuilder = new OleDbCommandBuilder();
 
             // All four commands must already exist, so insert, update and delete must have been
             // built before Open. Each is enlisted in the current transaction, which may be null.
