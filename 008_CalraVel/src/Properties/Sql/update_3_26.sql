@@ -1,0 +1,1 @@
+INSERT INTO ControleDeVersao (versao_do_db) VALUES (26);
