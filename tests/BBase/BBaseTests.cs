@@ -118,6 +118,31 @@ namespace CalraVel.Tests.BBase
         }
 
         [Fact]
+        public void ClsIni_LeDoIniOuTrazDoRegistroParaOIni()
+        {
+            string app = "CalraVelTeste" + Guid.NewGuid().ToString("N");
+            string arquivo = Path.Combine(Path.GetTempPath(), app + ".ini");
+            try
+            {
+                var ini = new clsIni { SetDiretorioIni = arquivo };
+                ini.WriteINI(app, "Config", "Porta", "COM3");
+                Interaction.SaveSetting(app, "Config", "Antiga", "9600");
+                string padrao = "0";
+                Assert.Equal("COM3", ini.ReadINI(app, "config", "PORTA", ref padrao));
+                // A key only in the registry moves into the INI and leaves the registry.
+                Assert.Equal("9600", ini.ReadINI(app, "Config", "Antiga", ref padrao));
+                Assert.Equal("", Interaction.GetSetting(app, "Config", "Antiga", ""));
+                Assert.Contains("Antiga=9600", File.ReadAllText(arquivo));
+                Assert.Equal("0", ini.ReadINI(app, "Config", "Nenhuma", ref padrao));
+            }
+            finally
+            {
+                File.Delete(arquivo);
+                Interaction.DeleteSetting(app);
+            }
+        }
+
+        [Fact]
         public void ExibeErro_GravaOErroPendenteNoLogEOLimpa()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "bbase_" + Guid.NewGuid().ToString("N"));
