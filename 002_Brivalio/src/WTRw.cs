@@ -178,14 +178,21 @@ namespace Brivalio
             CONTADORA_520,
             CONFIANCA,
             Editavel,
-            WT21_MODO_COMANDO
+            WT21_MODO_COMANDO,
+            // Models named by CalraVel that have no frame layout here (they read nothing).
+            BALANCA_CONTADORA_SO, BAL_ACUMULA, BAL_CONTDINAM, BAL_TCS, BAL_TRIEIXO, BAL_UIP500, Dinamico, Dosatron,
+            Ind_MasterTP, Ind_proceq, Ind_Spider, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
+            // Names CalraVel uses for models above.
+            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520
         }
 
         public enum TipoDeConexao
         {
             wtbalSerial,
             wtbaltcp,
-            wtbalTcpServer
+            wtbalTcpServer,
+            none, wtOpcWebService, wtOpcWebSocket,
+            PortCom = wtbalSerial, SERIAL = wtbalSerial, TcpClient = wtbaltcp
         }
 
         public enum BalStatus
@@ -193,7 +200,10 @@ namespace Brivalio
             Estavel,
             Oscilando,
             SobreCarga,
-            FalhaComunicacao
+            FalhaComunicacao,
+            STT_OK = Estavel, BR_ST_ST = Estavel, BR_ST_US = Oscilando, BR_ST_OVL = SobreCarga, BR_ST_ERR = FalhaComunicacao,
+            // As CalraVel's remote-station encoder writes them, so that they decode back to the same status.
+            BalStatus_Instavel = Estavel, BalStatus_Standby = Oscilando, BalStatus_Erro = SobreCarga, BalStatus_Pesando = FalhaComunicacao
         }
 
         public enum BalBrLq
@@ -201,7 +211,9 @@ namespace Brivalio
             Bruto,
             Liquido,
             Tara,
-            Desligado
+            Desligado,
+            BR_TOT,
+            BR_LQ_GROSS = Bruto, BalBrLq_Bruto = Bruto, BR_LQ_NET = Liquido, BR_LQ_TARE = Tara, BR_LQ_DESCON = Desligado
         }
         public bool IsTrem
         {

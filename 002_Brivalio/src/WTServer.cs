@@ -28,6 +28,8 @@ namespace Brivalio
             Autorizado = 1,
             NaoAutorizado = 2,
             HardkeyNaoDetectada = 3,
+            AuthStatus_NaoSolicitado = NaoRespondido, AuthStatus_Permitido = Autorizado, Authorized = Autorizado,
+            AuthStatus_NaoPermitido = NaoAutorizado, Denied = NaoAutorizado, AuthStatus_Semhardkey = HardkeyNaoDetectada,
         }
         private struct tpServer
         {
