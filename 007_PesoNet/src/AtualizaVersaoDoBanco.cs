@@ -36,6 +36,7 @@ namespace PesoNet
         public AtualizaVersaoDoBanco(clsBanco.clsBanco oBanco, string productName)
         {
             lBanco = oBanco;
+            lIntTipoBanco = (int)oBanco.TipoBanco;
             lStrProductName = productName;
         }
 

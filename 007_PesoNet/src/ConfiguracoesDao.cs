@@ -8,7 +8,7 @@ namespace PesoNet
     /// Maps the Configuracoes row holding the transmission, serial port, button and text-file
     /// settings.
     /// </summary>
-    public class ConfiguracoesDao : clsBanco.clsBanco
+    public class ConfiguracoesDao : global::clsBanco.clsBanco
     {
         /// <summary>
         /// The connection is set and the column list is built once here, so each instance can

@@ -265,7 +265,7 @@ namespace PesoNet
 			try
 			{
 				erro.Acao = "Iniciando rscmdGeral";
-				this.rscmdConfiguracoes = new ConfiguracoesDao(this.cnnSettings, clsBanco.ConnectionManager.TiposDeBanco.SqlServer);
+				this.rscmdConfiguracoes = new ConfiguracoesDao(this.cnnSettings, clsBanco.ConnectionManager.TiposDeBanco.Sqlite);
 			}
 			catch (Exception exception)
 			{
@@ -1205,9 +1205,7 @@ namespace PesoNet
 			this.cmbFormatoTCp.Items.Add("UDP10000_CH");
 			this.cmbFormatoTCp.Items.Add("UDP10000_TMS");
 			this.cmbFormatoTCp.Items.Add("UR10000_12");
-			// The TCP format list has no UR10000_C entry, so from index 16 on its entries sit one
-			// place earlier than in the two serial lists. Stored format indices only mean
-			// something against their own list.
+			this.cmbFormatoTCp.Items.Add("UR10000_C");
 			this.cmbFormatoTCp.Items.Add("SB-140");
 			this.cmbFormatoTCp.Items.Add("Sartorious QC");
 			this.lFrmArquivoTexto = new frmArquivoTexto(this.Icon);

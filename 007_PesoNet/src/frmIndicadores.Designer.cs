@@ -286,7 +286,7 @@ namespace PesoNet
 							case WTS_CONSOLE_CONNECT:
 								{
 									// Console Connect
-									foreach (frmPesoNet oFrm in lOFrmPesoNet)
+									foreach (frmPesoNet oFrm in lOFrmPesoNet ?? new frmPesoNet[0])
 									{
 										oFrm.carregaConfiguracoes();
 										oFrm.sdgBal.conectar();
@@ -297,7 +297,7 @@ namespace PesoNet
 
 							case WTS_CONSOLE_DISCONNECT:
 								{
-									foreach (frmPesoNet oFrm in lOFrmPesoNet)
+									foreach (frmPesoNet oFrm in lOFrmPesoNet ?? new frmPesoNet[0])
 									{
 										oFrm.FecharConexoes();
 									}
@@ -475,13 +475,13 @@ namespace PesoNet
 		private void conectarAoBanco()
 		{
 			Fncbase.ExibeErro oExibeErro = new Fncbase.ExibeErro(ProductName);
-			string strBanco = lStrProgramData + "Settings.mdb";
+			string strBanco = lStrProgramData + "Settings.db";
 
 			try
 			{
 				oExibeErro.Acao = AppStrings.Strings.AbrindoConexaoComABaseDeDadosEm_ + "\n" + strBanco;
-				cnnSettings = new System.Data.OleDb.OleDbConnection();
-				cnnSettings.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strBanco + ";Mode=ReadWrite|Share Deny None;Jet OLEDB:Database Password=<database-password>";
+				System.IO.Directory.CreateDirectory(lStrProgramData);
+				cnnSettings = new System.Data.SQLite.SQLiteConnection("Data Source=" + strBanco);
 				cnnSettings.Open();
 			}
 			catch (Exception lObjErro)
@@ -543,7 +543,13 @@ namespace PesoNet
 			try
 			{
 				oExibeErro.Acao = "Initializing rscmdIndicadores";
-				rscmdIndicadores = new IndicadoresDao(cnnSettings, clsBanco.ConnectionManager.TiposDeBanco.Access);
+				rscmdIndicadores = new IndicadoresDao(cnnSettings, clsBanco.ConnectionManager.TiposDeBanco.Sqlite);
+				oExibeErro.Acao = "Updating the database";
+				AtualizaVersaoDoBanco oAtualizador = new AtualizaVersaoDoBanco(rscmdIndicadores, ProductName);
+				if (oAtualizador.precisaAtulizar())
+				{
+					oAtualizador.atualizar();
+				}
 			}
 			catch (Exception lObjErro)
 			{
@@ -569,6 +575,7 @@ namespace PesoNet
 			int lngLeft = 0;
 			int lngTop = 0;
 
+			oContextMenuStrip.Items.Clear();
 			lOFrmPesoNet = new frmPesoNet[rscmdIndicadores.RecordCount];
 			lOTooStripMenuItem = new ToolStripMenuItem[rscmdIndicadores.RecordCount];
 			listaDeIndicadores = new DigitalScaleNet.Indicador[rscmdIndicadores.RecordCount];
@@ -627,7 +634,7 @@ namespace PesoNet
 			foreach (frmPesoNet oFrm in lOFrmPesoNet)
 			{
 				oFrm.FecharConexoes();
-				oFrm.Close();
+				oFrm.Dispose();
 			}
 
 			Focus();
@@ -831,6 +838,7 @@ namespace PesoNet
 				{
 					Interaction.SaveSetting(Application.ProductName, lOFrmPesoNet[i].Codigo, "Top", lOFrmPesoNet[i].TopSalvo.ToString());
 					Interaction.SaveSetting(Application.ProductName, lOFrmPesoNet[i].Codigo, "Left", lOFrmPesoNet[i].LeftSalvo.ToString());
+					lOFrmPesoNet[i].encerrar();
 				}
 				catch (Exception ex)
 				{

@@ -546,7 +546,7 @@ namespace PesoNet
                 lBlnTransmiteTcp = rscmdConfiguracoes.GetBoolean("TransmiteTcp", false);
                 // Immediately overwritten by "FormatoTcp" below.
                 lIntFormatoTcp = rscmdConfiguracoes.GetInt("Formato", 0);
-                lIntPortaTcp = rscmdConfiguracoes.GetInt("PortaTcp", 0);
+                lIntPortaTcp = rscmdConfiguracoes.GetInt("PortaTcp", 23);
                 lStrIpRemoto = rscmdConfiguracoes.GetString("IpRemoto", "");
                 lIntFormatoTcp = rscmdConfiguracoes.GetInt("FormatoTcp", 0);
                 
@@ -557,7 +557,7 @@ namespace PesoNet
                 lIntParidade = rscmdConfiguracoes.GetInt("Paridade", 0);
                 // The same offsets as in the legacy import: data bits = stored + 7, stop bits =
                 // stored + 1.
-                lIntDataBits = rscmdConfiguracoes.GetInt("DataBits", 8) + 7;
+                lIntDataBits = rscmdConfiguracoes.GetInt("DataBits", 1) + 7;
                 lIntStopBits = rscmdConfiguracoes.GetInt("StopBits", 0) + 1;
                 lIntFormatoSerial = rscmdConfiguracoes.GetInt("FormatoSerial", 0);
 
@@ -567,7 +567,7 @@ namespace PesoNet
                 lIntPortaCom2 = rscmdConfiguracoes.GetInt("PortaCom2", 0);
                 lIntBaudRate2 = intValor[rscmdConfiguracoes.GetInt("BaudRate2", 4)];
                 lIntParidade2 = rscmdConfiguracoes.GetInt("Paridade2", 0);
-                lIntDataBits2 = rscmdConfiguracoes.GetInt("DataBits2", 8) + 7;
+                lIntDataBits2 = rscmdConfiguracoes.GetInt("DataBits2", 1) + 7;
                 lIntStopBits2 = rscmdConfiguracoes.GetInt("StopBits2", 0) + 1;
                 lIntFormatoSerial2 = rscmdConfiguracoes.GetInt("FormatoSerial2", 0);
 
@@ -1597,6 +1597,10 @@ namespace PesoNet
                     oFrmConfiguracao.Icon = Icon;
                     oFrmConfiguracao.DataConnection = cnnSettings;
                     oFrmConfiguracao.ShowDialog();
+                    if (IsDisposed)
+                    {
+                        return;
+                    }
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     txtTara.Text = "";
                     // Reloads settings, which reopens the serial ports and may restart the TCP

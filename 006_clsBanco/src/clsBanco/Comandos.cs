@@ -31,6 +31,8 @@ namespace clsBanco
                     return new SqlCommand();
                 case ConnectionManager.TiposDeBanco.MySql:
                     return retornaMySqlCommand();
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    return new System.Data.SQLite.SQLiteCommand();
                 default:
                     throw new Exception("Banco de dados inválido");
             }
@@ -52,6 +54,8 @@ namespace clsBanco
                     return new OracleParameter("@" + oCampoEValor.Campo(i), lTd.ToOracleType(oCampoEValor.Type(i)), oCampoEValor.Size(i), oCampoEValor.Campo(i));
                 case ConnectionManager.TiposDeBanco.MySql:
                     return parametroMySql(oCampoEValor, i);
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    return new System.Data.SQLite.SQLiteParameter("@" + oCampoEValor.Campo(i), lTd.ToDbType(oCampoEValor.Type(i)), oCampoEValor.Size(i), oCampoEValor.Campo(i));
                 default:
                     throw new Exception("Banco de dados inválido");
             };

@@ -116,6 +116,7 @@ namespace clsBanco
             Oracle = 1,
             SqlServer = 2,
             MySql = 3,
+            Sqlite = 4,
 
             // Names the programs use for the same providers
             Access = Mdb, MSAccess = Mdb, tbAccess = Mdb,

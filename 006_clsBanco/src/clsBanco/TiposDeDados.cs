@@ -88,6 +88,24 @@ namespace clsBanco
       throw new ApplicationException("Tipo de dado inválido: " + awtType.ToString() + "(" + Convert.ToInt32(awtType).ToString() + ")");
     }
 
+    internal DbType ToDbType(WtType awtType)
+    {
+      switch (awtType)
+      {
+        case WtType.Varchar:
+          return DbType.String;
+        case WtType.Bool:
+          return DbType.Boolean;
+        case WtType.DateTime:
+          return DbType.DateTime;
+        case WtType.Int:
+          return DbType.Int32;
+        case WtType.Real:
+          return DbType.Double;
+      }
+      throw new ApplicationException("Tipo de dado inválido: " + awtType.ToString() + "(" + Convert.ToInt32(awtType).ToString() + ")");
+    }
+
     internal Oracle.ManagedDataAccess.Client.OracleDbType ToOracleType(WtType awtType)
     {
       switch (awtType)

@@ -254,6 +254,14 @@ namespace clsBanco
                             break;
                         }
 
+                    case ConnectionManager.TiposDeBanco.Sqlite:
+                        {
+                            lIdbAdapter = new System.Data.SQLite.SQLiteDataAdapter(aStrSql, (System.Data.SQLite.SQLiteConnection)lIdbConnection);
+                            lIdbAdapter.SelectCommand.Transaction = lIdbTransaction;
+                            ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Fill(lDataTable);
+                            break;
+                        }
+
                     default:
                         {
                             throw new System.Exception("Tipo de banco não implentado");
@@ -348,6 +356,12 @@ namespace clsBanco
                         break;
                     }
 
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    {
+                        ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Update(lDataTable);
+                        break;
+                    }
+
                 default:
                     {
                         throw new System.Exception("Tipo de banco não implentado");
@@ -396,6 +410,12 @@ namespace clsBanco
                 case ConnectionManager.TiposDeBanco.MySql:
                     {
                         ((MySqlDataAdapter)lIdbAdapter).Dispose();
+                        break;
+                    }
+
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    {
+                        ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Dispose();
                         break;
                     }
 
