@@ -94,6 +94,8 @@ namespace PesoNet
                     
                     lBanco.Transaction.Commit();
                 }
+                // A finished transaction must not stay on the recordset, whose next Open enlists it.
+                lBanco.Transaction = null;
 
             }
             catch (Exception ex)
@@ -106,6 +108,7 @@ namespace PesoNet
                 }
                 catch (Exception)
                 { }
+                lBanco.Transaction = null;
             }
         }
 
