@@ -36,6 +36,7 @@ namespace PesoNet
         public AtualizaVersaoDoBanco(clsBanco.clsBanco oBanco, string productName)
         {
             lBanco = oBanco;
+            lIntTipoBanco = (int)oBanco.TipoBanco;
             lStrProductName = productName;
         }
 
@@ -93,6 +94,8 @@ namespace PesoNet
                     
                     lBanco.Transaction.Commit();
                 }
+                // A finished transaction must not stay on the recordset, whose next Open enlists it.
+                lBanco.Transaction = null;
 
             }
             catch (Exception ex)
@@ -105,6 +108,7 @@ namespace PesoNet
                 }
                 catch (Exception)
                 { }
+                lBanco.Transaction = null;
             }
         }
 
