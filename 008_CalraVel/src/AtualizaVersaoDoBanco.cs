@@ -81,6 +81,8 @@ namespace CalraVel
         public AtualizaVersaoDoBanco(clsBanco.clsBanco oBanco)
         {
             lBanco = oBanco;
+            // The type is needed below, before the caller's initializer could set TipoBanco.
+            lIntTipoBanco = oBanco.TipoBanco;
             try
             {
                 // A missing table throws here. An empty table does too, because MAX returns DBNull
@@ -156,6 +158,8 @@ namespace CalraVel
                     lclsEx.Acao = "Excutando tarefa adicional " + intCurrUpdate;
                     lBanco.Transaction.Commit();
                 }
+                // A finished transaction must not stay on the record set, whose next command would enlist it.
+                lBanco.Transaction = null;
             }
             catch (Exception ex)
             {
@@ -169,6 +173,7 @@ namespace CalraVel
                 catch (Exception eTrans)
                 {
                 }
+                lBanco.Transaction = null;
                 throw new Exception("Erro ao atualizar banco de dados");
             }
         }

@@ -233,14 +233,20 @@ namespace CalraVel
                     AdicionarParametro(cmd, nome, nomesEValores[i + 1]);
                 }
                 cmd.CommandText = sql;
-                if (mdlDados.rscmdPesagens != null && mdlDados.rscmdPesagens.Transaction != null)
-                    cmd.Transaction = mdlDados.rscmdPesagens.Transaction;
+                EntrarNaTransacao(cmd);
                 using (IDataReader dr = cmd.ExecuteReader())
                 {
                     tabela.Load(dr);
                 }
             }
             return tabela;
+        }
+
+        /// <summary>A command run while the weighing is being saved joins its open transaction.</summary>
+        private static void EntrarNaTransacao(IDbCommand cmd)
+        {
+            IDbTransaction tx = mdlDados.rscmdPesagens?.Transaction;
+            if (tx != null && tx.Connection != null) cmd.Transaction = tx;
         }
 
         private static string Texto(DataRow row, string campo) =>
@@ -285,6 +291,7 @@ namespace CalraVel
                     if (pIntTipoBanco == TiposDeBanco.Mdb) sql = System.Text.RegularExpressions.Regex.Replace(sql, "@[a-z]+", "?");
                     else if (pIntTipoBanco == TiposDeBanco.Oracle) sql = sql.Replace("@", ":");
                     cmd.CommandText = sql;
+                    EntrarNaTransacao(cmd);
                     AdicionarParametro(cmd, "data", DateTime.Now);
                     AdicionarParametro(cmd, "codusuario", pStrCodUsuario);
                     AdicionarParametro(cmd, "acao", acao);
@@ -303,15 +310,15 @@ namespace CalraVel
 
         // ================================================================ data of a ticket
 
-        /// <summary>Loads the invoices of a ticket (or, with tiquete 0, the pending ones of a plate) into NFs.</summary>
+        /// <summary>
+        /// Loads the invoices of a ticket into NFs. A weighing that has no ticket yet (tiquete 0,
+        /// a plate without pre-registration) starts with no invoices.
+        /// </summary>
         public static void LerNf(long tiquete, string placa = "")
         {
             NFs.Clear();
-            DataTable tabela = tiquete != 0
-                ? Consultar("SELECT * FROM notasfiscais WHERE tiquete = @tiquete", "tiquete", tiquete)
-                : Consultar("SELECT nf.* FROM notasfiscais nf INNER JOIN Pesagens p ON p.tiquete = nf.tiquete " +
-                            "WHERE p.placa = @placa AND p.status = '2'", "placa", placa ?? "");
-            foreach (DataRow row in tabela.Rows)
+            if (tiquete == 0) return;
+            foreach (DataRow row in Consultar("SELECT * FROM notasfiscais WHERE tiquete = @tiquete", "tiquete", tiquete).Rows)
             {
                 NFs.Add(Texto(row, "nfiscal"), Numero(row, "pesoinf"), Numero(row, "liqinf"), Texto(row, "pedido"), Texto(row, "cnpj"));
             }
@@ -348,7 +355,7 @@ namespace CalraVel
         {
             SubPesagens[0].Clear();
             SubPesagens[1].Clear();
-            DataTable tabela = Consultar("SELECT sp.*, pr.nome AS nomeproduto FROM SubPesagens sp " +
+            DataTable tabela = Consultar("SELECT sp.*, pr.descricao AS nomeproduto FROM SubPesagens sp " +
                                          "LEFT OUTER JOIN Produtos pr ON pr.codigo = sp.codproduto " +
                                          "WHERE sp.tiquete = @tiquete ORDER BY sp.status, sp.num_pesagem", "tiquete", tiquete);
             foreach (DataRow row in tabela.Rows)
@@ -403,22 +410,56 @@ namespace CalraVel
 
         // ================================================================ report fields
 
-        /// <summary>All fields a weighing report can show, with default titles, widths and masks.</summary>
+        /// <summary>
+        /// All fields a weighing report or the automatic export can show: columns of Pesagens and
+        /// the Expr* names of QuerysEmGeral.sqlPesagens, with the captions chosen in the
+        /// configuration, a width and a mask.
+        /// </summary>
         public static clsCamposRel CamposRelReferencia()
         {
             var c = new clsCamposRel();
-            c.Add("tiquete", Strings.Tiquete, 8, "");
+            c.Add("tiquete", Strings.Tiquete, 9, "");
             c.Add("placa", pblNomePlaca, 8, "");
-            c.Add("data", Strings.DataDeEntrada, 10, FORMATO_DATA);
-            c.Add("dataf", Strings.DataDeSaida, 10, FORMATO_DATA);
-            c.Add("pesoi", Strings.PesoBrutoDeEntrada, 10, pStrMasc);
-            c.Add("pesof", Strings.PesoBrutoDeSaida, 10, pStrMasc);
-            c.Add("pesocorrigido", Strings.PesoLiquidoTotal, 10, pStrMasc);
+            c.Add("carreta", pblNomeCarreta, 8, "");
+            c.Add("uf", pblNomeUf, 2, "");
             c.Add("motorista", pblNomeMotorista, 20, "");
+            c.Add("rg", pblNomeRg, 12, "");
+            c.Add("ExprTransportadora", pblNomeTransportadora, 20, "");
+            c.Add("ExprEmpresa", pblNomeEmpresa, 20, "");
+            c.Add("ExprProduto", pblNomeProduto, 20, "");
+            c.Add("ExprSetor", pblNomeSetor, 20, "");
             c.Add("nfiscal", pblNomeNFiscal, 10, "");
+            c.Add("datapre", Strings.PreCadastro, 16, FORMATO_DATA_HORA);
+            c.Add("data", Strings.DataDeEntrada, 16, FORMATO_DATA_HORA);
+            c.Add("dataf", Strings.DataDeSaida, 16, FORMATO_DATA_HORA);
+            c.Add("pesobrutoe", Strings.PesoBrutoDeEntrada, 10, pStrMasc);
+            c.Add("pesobrutos", Strings.PesoBrutoDeSaida, 10, pStrMasc);
+            c.Add("tarainicial", pblNomeTara, 10, pStrMasc);
+            c.Add("tarafinal", pblNomeTaraSaida, 10, pStrMasc);
+            c.Add("pesoliqe", Strings.PesoLiquidoDeEntrada, 10, pStrMasc);
+            c.Add("pesoliqs", Strings.PesoLiquidoDeSaida, 10, pStrMasc);
+            c.Add("totalliq", Strings.PesoLiquidoTotal, 10, pStrMasc);
+            c.Add("PesoCorrigido", Strings.PesoTotalCorrigido, 10, pStrMasc);
+            c.Add("pesoinf", pblNomePesoInf, 10, pStrMasc);
+            c.Add("pesoinft", Strings.PesoLiquidoTotalInformado, 10, pStrMasc);
+            c.Add("ExprPesoInfStatus", Strings.StatusDaPesagem, 10, "");
+            c.Add("divergenciaPeso", Strings.Divergencia, 10, pStrMasc);
+            c.Add("divergenciaPorcento", Strings.Divergencia + " %", 8, "0.00");
+            c.Add("Quantidade", pblNomeQuantidade, 10, "#,##0.00");
+            c.Add("espessura", pblNomeEspessura, 10, "");
+            c.Add("largura", pblNomeLargura, 10, "");
+            c.Add("densidade", pblNomeDensidade, 10, "");
+            c.Add("valor", Strings.Valor, 10, "#,##0.00");
+            c.Add("carga", Strings.Carga, 10, "");
             c.Add("obs1", pblNomeObs1, 20, "");
             c.Add("obs2", pblNomeObs2, 20, "");
             c.Add("obs3", pblNomeObs3, 20, "");
+            c.Add("ExprUsuarioI", Strings.Usuario, 15, "");
+            c.Add("ExprUsuarioF", Strings.Operador, 15, "");
+            c.Add("ExprAutorizador", Strings.LiberadoPor, 15, "");
+            c.Add("IdentificacaoE", Strings.Identificacao, 10, "");
+            c.Add("ModoE", Strings.Modo, 6, "");
+            c.Add("transacao", Strings.Transacao, 10, "");
             return c;
         }
 
@@ -823,15 +864,15 @@ namespace CalraVel
             frm.Show();
         }
 
-        /// <summary>Reads the automatic-export settings of [ExpAuto] into Exp and the field list into oCamposExpAuto.</summary>
+        /// <summary>Reads the automatic-export settings of [ExpAuto] (written by frmExpAuto) into Exp and the field list into oCamposExpAuto.</summary>
         public static void AutoExpIni()
         {
-            Exp.Ativa = oClsIni.GetBoolean("ExpAuto", "Ativa", false);
-            Exp.Arquivo = oClsIni.ReadINI("ExpAuto", "Arquivo", Pasta + "ExpAuto.txt");
-            Exp.Programa = oClsIni.ReadINI("ExpAuto", "Programa", "");
+            Exp.Ativa = oClsIni.GetBoolean("ExpAuto", "Ativar", false);
+            Exp.Arquivo = oClsIni.GetString("ExpAuto", "Arquivo", "");
+            Exp.Programa = oClsIni.GetString("ExpAuto", "Programa", "");
             Exp.AdLog = oClsIni.GetBoolean("ExpAuto", "AdLog", false);
             Exp.FormaExp = oClsIni.GetInt("ExpAuto", "FormaExp", 0);
-            Exp.Separador = oClsIni.ReadINI("ExpAuto", "Separador", ";");
+            Exp.Separador = oClsIni.GetString("ExpAuto", "Separador", "|");
             try
             {
                 oCamposExpAuto = ListaCamposRel("SELECT * FROM ConfigAutoExp ORDER BY indice");
