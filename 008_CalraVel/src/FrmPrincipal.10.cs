@@ -1,8 +1,6 @@
 namespace CalraVel {
     using Brivalio;
     using ClsIni;
-    using Google.Cloud.Firestore;
-    using Google.Cloud.Firestore.V1;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using Modulo;
@@ -10,20 +8,10 @@ namespace CalraVel {
     using System.Drawing.Drawing2D;
     using System.IO;
     using System.Windows.Forms;
-    using CalraVel.Ocr;
-    using CalraVel.WSAcessoFiscal;
-    using CalraVel.WSRfid;
     using static Brivalio.WTRw;
-    using static Google.Cloud.Firestore.V1.StructuredQuery.Types;
     using static CalraVel.FrmPrincipal;
-    using static CalraVel.Funcoes_e_Procedimentos;
-    using static CalraVel.Modbus.ModbusSwitchTcpComunicacao;
     using static CalraVel.modDeclara;
     using static CalraVel.Modulo.ModW12;
-    using static CalraVel.Modulo.WtMD6500;
-    using static CalraVel.My.Resources;
-    using static CalraVel.W215C;
-    using static CalraVel.WSRfid.ClsWsLeitura;
 
     partial class FrmPrincipal : Form {
         private void carregaConfiguracao_ArquivoText() {

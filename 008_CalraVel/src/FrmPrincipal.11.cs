@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WTButtonNet;
-using CalraVel.exceptions;
 using CalraVel.Modelo;
-using CalraVel.Service;
 using clsBanco;
 
 namespace CalraVel

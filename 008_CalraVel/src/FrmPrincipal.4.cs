@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using clsBanco;
-using FNCBASE;
-using Google.Cloud.Firestore;
 
 namespace CalraVel
 {

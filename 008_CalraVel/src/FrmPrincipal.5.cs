@@ -13,15 +13,11 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using WTARuby;
 using WTButtonNet;
-using WTConfig;
 using CalraVel.auxiliar;
-using CalraVel.Com.Mimelia.Extentions;
 using CalraVel.Modelo;
 using CalraVel.Modulo;
 using CalraVel.Properties;
-using CalraVel.telaPesagem;
 using ZXing;
 
 namespace CalraVel

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CalraVel.Modelo;
-using dao.mysql;
-using CalraVel.Typesafe;
 using CalraVel.DAO;
 
 namespace CalraVel {

@@ -512,7 +512,7 @@ namespace CalraVel
 
             // Inicia verificar se WT-HS esta sendo executado em outra maquina
 
-            oWtHs = new VerificaSN();
+            oWtHs = new Wths();
             oEmail = new SendMail();
 
             // Usado no login padrao -> controla se o login saiu automatico

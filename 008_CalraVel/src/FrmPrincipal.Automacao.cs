@@ -5,27 +5,20 @@ using System.Windows.Forms;
 using Brivalio;
 using ClsIni;
 using Fncbase;
-using Google.Cloud.Firestore;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using modDeclara = CalraVel.modDeclara;
 using mdlDados = CalraVel.mdlDados;
-using mdlString = CalraVel.mdlString;
-using mdlParametrosPublicos = CalraVel.mdlParametrosPublicos;
 using mdlImpressao = CalraVel.mdlImpressao;
 using Simulate = CalraVel.Simulate;
 using WTButtonNet;
 using static CalraVel.modDeclara;
-using Oracle.ManagedDataAccess.Client;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Data.OleDb;
 using static System.Net.Mime.MediaTypeNames;
-using CalraVel.JSON;
 using Image = System.Drawing.Image;
 using ZXing;
-using CalraVel.Classes;
-using static CalraVel.Classes.Constante;
 using CalraVel.Modbus;
 
 namespace CalraVel

@@ -1,9 +1,6 @@
 using System;
 using System.Text;
 using System.Threading;
-using Ini.Net;
-using Google.Cloud.Firestore;
-using WTNucleo;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
@@ -13,8 +10,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using WTButtonNet;
 using System.Security.Policy;
-using WTDigital;
-using WTESTN_Sistema;
 
 namespace CalraVel
 {

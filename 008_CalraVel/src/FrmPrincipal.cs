@@ -1,7 +1,5 @@
 using ClsIni;
 using ControleDeDosagem;
-using Google.Cloud.Firestore;
-using MercuryAPI;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Devices;
 using System;
@@ -12,17 +10,14 @@ using System.Windows.Forms;
 using ThreadingTimer = System.Threading.Timer;
 using Brivalio;
 using System.Data.SqlClient;
-using Oracle.ManagedDataAccess.Client;
 using MySql.Data.MySqlClient;
 using CalraVel.auxiliar;
 using System.Runtime.InteropServices;
 using CalraVel.Modbus;
-using static CalraVel.FrmCadastroNf;
 using static CalraVel.modDeclara;
 
 namespace CalraVel
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	partial class FrmPrincipal : Form
 	{
 		#region Controles do formulário
@@ -314,7 +309,7 @@ namespace CalraVel
 		#endregion Variáveis para leitura do Scanner
         
 		bool lBlnPesagemDeSilo;
-		VerificaSN oWtHs;
+		Wths oWtHs;
 		private const string COMUNICACAO_SERIAL_INATIVA = "Comunicação serial inativa";
 		bool lBlnEstimarSoNasaida;
 		private int lIntCodTipoCaminhao;

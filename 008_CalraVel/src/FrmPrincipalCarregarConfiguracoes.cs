@@ -1,5 +1,4 @@
 using Brivalio;
-using IMPLsistema;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using CalraVel.Modelo;
 using System.Linq;
 using ControleDeDosagem;
-using CalraVel.Recursos.generico.fabrica;
 namespace CalraVel
 {
     partial class FrmPrincipal

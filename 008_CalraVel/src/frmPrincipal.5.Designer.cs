@@ -1,4 +1,3 @@
-using Google.Cloud.Firestore;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Logging;
 using System;
