@@ -428,7 +428,10 @@ namespace CalraVel
                     }
                     else
                     {
+                        if (lFrmCodigodeAcesso == null || lFrmCodigodeAcesso.IsDisposed)
+                            lFrmCodigodeAcesso = new frmCodigoDeAcesso { Owner = this };
                         lFrmCodigodeAcesso.CodigoDeAcesso = lStrCodAcesso;
+                        lFrmCodigodeAcesso.Show();
                     }
                 }
                 else if (modDeclara.pDblPeso >= modDeclara.pblPesoMinimo)
@@ -767,7 +770,7 @@ namespace CalraVel
             }
 
             if (!Simulate.IsNumeric(txtTaraSaida.Text) && TaraObr
-                && (lIntTipoPesagem == 4 || lIntTipoPesagem == (int)TipoPesagem.SAIDA || lIntTipoPesagem == (int)TipoPesagem.COMPLETA))
+                && (lIntTipoPesagem == 4 || lIntTipoPesagem == Constantes.PesagemStatus.Saida || lIntTipoPesagem == Constantes.PesagemStatus.PesagemUnica))
             {
                 txtTaraSaida.Enabled = true;
                 if (!string.IsNullOrEmpty(CampoMensagem))
@@ -1067,16 +1070,16 @@ namespace CalraVel
             int I = 0;
             switch (lIntTipoPesagem)
             {
-                case (int)TipoPesagem.AVULSA:
+                case Constantes.PesagemStatus.PreCadastro:
                     strTp = "P";
                     break;
-                case (int)TipoPesagem.ENTRADA:
+                case Constantes.PesagemStatus.Entrada:
                     strTp = "E";
                     break;
-                case (int)TipoPesagem.SAIDA:
+                case Constantes.PesagemStatus.Saida:
                     strTp = "S";
                     break;
-                case (int)TipoPesagem.COMPLETA:
+                case Constantes.PesagemStatus.PesagemUnica:
                     strTp = "R";
                     break;
             }
@@ -1108,10 +1111,10 @@ namespace CalraVel
                 var destinoArquivo = "";
                 switch (lIntTipoPesagem)
                 {
-                    case (int)TipoPesagem.ENTRADA:
+                    case Constantes.PesagemStatus.Entrada:
                         destinoArquivo = "T";
                         break;
-                    case (int)TipoPesagem.SAIDA:
+                    case Constantes.PesagemStatus.Saida:
                         destinoArquivo = "U";
                         break;
                 }

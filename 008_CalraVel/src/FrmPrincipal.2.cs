@@ -523,7 +523,7 @@ namespace CalraVel
             try
             {
                 var oClsBanco = new clsBanco.clsBanco(mdlDados.cnnCalraVel, modDeclara.pIntTipoBanco);
-                oClsBanco.Open(Querys.QuerysEmGeral.sqlTotalAcumulado(sql));
+                oClsBanco.Open(QuerysEmGeral.sqlTotalAcumulado(sql));
                 try
                 {
                     double peso1 = oClsBanco.GetDouble("PesoLiqE");
@@ -544,7 +544,7 @@ namespace CalraVel
             {
                 string filtro = "p.identificacaos = '" + (modDeclara.pStrIdentificacao ?? "").Replace("'", "''") + "'";
                 var oClsBanco = new clsBanco.clsBanco(mdlDados.cnnCalraVel, modDeclara.pIntTipoBanco);
-                oClsBanco.Open(Querys.QuerysEmGeral.sqlTotalAcumulado(filtro));
+                oClsBanco.Open(QuerysEmGeral.sqlTotalAcumulado(filtro));
                 double totalAcumulado = oClsBanco.GetDouble("TOTAL_ACUMULADO", 0);
                 int numPesagens = oClsBanco.GetInt("NUM_PESAGENS", 0);
                 oClsBanco.Close();
@@ -558,7 +558,7 @@ namespace CalraVel
             try
             {
                 string filtro = "p.identificacaos = '" + (modDeclara.pStrIdentificacao ?? "").Replace("'", "''") + "'";
-                double removidos = Convert.ToDouble(mdlDados.rscmdPesagens.Execultar(Querys.QuerysEmGeral.limparTotalAcumulado(filtro)));
+                double removidos = Convert.ToDouble(mdlDados.rscmdPesagens.Execultar(QuerysEmGeral.limparTotalAcumulado(filtro)));
                 atualizarPesoAcumulado();
             }
             catch (Exception) { }

@@ -17,18 +17,18 @@ namespace CalraVel
                 return;
 
 
-            if (aIntStatus == (int)frmPesagem.ePesagens.FinalizaPesagem || lBlnBatelada == true)
+            if (aIntStatus == Constantes.PesagemStatus.PesagemUnica || lBlnBatelada == true)
             {
                 return;
             }
 
-            if (aIntStatus == (int)frmPesagem.ePesagens.PesoEntrada)
+            if (aIntStatus == Constantes.PesagemStatus.Entrada)
             {
-                aIntStatus = (int)ClasseSubPesagens.ePesagemParcialStatus.Entrada;
+                aIntStatus = Constantes.PesagemStatus.Entrada;
             }
-            else if (aIntStatus == (int)frmPesagem.ePesagens.PesoSaida || aIntStatus == (int)frmPesagem.ePesagens.PesoSaidaSemTara)
+            else if (aIntStatus == Constantes.PesagemStatus.Saida || aIntStatus == Constantes.PesagemStatus.Conferencia)
             {
-                aIntStatus = (int)ClasseSubPesagens.ePesagemParcialStatus.Saida;
+                aIntStatus = Constantes.PesagemStatus.Saida;
             }
 
             if (modDeclara.SubPesagens[aIntStatus].Count == 0)
@@ -37,13 +37,13 @@ namespace CalraVel
 
             try
             {
-                if (aIntStatus == (int)frmPesagem.ePesagens.PesoEntrada)
+                if (aIntStatus == Constantes.PesagemStatus.Entrada)
                 {
-                    aIntStatus = (int)ClasseSubPesagens.ePesagemParcialStatus.Entrada;
+                    aIntStatus = Constantes.PesagemStatus.Entrada;
                 }
-                else if (aIntStatus == (int)frmPesagem.ePesagens.PesoSaida)
+                else if (aIntStatus == Constantes.PesagemStatus.Saida)
                 {
-                    aIntStatus = (int)ClasseSubPesagens.ePesagemParcialStatus.Saida;
+                    aIntStatus = Constantes.PesagemStatus.Saida;
                 }
 
                 mdlDados.rscmdSubPesagens.Transaction = mdlDados.rscmdPesagens.Transaction;
@@ -176,7 +176,7 @@ namespace CalraVel
                         }
                     }
                     int transp = mdlDados.rscmdPlacasRegistradas.GetInt("tipo_transporte", 0);
-                    if (transp == (int)frmPesagem.eTipoTransporte.Carreta)
+                    if (transp == Constantes.TipoDeTransporte.Carreta)
                     {
                         lStrCodAcessoCarreta = mdlDados.rscmdPlacasRegistradas.GetString("cod_acesso", "");
                     }
@@ -720,7 +720,7 @@ namespace CalraVel
 
                     try
                     {
-                        if (lIntTipoPesagem == (int)frmPesagem.ePesagens.SaidaCancelada)
+                        if (lIntTipoPesagem == Constantes.PesagemStatus.Nenhuma)
                         {
                             // ao cancelar informe se deve excluir pesagem pois pode ter pré cadastro
                             mdlDados.rscmdPesagens.Execultar(QuerysEmGeral.cancelarPesagem(chkPesagemUnica.Checked));
@@ -746,7 +746,7 @@ namespace CalraVel
             Cursor = Cursors.WaitCursor;
             chkImprimir.Checked = true;
             chkImprimir.Visible = false;
-            lIntTipoPesagem = (int)frmPesagem.ePesagens.SaidaCancelada;
+            lIntTipoPesagem = Constantes.PesagemStatus.Nenhuma;
             DesabilitaCampos();
             LimparCampos();
 

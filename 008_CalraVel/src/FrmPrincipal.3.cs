@@ -162,7 +162,7 @@ namespace CalraVel
                         return false;
                     }
                 }
-                else if (clsCaminhao.status != EstimativaDePesoPorEixo.EixoStatus.Liberado)
+                else if (clsCaminhao.status != ConjuntoDeEixos.StatusConjunto.PesoOk)
                 {
                     string notificacao = "";
                     notificacao += Strings.

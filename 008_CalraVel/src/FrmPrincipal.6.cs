@@ -190,7 +190,7 @@ namespace CalraVel {
             ExibirTarasPesagemUnica(false);
 
             lIntTipoPesagem = tipoPesagem;
-            if (tipoPesagem == (int)Temp.TiposPesagem.etapa1_saida_carreta) {
+            if (tipoPesagem == Constantes.PesagemStatus.SaidaCarreta) {
                 pesoCavaloE = mdlDados.rscmdPesagens.GetDouble("peso_cavalo_e", 0d);
                 placaCavaloE = mdlDados.rscmdPesagens.GetString("PLACA", "");
             } else {
@@ -290,7 +290,7 @@ namespace CalraVel {
                 txtTara.Text = System.Convert.ToString(TaraInicial);
                 lblUsuarioS.Text = CodUsuarioF;
 
-                if (tipoPesagem == ((int)Temp.TiposPesagem.conferencia))
+                if (tipoPesagem == Constantes.PesagemStatus.Conferencia)
                 {
                     lblPesagem.Text = "Conferência";
                     lblPesagem.ForeColor = Color.LightSlateGray;
@@ -388,7 +388,7 @@ namespace CalraVel {
             modDeclara.SetImageList(btnPesar);
             modDeclara.pIntStatus = 0;
 
-            lIntTipoPesagem = (int)Temp.TiposPesagem.semi_reboque_etapa1;
+            lIntTipoPesagem = Constantes.PesagemStatus.EntradaCavalo;
             CapturaPlacasReg(false);
             lblPesagem.Text = Strings.Pesagem_de_entrada;
             lblPesagem.ForeColor = ColorTranslator.FromOle(0x4000);
@@ -445,7 +445,7 @@ namespace CalraVel {
             modDeclara.SetImageList(btnPesar);
             modDeclara.pIntStatus = 1;
 
-            lIntTipoPesagem = (int)Temp.TiposPesagem.semi_reboque_etapa2;
+            lIntTipoPesagem = Constantes.PesagemStatus.SaidaCavalo;
             // The entry label is overwritten further down by the exit label and colour, after the
             // record fields are loaded.
             lblPesagem.Text = Strings.Pesagem_de_entrada;
@@ -539,7 +539,7 @@ namespace CalraVel {
             modDeclara.SetImageList(btnPesar);
             modDeclara.pIntStatus = 1;
 
-            lIntTipoPesagem = (int)Temp.TiposPesagem.etapa1_saida_carreta;
+            lIntTipoPesagem = Constantes.PesagemStatus.SaidaCarreta;
             lblPesagem.Text = Strings.Pesagem_de_saída;
             lblPesagem.ForeColor = ColorTranslator.FromOle(0x4000);
 
@@ -592,7 +592,7 @@ namespace CalraVel {
         /// </summary>
         private void carregarPesagemSaidaCarretaEtapa2(clsExibeErro oErro)
         {
-            carregarPesagemDeSaida(oErro, (int)Temp.TiposPesagem.etapa1_saida_carreta);
+            carregarPesagemDeSaida(oErro, Constantes.PesagemStatus.SaidaCarreta);
         }
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace CalraVel {
                 return;
             }
 
-            lIntTipoPesagem = (int)Temp.TiposPesagem.semi_reboque_etapa3;
+            lIntTipoPesagem = Constantes.PesagemStatus.EntradaCarretaEtapa1;
             CapturaPlacasReg(false);
 
             oErro.Acao = "Pesagem de Entrada - Concluindo";

@@ -1740,7 +1740,7 @@ namespace CalraVel
             this.btnCancelar.NormalPicture = global::CalraVel.Properties.Resources.cancelar2_normal;
             this.btnCancelar.OverPicure = ((System.Drawing.Image)(resources.GetObject("btnCancelar.OverPicure")));
             this.btnCancelar.ButtonClick += new WTButtonNet.WTButtonNet.ButtonClickEventHandler(this.btnCancelar_ButtonClick);
-            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
+            ((Control)this.btnCancelar).Click += new System.EventHandler(this.btnCancelar_Click);
             // 
             // btnCorrige
             // 
@@ -1775,7 +1775,7 @@ namespace CalraVel
             this.btnTiquete.Name = "btnTiquete";
             this.btnTiquete.NormalPicture = global::CalraVel.Properties.Resources.ultimotiquete2_normal;
             this.btnTiquete.OverPicure = ((System.Drawing.Image)(resources.GetObject("btnTiquete.OverPicure")));
-            this.btnTiquete.Click += new System.EventHandler(this.btnTiquete_Click);
+            ((Control)this.btnTiquete).Click += new System.EventHandler(this.btnTiquete_Click);
             // 
             // lblCodAcesso
             // 

@@ -302,7 +302,7 @@ namespace CalraVel
 		/// These delegates run scanner and tag processing on the UI thread through Invoke, because
 		/// Windows Forms controls may only be touched from the thread that created them.
 		/// </summary>
-		private delegate void TagReadDelegate();
+		private delegate void TagReadDelegate(Modelo.TagUhf tag);
 		private TagReadDelegate subTagRead;
 		private delegate void ProcessaScannerDelegate();
 		private ProcessaScannerDelegate subProcessaScanner;
@@ -864,7 +864,7 @@ namespace CalraVel
 		private bool isAtivarIluminacaoOcr;
 		private bool isConfirmarOcr;
 
-		private delegate void processaPlacaOcrDelegate();
+		private delegate void processaPlacaOcrDelegate(string arquivo);
 
 		private processaPlacaOcrDelegate subProcessaPlacaOcr;
 
