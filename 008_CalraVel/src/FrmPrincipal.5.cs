@@ -657,7 +657,7 @@ namespace CalraVel
             var enumerador = mdlImpressao.impressoras.GetEnumerator();
             while (enumerador.MoveNext())
             {
-                var impressora = enumerador.Current;
+                var impressora = (Impressora)enumerador.Current;
                 if (impressora.ImpPre)
                     temImpressora = true;
             }
@@ -710,7 +710,7 @@ namespace CalraVel
                 var enumerador = mdlImpressao.impressoras.GetEnumerator();
                 while (enumerador.MoveNext())
                 {
-                    var impressora = enumerador.Current;
+                    var impressora = (Impressora)enumerador.Current;
                     if (impressora.ImpSimples)
                         temImpressora = true;
                 }

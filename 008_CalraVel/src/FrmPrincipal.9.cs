@@ -220,19 +220,19 @@ namespace CalraVel
                         // The shared recordsets are closed before the registration form opens,
                         // presumably so edits made there are re-read afterwards. A failure is
                         // shown and the form still opens.
-                        if (mdlDados.rscmdTransportadoras.State != ConnectionState.Closed)
+                        if (mdlDados.rscmdTransportadoras.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                         {
                             mdlDados.rscmdTransportadoras.Close();
                         }
-                        if (mdlDados.rscmdEmpresa.State != ConnectionState.Closed)
+                        if (mdlDados.rscmdEmpresa.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                         {
                             mdlDados.rscmdEmpresa.Close();
                         }
-                        if (mdlDados.rscmdProdutos.State != ConnectionState.Closed)
+                        if (mdlDados.rscmdProdutos.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                         {
                             mdlDados.rscmdProdutos.Close();
                         }
-                        if (mdlDados.rscmdSetores.State != ConnectionState.Closed)
+                        if (mdlDados.rscmdSetores.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                         {
                             mdlDados.rscmdSetores.Close();
                         }
