@@ -582,7 +582,9 @@ namespace CalraVel
         }
         private void rdEpe_NovoEixo(object sender, EventArgs eventArgs)
         {
-
+            // The estimated axles go to the queue of the selected scale (the sum uses scale 1's),
+            // where frmPesoPorEixo takes them.
+            NovoEixoDetectado(modDeclara.bal == 2 ? 0 : modDeclara.bal);
         }
 
         private void NovoEixoDetectado(int index)

@@ -832,7 +832,7 @@ namespace CalraVel
                     }
                     if (Simulate.IsNumeric(txtTara.Text))
                     {
-                        mdlDados.rscmdPlacasRegistradas.Fields("Tara", dblTara);
+                        mdlDados.rscmdPlacasRegistradas.SetFields("Tara", dblTara);
                     }
                     if (lIntCodTipoCaminhao >= 0)
                     {

@@ -828,6 +828,8 @@ namespace CalraVel
             // 
             resources.ApplyResources(this.txtObs3, "txtObs3");
             this.txtObs3.Name = "txtObs3";
+            this.txtObs3.Enter += new System.EventHandler(this.TxtObs3_Enter);
+            this.txtObs3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs3_KeyPress);
             // 
             // lblObs2
             // 
@@ -838,6 +840,8 @@ namespace CalraVel
             // 
             resources.ApplyResources(this.txtObs2, "txtObs2");
             this.txtObs2.Name = "txtObs2";
+            this.txtObs2.Enter += new System.EventHandler(this.TxtObs2_Enter);
+            this.txtObs2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs2_KeyPress);
             // 
             // lblObs1
             // 
@@ -849,6 +853,8 @@ namespace CalraVel
             resources.ApplyResources(this.txtObs1, "txtObs1");
             this.txtObs1.Name = "txtObs1";
             this.txtObs1.TextChanged += new System.EventHandler(this.txtObs1_TextChanged);
+            this.txtObs1.Enter += new System.EventHandler(this.txtObs1_Enter);
+            this.txtObs1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs1_KeyPress);
             // 
             // btnSai
             // 
