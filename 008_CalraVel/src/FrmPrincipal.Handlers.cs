@@ -75,7 +75,7 @@ namespace CalraVel
         /// The button's second click event leads to the same close; enabling tmrFecha twice closes
         /// once.
         /// </summary>
-        private void btnSai_ButtonClick()
+        private void btnSai_ButtonClick(object sender, EventArgs e)
         {
             btnSai_ClickEvent();
         }
@@ -83,7 +83,7 @@ namespace CalraVel
         /// <summary>
         /// Opens the configuration, or brings the open one to the front.
         /// </summary>
-        private void btnConfiguracao_ButtonClick()
+        private void btnConfiguracao_ButtonClick(object sender, EventArgs e)
         {
             btnConfiguracao_ClickEvent();
         }
@@ -92,7 +92,7 @@ namespace CalraVel
         /// Cancels the weighing in progress. After btnCancelar_Click has cancelled it, the screen
         /// is idle and nothing is cancelled twice.
         /// </summary>
-        private void btnCancelar_ButtonClick()
+        private void btnCancelar_ButtonClick(object sender, EventArgs e)
         {
             if (lIntTipoPesagem != Constantes.PesagemStatus.Nenhuma)
             {
