@@ -9,10 +9,11 @@ namespace CalraVel.Modelo
         public string Nome { get; set; }
         public double PesoTara { get; set; }
 
-        /// <summary>
-        /// Which side of a weighing a tare belongs to; also the index of modDeclara.Taras and the
-        /// stored status of taras_da_pesagem.
-        /// </summary>
-        public enum Status { entrada = 0, saida = 1 }
+        /// <summary>Index of modDeclara.Taras and the status stored in taras_da_pesagem.</summary>
+        public enum Status
+        {
+            entrada = 0,
+            saida = 1
+        }
     }
 }
