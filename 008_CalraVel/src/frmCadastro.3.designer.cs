@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic.CompilerServices;
-using pbtc;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@
 
 namespace CalraVel
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	internal partial class frmCadastro : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;

@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic.CompilerServices;
-using Oracle.ManagedDataAccess.Client;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,14 +6,8 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CalraVel.ControlesSection;
 using CalraVel.DAO;
-using CalraVel.Library;
-using CalraVel.Querys;
 using CalraVel.Resources;
-using CalraVel.Transfer;
-using CalraVel.Util;
-using CalraVel.WTButtom;
 
 namespace CalraVel
 {

@@ -55,16 +55,16 @@ namespace CalraVel
 		}
 		private void btnCamera_Click(object eventSender, System.EventArgs eventArgs)
 		{
-			var oFrm = new Tela.Configuracao.frmConfigCameras();
+			var oFrm = new frmConfigCameras();
 			modDeclara.MostraTela(oFrm, this);
 		}
 		private void btnConfigEstoque_Click(object eventSender, System.EventArgs eventArgs)
 		{
-			modDeclara.MostraTela(new Tela.Configuracao.frmConfigEstoque(), this);
+			modDeclara.MostraTela(new frmConfigEstoque(), this);
 		}
 		private void btnConfigFatoresDePerda_Click(object eventSender, System.EventArgs eventArgs)
 		{
-			modDeclara.MostraTela(new Tela.Configuracao.frmConfigFatorDePerda(), this);
+			modDeclara.MostraTela(new frmConfigFatorDePerda(), this);
 		}
 		private void btnConfigPesagem_Click(object eventSender, System.EventArgs eventArgs)
 		{

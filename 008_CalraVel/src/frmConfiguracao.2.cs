@@ -3,8 +3,6 @@ using clsBanco;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using WTButtonNet;
-using CalraVel.Application.UseCase.Config;
-using CalraVel.Dominio;
 using CalraVel.Modelo;
 
 namespace CalraVel;

@@ -3,11 +3,8 @@ using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using CalraVel.Enumeradores;
-using CalraVel.Extensions;
 using CalraVel.Modelo;
 using CalraVel.Tela.Configuracao;
-using CalraVel.Utils;
 
 namespace CalraVel
 {

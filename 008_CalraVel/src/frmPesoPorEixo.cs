@@ -1,6 +1,5 @@
 using clsBanco;
 using ControleDeDosagem;
-using Fncbase;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

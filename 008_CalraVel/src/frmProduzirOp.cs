@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NLib.Formulario;
 using CalraVel.My;
 
 namespace CalraVel

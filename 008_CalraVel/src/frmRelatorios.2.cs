@@ -3,7 +3,6 @@ using clsBanco;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Oracle.ManagedDataAccess.Client;
 using System;
 using System.IO;
 using System.Collections.Generic;
