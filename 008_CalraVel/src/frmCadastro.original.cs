@@ -76,7 +76,7 @@ namespace CalraVel
 			try {
 				// The product recordset may still be closed when this first runs, so it is opened
 				// on demand.
-				if (mdlDados.rscmdProdutos.State == ADODB.ObjectStateEnum.adStateClosed) {
+				if (mdlDados.rscmdProdutos.State == clsBanco.clsBanco.adStateEnum.adStateClosed) {
 					mdlDados.rscmdProdutos.Open();
 				}
 				// Move to the first row before the filter is applied.

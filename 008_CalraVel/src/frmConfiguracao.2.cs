@@ -27,9 +27,8 @@ internal partial class frmConfiguracao
       imp1.TipoAcesso = 0;
       imp1.BaudRate = 9600;
 
-      // The stored number is cast straight to enumPortaImp, so its numbering in the file has to
-      // match that enum.
-      imp1.TipoAcesso = (enumPortaImp)modDeclara.oClsIni.GetInt("Config", "TipoImpressora", 1);
+      // The stored number is the access code SelecionarImpressora.TipoAcesso takes as it is.
+      imp1.TipoAcesso = modDeclara.oClsIni.GetInt("Config", "TipoImpressora", 1);
       imp1.chkImprimirDadosPuros.Checked = modDeclara.oClsIni.GetBoolean("Config", "ImprimirDadosPuros", false);
       // The stored value is 1-based and the combo index is 0-based, so it is shifted down by one.
       // With no key the default is FormatoImpressora, reset to 0 just above, which gives index -1
@@ -60,7 +59,7 @@ internal partial class frmConfiguracao
 
       imp2.BaudRate = 9600;
 
-      imp2.TipoAcesso = (enumPortaImp)modDeclara.oClsIni.GetInt("Config", "TipoImpressora2", 1);
+      imp2.TipoAcesso = modDeclara.oClsIni.GetInt("Config", "TipoImpressora2", 1);
       imp2.chkImprimirDadosPuros.Checked = modDeclara.oClsIni.GetBoolean("Config", "ImprimirDadosPuros2", false);
       imp2.cmbFormatoImpressora.SelectedIndex = modDeclara.oClsIni.GetInt("Config", "FormatoImpressora2", imp2.FormatoImpressora) - 1;
       imp2.txtPortaComImp.Text = modDeclara.oClsIni.ReadINI("Config", "PortaComImp2", 2.ToString());

@@ -857,7 +857,7 @@ namespace CalraVel
 				}
 				// When no OP has been loaded yet, the item recordset is opened with filter op = -1
 				// so AddNew has an open set to work on.
-				if (mdlDados.rscmdItensDeOp.State == ConnectionState.Closed)
+				if (mdlDados.rscmdItensDeOp.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 				{
 					clsErro.Acao = "Abrindo a tabela ItensDeOp";
 					mdlDados.rscmdItensDeOp.Open(SqlItens("io.op = " + -1));

@@ -730,7 +730,7 @@ namespace CalraVel
 				// When no order has been selected yet, the items recordset is opened with an order
 				// number of -1. That returns an empty set with the right columns, so AddNew has
 				// something to add to.
-				if (mdlDados.rscmdItensDePedido.State == System.Data.ConnectionState.Closed) {
+				if (mdlDados.rscmdItensDePedido.State == clsBanco.clsBanco.adStateEnum.adStateClosed) {
 					lObjErro.Acao = "Abrindo a tabela ItensDePedido";
 					mdlDados.rscmdItensDePedido.Open(SqlItens("ip.pedido = " + -1));
 					grdItens.DataSource = mdlDados.rscmdItensDePedido.DataSource();

@@ -1,5 +1,5 @@
 // Stand-in for the outside picture-button control WTButtonNet (not served by any registry).
-// Only the members the project calls: four pictures by state and three click events.
+// Only the members the project calls: four pictures by state and three click events (ButtonClick passes the button, as frmEscolheCaminhao reads it).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,7 +9,7 @@ namespace WTButtonNet
     public class WTButtonNet : Control
     {
         public delegate void OnClickEventHandler();
-        public delegate void ButtonClickEventHandler();
+        public delegate void ButtonClickEventHandler(object sender, EventArgs e);
         public delegate void ClickEventHandler();
 
         public new event OnClickEventHandler OnClick;
@@ -46,7 +46,7 @@ namespace WTButtonNet
         {
             if (!Enabled) return;
             OnClick?.Invoke();
-            ButtonClick?.Invoke();
+            ButtonClick?.Invoke(this, EventArgs.Empty);
             Click?.Invoke();
         }
 
