@@ -1083,6 +1083,12 @@ namespace CalraVel
             get { return ResourceManager.GetString("Obrigatorio", resourceCulture); }
         }
 
+        /// <summary>Obs.</summary>
+        internal static string Obs
+        {
+            get { return ResourceManager.GetString("Obs", resourceCulture); }
+        }
+
         /// <summary>Obs. 1</summary>
         internal static string Obs1
         {

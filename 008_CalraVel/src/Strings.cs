@@ -22,11 +22,3 @@ namespace CalraVel.Constantes
     {
     }
 }
-
-namespace CalraVel.Resources
-{
-    /// <summary>The same texts under the name CalraVel.Resources.Strings.</summary>
-    internal class Strings : CalraVel.Strings
-    {
-    }
-}

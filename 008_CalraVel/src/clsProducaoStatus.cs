@@ -7,6 +7,16 @@ namespace CalraVel
     /// </summary>
     internal static class clsPesagem
     {
+        /// <summary>SubPesagens.status / procstatus of production sub-weighings (Constantes.PesagemStatus).</summary>
+        public enum Status
+        {
+            PRECADASTRO = CalraVel.Constantes.PesagemStatus.PreCadastro,
+            SUBPESAGEM = CalraVel.Constantes.PesagemStatus.PreProducao,
+            SUBPESAGEM_REFILO = CalraVel.Constantes.PesagemStatus.Refilo,
+            SUBPESAGEM_RETORNO_DE_FOTO = CalraVel.Constantes.PesagemStatus.PreProduzidoFornecido,
+            SUBPESAGEM_TIRA_CORTADA = CalraVel.Constantes.PesagemStatus.Producao
+        }
+
         public enum enmstatus
         {
             Pendente = 0,

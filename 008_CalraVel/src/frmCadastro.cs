@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CalraVel.DAO;
-using CalraVel.Resources;
 
 namespace CalraVel
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using CalraVel.Resources;
 
 #endregion
 
