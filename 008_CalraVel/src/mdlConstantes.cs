@@ -1,11 +1,11 @@
 namespace CalraVel
 {
-    /// <summary>Codes of internal operations written to the event log (pblRegistraAcao's tipo).</summary>
-    public static class mdlConstantes
+    internal static class mdlConstantes
     {
+        /// <summary>Event types of pblRegistraAcao for internal operations.</summary>
         public enum OperacaoInterna
         {
-            // entering/leaving a module is logged with type 2 (see EntrouEmCadastro/SaiuDeCadastro)
+            /// <summary>Entering/leaving the archive is recorded as a transit event, like the registration screen.</summary>
             ArquivaPesagens = 2
         }
     }
