@@ -42,9 +42,9 @@ namespace CalraVel
                 new CampoOpcional("nomeLargura", "mostraLargura", "obrigaLargura", Strings.Largura, false, false, false),
                 new CampoOpcional("nomeespessura", "mostraespessura", "obrigaespessura", Strings.Espessura, false, false, false),
                 new CampoOpcional("nomeDataDefabricacao", "mostraDataDeFabricacao", "obrigaDataDeFabricacao", Strings.DataDeFabricacao, false, false, false),
-                new CampoOpcional("nomeObs1", "mostraObs1", "obrigaObs1", Strings.Obs, false, true, false),
-                new CampoOpcional("nomeObs2", "mostraObs2", "obrigaObs2", Strings.Obs, false, true, false),
-                new CampoOpcional("nomeObs3", "mostraObs3", "obrigaObs3", Strings.Obs, false, true, false),
+                new CampoOpcional("nomeObs1", "mostraObs1", "obrigaObs1", Strings.Obs1, false, true, false),
+                new CampoOpcional("nomeObs2", "mostraObs2", "obrigaObs2", Strings.Obs2, false, true, false),
+                new CampoOpcional("nomeObs3", "mostraObs3", "obrigaObs3", Strings.Obs3, false, true, false),
             };
         }
 

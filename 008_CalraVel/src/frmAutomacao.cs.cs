@@ -46,7 +46,7 @@ namespace CalraVel
             if (lCmmPainel[recno].Conectado)
             {
                 lCmmPainel[recno].Desconectar();
-                Btn.Text = Resources.Conectar;
+                Btn.Text = Properties.Resources.Conectar;
             }
             else
             {
@@ -69,7 +69,7 @@ namespace CalraVel
                     {
                         // The panel number shown to the user is one-based, so index 0 is reported
                         // as panel 1.
-                        MessageBox.Show(Resources.Erro_ao_iniciar_a_comunicação_ + (recno + 1).ToString() + "\n" + lCmmPainel[recno].UltimoErro, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Properties.Resources.Erro_ao_iniciar_a_comunicação_ + (recno + 1).ToString() + "\n" + lCmmPainel[recno].UltimoErro, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {

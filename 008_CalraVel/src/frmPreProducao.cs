@@ -640,7 +640,7 @@ namespace CalraVel
 
 		private void tmrMostraPeso_Tick(object sender, System.EventArgs e)
 		{
-			if (!modDeclara.pBlnFalhaComm && !modDeclara.pBlnSobreCarga) {
+			if (!modDeclara.pBlnFalhaComm[modDeclara.bal] && !modDeclara.pBlnSobreCarga) {
 				lblPeso.Text = modDeclara.pDblPeso.ToString(modDeclara.pStrMasc);
 				if ((modDeclara.pStrSinal == "-")) {
 					lblSinal.Text = "-";
@@ -650,14 +650,14 @@ namespace CalraVel
 			} else {
 				lblPeso.Text = "++++++";
 			}
-			lblFalha.Visible = modDeclara.pBlnFalhaComm;
+			lblFalha.Visible = modDeclara.pBlnFalhaComm[modDeclara.bal];
 			lblEstavel.Visible = !modDeclara.pBlnOscilando;
 			lblOscilando.Visible = modDeclara.pBlnOscilando;
 
 			if (lIntStatus == (int)clsPesagem.enmstatus.Pendente) {
 				// Adding the trim needs a stable, non-negative reading with no communication
 				// failure or overload, and a trim that has not been added yet.
-				btnAdicionarRefilo.Enabled = !modDeclara.pBlnFalhaComm && !modDeclara.pBlnOscilando && !modDeclara.pBlnSobreCarga && (modDeclara.pStrSinal != "-") && !lBlnFinalizou;
+				btnAdicionarRefilo.Enabled = !modDeclara.pBlnFalhaComm[modDeclara.bal] && !modDeclara.pBlnOscilando && !modDeclara.pBlnSobreCarga && (modDeclara.pStrSinal != "-") && !lBlnFinalizou;
 			}
 
 		}

@@ -742,7 +742,7 @@ namespace CalraVel
         {
             // The reading, sign and bundle check are updated only when there is no comm failure
             // and no overload. Otherwise the display shows "++++++".
-            if (!modDeclara.pBlnFalhaComm && !modDeclara.pBlnSobreCarga)
+            if (!modDeclara.pBlnFalhaComm[modDeclara.bal] && !modDeclara.pBlnSobreCarga)
             {
                 lblPeso.Text = modDeclara.pDblPeso.ToString(modDeclara.pStrMasc);
                 if (modDeclara.pStrSinal == "-")
@@ -757,12 +757,12 @@ namespace CalraVel
                 lblPeso.Text = "++++++";
             }
 
-            lblFalha.Visible = modDeclara.pBlnFalhaComm;
+            lblFalha.Visible = modDeclara.pBlnFalhaComm[modDeclara.bal];
             lblEstavel.Visible = !modDeclara.pBlnOscilando;
             lblOscilando.Visible = modDeclara.pBlnOscilando;
 
             //NI 07/10/2011
-            btnAdicionar.Enabled = !modDeclara.pBlnFalhaComm
+            btnAdicionar.Enabled = !modDeclara.pBlnFalhaComm[modDeclara.bal]
                 && !modDeclara.pBlnOscilando
                 && !modDeclara.pBlnSobreCarga
                 && (modDeclara.pStrSinal != "-")
