@@ -27,7 +27,7 @@ using clsBanco;
 
 namespace CalraVel
 {
-    internal static class mdlImpressao
+    internal static partial class mdlImpressao
     {
         private const int TAM_NF = 12;
 
