@@ -1,82 +1,49 @@
-using System;
-using System.IO;
-using CalraVel.Modelo;
-
 namespace CalraVel
 {
     /// <summary>
-    /// Entry points of the production screens (pre-production, orders, supplied products): each
-    /// prints a TiqueteNome template on the ticket printer, with the fields read from the record
-    /// sets those screens keep on the row being printed.
+    /// Printing entry points of the production screens (pre-production, production orders,
+    /// orders). Each prints a ticket template of PastaTiquete through LerArquivo on the first
+    /// printer; the template's production fields (100-199) read the record sets the screen keeps
+    /// positioned (strip in rscmdSubPesagens, bale in rscmdProdAcabTemp, order in rscmdPedidos,
+    /// production order in rscmdOrdensDeProducao, supplied item in rscmdProdutosFornecidos).
     /// </summary>
     internal static partial class mdlImpressao
     {
-        /// <summary>The ticket printer with another template (a name in PastaTiquete or a full path).</summary>
-        private static Impressora ImpressoraDoTiquete(string arquivo)
+        private static void ImprimirModelo(string arquivo, clsBanco.clsBanco rs, bool isEmail)
         {
-            Impressora impressora = impressoras[0];
-            impressora.NomeTiqute = Path.IsPathRooted(arquivo) || arquivo.StartsWith(modDeclara.PastaTiquete) ? arquivo : modDeclara.PastaTiquete + arquivo;
-            return impressora;
+            impressoras[0].NomeTiqute = arquivo;
+            LerArquivo(impressoras[0], rs, isEmail, false, false);
+        }
+
+        /// <summary>General ticket of a production order or an order (TiqueteOPG/TiquetePedG); imprimir false prints nothing.</summary>
+        public static void LerArquivo(string arquivo, bool isEmail, bool imprimir)
+        {
+            if (imprimir)
+                ImprimirModelo(arquivo, mdlDados.rscmdOrdensDeProducao, isEmail);
         }
 
         /// <summary>
-        /// Prints a general list of an order (TiqueteOPG, from the current OrdensDeProducao row) or
-        /// of a sales order (TiquetePedG, from Pedidos and its items). aBlnLista starts the
-        /// @IN..@FI loop of the template on the first row.
+        /// Ticket of a strip or strip list of a coil (TiquetePPI/TiquetePPG) or of an order item
+        /// supplied (TiquetePedI): the fields of the weighing aLngTiquete, then the template. The
+        /// other flags of the old call (copies, list) are the template's and the printer's.
         /// </summary>
-        public static void LerArquivo(string arquivo, bool isEmail, bool aBlnLista)
+        public static void PreparaTiquete(int aLngTiquete, bool aBlnEmail, bool isAcumulacao, bool pesarPorEixo, string arquivo, int copias, bool lista, bool reimpressao)
         {
-            clsBanco.clsBanco rs = Path.GetFileName(arquivo).StartsWith("TiquetePed", StringComparison.OrdinalIgnoreCase)
-                ? mdlDados.rscmdPedidos : mdlDados.rscmdOrdensDeProducao;
-            if (aBlnLista && rs.RecordCount > 0) rs.MoveFirst();
-            LerArquivo(ImpressoraDoTiquete(arquivo), rs, isEmail, false, false);
+            var rsPesagens = new clsBanco.clsBanco(mdlDados.cnnCalraVel, modDeclara.pIntTipoBanco);
+            rsPesagens.Open(QuerysEmGeral.sqlPesagens($"p.tiquete = {aLngTiquete}", true));
+            PrepararCampos(aLngTiquete, rsPesagens, true, pesarPorEixo);
+            rsPesagens.Close();
+            ImprimirModelo(modDeclara.PastaTiquete + arquivo, mdlDados.rscmdSubPesagens, aBlnEmail);
         }
 
-        /// <summary>
-        /// Prints a pre-production ticket (TiquetePPI/PPG, rows of SubPesagens of the ticket) or
-        /// the ticket of a supplied product (TiquetePedI, the current ProdutosFornecidos row).
-        /// aBlnRegistroAtual keeps the row the screen is on; otherwise numPesagem (when not -1)
-        /// picks the sub-weighing. aBlnLista starts the template's @IN..@FI loop on the first row.
-        /// </summary>
-        public static void PreparaTiquete(long tiquete, bool aBlnRegistroAtual, bool aBlnEmail, bool isAcumulacao, string arquivo,
-                                          int numPesagem, bool aBlnLista, bool pesarPorEixo)
+        /// <summary>Label of bale num of item item of production order op (TiqueteOPI).</summary>
+        public static void ImprimirFardos(int op, int item, int num)
         {
-            clsExibeErro lLogErro = new clsExibeErro();
-            try
-            {
-                clsBanco.clsBanco rs = arquivo.StartsWith("TiquetePed", StringComparison.OrdinalIgnoreCase)
-                    ? mdlDados.rscmdProdutosFornecidos : mdlDados.rscmdSubPesagens;
-                lLogErro.Acao = "Preparando o tíquete " + arquivo + " da pesagem " + tiquete;
-                if (aBlnLista && rs.RecordCount > 0)
-                    rs.MoveFirst();
-                else if (!aBlnRegistroAtual && numPesagem >= 0)
-                    rs.Find("num_pesagem", numPesagem);
-                LerArquivo(ImpressoraDoTiquete(arquivo), rs, aBlnEmail, isAcumulacao, pesarPorEixo);
-            }
-            catch (Exception e)
-            {
-                lLogErro.ExibeErro(e);
-            }
-        }
-
-        /// <summary>Prints the label (TiqueteOPI) of one bale of an order item.</summary>
-        public static void ImprimirFardos(long op, int item, int numProd)
-        {
-            clsExibeErro lLogErro = new clsExibeErro();
-            try
-            {
-                lLogErro.Acao = "Abrindo o fardo " + numProd + " do item " + item + " da OP " + op;
-                mdlDados.rscmdProdAcabTemp.Open(QuerysEmGeral.SqlItensSubItens("pa.op = " + op + " AND pa.item = " + item + " AND pa.num_prod = " + numProd));
-                if (mdlDados.rscmdProdAcabTemp.RecordCount > 0)
-                {
-                    LerArquivo(ImpressoraDoTiquete(TiqueteNome.OpItens), mdlDados.rscmdProdAcabTemp, false, false, false);
-                }
+            if (mdlDados.rscmdProdAcabTemp.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                 mdlDados.rscmdProdAcabTemp.Close();
-            }
-            catch (Exception e)
-            {
-                lLogErro.ExibeErro(e);
-            }
+            mdlDados.rscmdProdAcabTemp.Open(QuerysEmGeral.SqlItensSubItens($"pa.op = {op} AND pa.item = {item} AND pa.num_prod = {num}"));
+            if (mdlDados.rscmdProdAcabTemp.RecordCount > 0)
+                ImprimirModelo(modDeclara.PastaTiquete + TiqueteNome.OpItens, mdlDados.rscmdProdAcabTemp, false);
         }
     }
 }
