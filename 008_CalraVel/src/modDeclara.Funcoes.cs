@@ -765,22 +765,27 @@ namespace CalraVel
             btn.DisabledPicture = rm.GetObject(tipo + "1_desabilitado", Properties.Resources.Culture) as Image ?? normal;
         }
 
-        /// <summary>Image-set name whose first letters match the button name (relatorio: relatorios, corrige: corrigir).</summary>
+        /// <summary>
+        /// Image-set name for a button name: the same name, else one starting with its first
+        /// letters (relatorio: relatorios, corrige: corrigir, sai: sair), else one containing it
+        /// (tiquete: ultimotiquete).
+        /// </summary>
         private static string ProcurarImagem(string nome)
         {
             var rs = Properties.Resources.ResourceManager.GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true);
-            if (rs == null) return null;
-            string melhor = null;
-            int tamanho = Math.Min(nome.Length, 5);
+            if (rs == null || nome.Length < 3) return null;
+            string inicio = nome.Substring(0, Math.Min(nome.Length, 5));
+            string porInicio = null, porParte = null;
             foreach (System.Collections.DictionaryEntry entrada in rs)
             {
                 string chave = (string)entrada.Key;
                 if (!chave.EndsWith("2_normal")) continue;
                 string prefixo = chave.Substring(0, chave.Length - "2_normal".Length);
                 if (prefixo == nome) return prefixo;
-                if (tamanho >= 4 && prefixo.StartsWith(nome.Substring(0, tamanho)) && melhor == null) melhor = prefixo;
+                if (porInicio == null && prefixo.StartsWith(inicio)) porInicio = prefixo;
+                if (porParte == null && prefixo.Contains(nome)) porParte = prefixo;
             }
-            return melhor;
+            return porInicio ?? porParte;
         }
 
         /// <summary>Returns the image of PastaLogo matching the pattern (e.g. "Logo.*"), or the current one.</summary>
