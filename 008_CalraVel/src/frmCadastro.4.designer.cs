@@ -604,7 +604,6 @@ namespace CalraVel
 			this._SSTab1_TabPage0.Controls.Add(this.dgrdTabelaTransportadora);
 			this.dgrdTabelaTransportadora.AllowUserToAddRows = false;
 			this.dgrdTabelaTransportadora.AllowUserToDeleteRows = false;
-			this.dgrdTabelaTransportadora.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosTransportadora
 			// 
@@ -966,7 +965,6 @@ namespace CalraVel
 			this._SSTab1_TabPage1.Controls.Add(this.dgrdTabelaEmpresa);
 			this.dgrdTabelaEmpresa.AllowUserToAddRows = false;
 			this.dgrdTabelaEmpresa.AllowUserToDeleteRows = false;
-			this.dgrdTabelaEmpresa.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosEmpresa
 			// 
@@ -1559,7 +1557,6 @@ namespace CalraVel
 			this._SSTab1_TabPage2.Controls.Add(this.dgrdTabelaProduto);
 			this.dgrdTabelaProduto.AllowUserToAddRows = false;
 			this.dgrdTabelaProduto.AllowUserToDeleteRows = false;
-			this.dgrdTabelaProduto.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosProduto
 			// 
@@ -1713,7 +1710,6 @@ namespace CalraVel
 			this._SSTab1_TabPage3.Controls.Add(this.dgrdTabelaSetor);
 			this.dgrdTabelaSetor.AllowUserToAddRows = false;
 			this.dgrdTabelaSetor.AllowUserToDeleteRows = false;
-			this.dgrdTabelaSetor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosSetor
 			// 
@@ -2098,7 +2094,6 @@ namespace CalraVel
 			this._SSTab1_TabPage4.Controls.Add(this.dgrdTabelaUsuario);
 			this.dgrdTabelaUsuario.AllowUserToAddRows = false;
 			this.dgrdTabelaUsuario.AllowUserToDeleteRows = false;
-			this.dgrdTabelaUsuario.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosUsuario
 			// 
@@ -2510,7 +2505,6 @@ namespace CalraVel
 			this._SSTab1_TabPage5.Controls.Add(this.dgrdTabelaVeiculo);
 			this.dgrdTabelaVeiculo.AllowUserToAddRows = false;
 			this.dgrdTabelaVeiculo.AllowUserToDeleteRows = false;
-			this.dgrdTabelaVeiculo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosVeiculo
 			// 
@@ -2669,7 +2663,6 @@ namespace CalraVel
 			this.tabPage1.Controls.Add(this.dgrdTabelaTara);
 			this.dgrdTabelaTara.AllowUserToAddRows = false;
 			this.dgrdTabelaTara.AllowUserToDeleteRows = false;
-			this.dgrdTabelaTara.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 
 			// lblNumRegistrosTara
 			// 
