@@ -17,9 +17,10 @@ namespace CalraVel
             {
                 if (CarregaConfiguracao_blnStart == false)
                 {
-                    LeNumeroDoTiquete();
-
+                    // The schema is brought up to date before the ticket number is read from it.
                     AtualizarDados();
+
+                    LeNumeroDoTiquete();
                 }
             }
             catch (Exception myError)

@@ -119,6 +119,8 @@ namespace CalraVel
                     oExibeErro.ExibeErro(ex);
                     if (!MostrarArmazenamento(icon))
                         Environment.Exit(1);
+                    // The new setting may name a database that is not there yet.
+                    VerificarSeBancoExiste();
                 }
             }
         }
