@@ -106,7 +106,7 @@ namespace Brivalio
         }
         public int SocketLocalPort
         {
-            get { return oSocket.portaRemota; }
+            get { return oSocket.PortaLocal; }
         }
         public string SocketLocalIP
         {
@@ -210,8 +210,7 @@ namespace Brivalio
 
             try
             {
-                oSocket.portaRemota = PortaTcp;
-                oSocket.SocketListen();
+                oSocket.SocketListen(PortaTcp);
                 a = true;
                 tmrStatus.Enabled = true;
             }
@@ -356,15 +355,13 @@ namespace Brivalio
         }
         private void oSocket_CloseEvent(WTSocket Sender)
         {
+            if (!oSocket.isFechado)
+                oSocket.Close();
         }
         private void oSocket_ConnectionRequest(WTSocket Sender)
         {
             try
             {
-                if (!oSocket.isFechado)
-                {
-                    oSocket.Close();
-                }
                 oSocket.aceitarConexao(oSocket);
             }
             catch (System.Exception excep)

@@ -768,14 +768,18 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Resends lStrSendData every tick while the socket is connecting. After 2000 ms of ticks
-        /// the socket is closed and the cycle ends. At the 200 ms interval that is 10 ticks.
+        /// Sends lStrSendData on the first tick the socket is connected, and the cycle ends. If it
+        /// is not connected within 2000 ms of ticks the socket is closed and the cycle ends. At the
+        /// 200 ms interval that is 10 ticks.
         /// </summary>
         void tmrConfirma_Tick(object eventSender, EventArgs eventArgs)
         {
-            if (Winsock1.IsConectando)
+            if (Winsock1.isConectado)
             {
                 Winsock1.Send(lStrSendData);
+                tmrConfirma.Enabled = false;
+                tmrConfirma_Tick_intTm = 0;
+                return;
             }
             tmrConfirma_Tick_intTm++;
             if (tmrConfirma_Tick_intTm * tmrConfirma.Interval >= 2000)
@@ -790,7 +794,8 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Does not send directly. It arms tmrConfirma, which repeats the text for up to 2 s.
+        /// Does not send directly. It arms tmrConfirma, which sends the text once the link is up,
+        /// waiting up to 2 s.
         /// </summary>
         public void TransmiteBge(string StrTxt)
         {
@@ -854,18 +859,14 @@ namespace Brivalio
             switch (Conec)
             {
                 case TipoDeConexao.wtbalSerial:
-                    ComunicarSerial(Convert.ToInt16(Ind), lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
-                    break;
+                    return ComunicarSerial(Convert.ToInt16(Ind), lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
                 case TipoDeConexao.wtbaltcp:
-                    ComunicarTcp(Convert.ToInt16(Ind), lStrIp, lLngPortaTcp);
-                    break;
+                    return ComunicarTcp(Convert.ToInt16(Ind), lStrIp, lLngPortaTcp);
                 case TipoDeConexao.wtbalTcpServer:
-                    ComunicarTcpServer(Convert.ToInt16(Ind), lLngPortaTcp);
-                    break;
+                    return ComunicarTcpServer(Convert.ToInt16(Ind), lLngPortaTcp);
                 default:
                     throw new ArgumentOutOfRangeException();
             }
-            return false;
         }
 
         /// <summary>
@@ -1289,6 +1290,7 @@ namespace Brivalio
                     vWeighed = LerWT27D(lStrDado);
                     break;
                 case Indicador.EPM_SP2400:
+                case Indicador.EPM_SP2500:
                     vWeighed = LerEpmSp2400(lStrDado);
                     break;
                 case Indicador.W11:
@@ -2843,6 +2845,7 @@ namespace Brivalio
         void Winsock1_ConnectionRequest(WTSocket sender)
         {
             lBlnAceitandoConexao = true;
+            Winsock1.aceitarConexao(Winsock1);
             lBlnAceitandoConexao = false;
             // A new client resets the change tracking, so the first BGE frame of this connection
             // is accepted.
@@ -2865,7 +2868,7 @@ namespace Brivalio
             string cStrDado = null;
             int i = 0;
             bool ValorRetorno = false;
-            if (string.IsNullOrEmpty(aStrDado))
+            if (string.IsNullOrEmpty(aStrDado) || CarFinal == null)
             {
                 return false;
             }

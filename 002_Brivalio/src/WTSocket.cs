@@ -315,10 +315,11 @@ namespace Brivalio
             try
             {
                 oSocket.EndConnect(ar);
-                // Receiving is started before the connected flag and ConexaoRealizada, so data
-                // cannot arrive before a receive is posted.
-                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
+                _portaLocal = ((IPEndPoint)oSocket.LocalEndPoint).Port;
+                // The connected flag is set before receiving starts, so data already waiting is
+                // not dropped by a handler that checks it.
                 lBlnConectado = true;
+                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
                 if (ConexaoRealizada != null)
                 {
                     ConexaoRealizada(this);
@@ -379,8 +380,8 @@ namespace Brivalio
             try
             {
                 oSocket = server.oSocketServer.EndAccept(server.lAr);
-                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
                 lBlnConectado = true;
+                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
                 lstrIpCliente = ((IPEndPoint)(oSocket.RemoteEndPoint)).Address.ToString();
                 lStrIpRemoto = lstrIpCliente;
                 if (ConexaoRealizada != null)

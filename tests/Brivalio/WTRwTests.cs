@@ -1,0 +1,241 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Brivalio;
+using IndicatorSim;
+using Xunit;
+using M = Brivalio.WTRw.Indicador;
+
+namespace CalraVel.Tests.Brivalio
+{
+    internal static class Espera
+    {
+        public static bool Ate(Func<bool> aCondicao, int aIntMs = 3000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < aIntMs)
+            {
+                if (aCondicao()) return true;
+                Thread.Sleep(20);
+            }
+            return aCondicao();
+        }
+
+        public static int PortaLivre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        /// <summary>Calls LerPeso as 008's display timer does until the reading matches.</summary>
+        public static bool Le(WTRw aBal, Func<WTRw, bool> aCondicao, int aIntMs = 3000)
+        {
+            return Ate(() => { aBal.LerPeso(); return aCondicao(aBal); }, aIntMs);
+        }
+
+        public static bool Peso(this WTRw aBal, double aDblPeso) => Math.Abs(aBal.GetPeso() - aDblPeso) < 0.01;
+
+        public static bool Recebeu(this Simulador aSim, string aStrCmd) { lock (aSim.Comandos) return aSim.Comandos.Contains(aStrCmd); }
+    }
+
+    public class WTRwTests
+    {
+        static WTRw Conectar(Simulador aSim, out int aIntPorta)
+        {
+            aIntPorta = aSim.Escutar(0);
+            var bal = new WTRw();
+            if (aSim.Modelo == M.Editavel)
+            {
+                bal.BytesDeSincronizacao = "\r\n";
+                bal.ByteInicial = 6;
+                bal.BytesDePeso = 8;
+                bal.BytesTotal = 18;
+            }
+            bal.ComunicarTcp((int)aSim.Modelo, "127.0.0.1", aIntPorta);
+            return bal;
+        }
+
+        // One row a frame layout: which of stability, gross/net, overload and sign the layout carries.
+        [Theory]
+        [InlineData(new[] { M.WT21, M.WT3000ABS }, true, true, true, true)]
+        [InlineData(new[] { M.WT3000I, M.WT3000IR, M.WT3000IR_ABS }, true, true, true, true)]
+        [InlineData(new[] { M.wtbalWT1000 }, false, false, true, true)]
+        [InlineData(new[] { M.wtbal9091, M.wtbal9091CheckSum }, true, true, true, true)]
+        [InlineData(new[] { M.wtbal3000IP }, true, true, true, true)]
+        [InlineData(new[] { M.WT1000N, M.WT27G, M.WT27R }, true, true, false, true)]
+        [InlineData(new[] { M.WT3000ProB, M.WT3000I_PLUS, M.WT3000I_PRO }, true, true, true, true)]
+        [InlineData(new[] { M.wtbalLider, M.Saturno_SB140 }, true, false, false, true)]
+        [InlineData(new[] { M.BGE, M.OPWEB }, true, true, false, true)]
+        [InlineData(new[] { M.WT27D }, true, true, false, true)]
+        [InlineData(new[] { M.WT27_OP_ETH }, true, true, true, true)]
+        [InlineData(new[] { M.EPM_SP2400, M.EPM_SP2500 }, false, false, true, true)]
+        [InlineData(new[] { M.wtbalMuller }, true, true, true, false)]
+        [InlineData(new[] { M.wtbalDigitron }, true, true, true, true)]
+        [InlineData(new[] { M.W11 }, true, true, false, true)]
+        [InlineData(new[] { M.CONTADORA_520 }, false, true, false, true)]
+        [InlineData(new[] { M.Editavel }, false, false, false, true)]
+        public void Le_peso_sinal_estabilidade_e_bruto_liquido_por_familia(M[] aModelos, bool aBlnEstab, bool aBlnLiq, bool aBlnOl, bool aBlnSinal)
+        {
+            foreach (var modelo in aModelos)
+            {
+                var sim = new Simulador(modelo) { Peso = 1250, Intervalo = 50 };
+                var bal = Conectar(sim, out _);
+                try
+                {
+                    Assert.True(Espera.Le(bal, b => b.Peso(1250) && b.GetStatus() == WTRw.BalStatus.Estavel && (!aBlnLiq || b.GetBrLq() == WTRw.BalBrLq.Bruto)), modelo + " bruto estável");
+                    if (aBlnEstab)
+                    {
+                        sim.Estavel = false;
+                        Assert.True(Espera.Le(bal, b => b.GetStatus() == WTRw.BalStatus.Oscilando), modelo + " oscilando");
+                        sim.Estavel = true;
+                    }
+                    if (aBlnLiq)
+                    {
+                        sim.Tara = 250;
+                        Assert.True(Espera.Le(bal, b => b.Peso(1000) && b.GetBrLq() == WTRw.BalBrLq.Liquido), modelo + " líquido");
+                        sim.Tara = 0;
+                    }
+                    if (aBlnOl)
+                    {
+                        sim.Sobrecarga = true;
+                        Assert.True(Espera.Le(bal, b => b.GetStatus() == WTRw.BalStatus.SobreCarga), modelo + " sobrecarga");
+                        sim.Sobrecarga = false;
+                    }
+                    if (aBlnSinal)
+                    {
+                        sim.Peso = -40;
+                        Assert.True(Espera.Le(bal, b => b.Peso(-40)), modelo + " negativo");
+                    }
+                }
+                finally
+                {
+                    bal.Desconectar();
+                    sim.Parar();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(M.WT21, "MT", "MZ")]
+        [InlineData(M.BGE, "CMD1", "CMD0")]
+        [InlineData(M.WT27D, "TAR;", "CDL;")]
+        [InlineData(M.WT27_OP_ETH, "TAR", "CDL")]
+        public void Tara_e_zero_chegam_ao_indicador_e_mudam_o_peso(M aModelo, string aStrTara, string aStrZero)
+        {
+            var sim = new Simulador(aModelo) { Peso = 1250, Intervalo = 50 };
+            var bal = Conectar(sim, out _);
+            try
+            {
+                Assert.True(Espera.Le(bal, b => b.Peso(1250)));
+                bal.Tarar();
+                Assert.True(Espera.Le(bal, b => b.Peso(0) && b.GetBrLq() == WTRw.BalBrLq.Liquido));
+                sim.Peso = 1500;
+                Assert.True(Espera.Le(bal, b => b.Peso(250)));
+                bal.zerar();
+                Assert.True(Espera.Le(bal, b => b.Peso(0) && b.GetBrLq() == WTRw.BalBrLq.Bruto));
+                Assert.True(sim.Recebeu(aStrTara) && sim.Recebeu(aStrZero));
+            }
+            finally
+            {
+                bal.Desconectar();
+                sim.Parar();
+            }
+        }
+
+        [Fact]
+        public void Modo_por_pedido_le_cada_resposta_ao_RW()
+        {
+            var sim = new Simulador(M.WT21_MODO_COMANDO) { Peso = 830, SoPorPedido = true };
+            var bal = Conectar(sim, out _);
+            try
+            {
+                Assert.True(Espera.Le(bal, b => b.Peso(830)));
+                sim.Peso = 910;
+                Assert.True(Espera.Le(bal, b => b.Peso(910)));
+                Assert.True(sim.Comandos.Count(c => c == "RW") >= 2);
+            }
+            finally
+            {
+                bal.Desconectar();
+                sim.Parar();
+            }
+        }
+
+        [Fact]
+        public void Cliente_tcp_reconecta_apos_silencio()
+        {
+            var sim = new Simulador(M.WT21) { Peso = 100, Intervalo = 50 };
+            var bal = Conectar(sim, out _);
+            try
+            {
+                Assert.True(Espera.Le(bal, b => b.Peso(100)));
+                sim.Derrubar();
+                sim.Peso = 200;
+                Assert.True(Espera.Le(bal, b => b.Peso(200), 6000));
+                Assert.Equal(2, sim.Conexoes);
+            }
+            finally
+            {
+                bal.Desconectar();
+                sim.Parar();
+            }
+        }
+
+        [Fact]
+        public void Modo_escuta_tcp_aceita_o_indicador_que_disca()
+        {
+            int porta = Espera.PortaLivre();
+            var bal = new WTRw();
+            var sim = new Simulador(M.WT21) { Peso = 640, Intervalo = 50 };
+            try
+            {
+                Assert.True(bal.ComunicarTcpServer((int)M.WT21, porta));
+                sim.Discar("127.0.0.1", porta);
+                Assert.True(Espera.Le(bal, b => b.Peso(640)));
+                sim.Derrubar();
+                sim.Peso = 720;
+                Assert.True(Espera.Le(bal, b => b.Peso(720)));
+            }
+            finally
+            {
+                sim.Parar();
+                bal.Desconectar();
+            }
+        }
+
+        // Faults mended: Comunicar() returned false; TransmiteBge never sent and closed the link after
+        // 2 s; a model with no frame layout crashed the process on the first byte.
+        [Fact]
+        public void Comunicar_TransmiteBge_e_modelos_sem_layout()
+        {
+            var sim = new Simulador(M.BGE) { Peso = 300, Intervalo = 50 };
+            int porta = sim.Escutar(0);
+            var bal = new WTRw { TipoConexao = WTRw.TipoDeConexao.TcpClient, IP = "127.0.0.1", PortaTcp = porta, SetIndicador = M.BGE };
+            var semLayout = new[] { M.wtbalNenhum, M.CONFIANCA }.Select(m => { var b = new WTRw(); b.ComunicarTcp((int)m, "127.0.0.1", porta); return b; }).ToArray();
+            try
+            {
+                Assert.True(bal.Comunicar());
+                Assert.True(Espera.Le(bal, b => b.Peso(300)));
+                bal.TransmiteBge("CMDK05");
+                Assert.True(Espera.Ate(() => sim.Recebeu("CMDK05")));
+                Thread.Sleep(2300);
+                sim.Peso = 350;
+                Assert.True(Espera.Le(bal, b => b.Peso(350), 500));
+                Assert.Equal(3, sim.Conexoes);
+                Assert.All(semLayout, b => Assert.False(b.LerPeso()));
+            }
+            finally
+            {
+                bal.Desconectar();
+                foreach (var b in semLayout) b.Desconectar();
+                sim.Parar();
+            }
+        }
+    }
+}
