@@ -228,7 +228,11 @@ namespace CalraVel.Tests.Brivalio
                 sim.Peso = 350;
                 Assert.True(Espera.Le(bal, b => b.Peso(350), 500));
                 Assert.Equal(3, sim.Conexoes);
+                // The bytes for a model without a layout are passed over and the link lives on
+                // (the unmended reader threw on its socket thread, which ends a program).
                 Assert.All(semLayout, b => Assert.False(b.LerPeso()));
+                foreach (var b in semLayout) b.SetIndicador = M.BGE;
+                Assert.All(semLayout, b => Assert.True(Espera.Le(b, x => x.Peso(350), 500)));
             }
             finally
             {
