@@ -21,6 +21,13 @@ namespace clsBanco
       Int = 3,
 
       DateTime = 4,
+
+      // Names the programs use for the same types
+      wt_Text = Varchar, wt_varchar = Varchar, String = Varchar, Text = Varchar,
+      wt_Bool = Bool, wt_boleano = Bool, Boolean = Bool,
+      wt_Numeric = Real, wt_float = Real,
+      wt_IdNumeric = Int, wt_inteiro_longo = Int, Integer = Int, Number = Int,
+      wt_DateTime = DateTime, wt_dataHora = DateTime,
     };
 
     ConnectionManager.TiposDeBanco lTipoBanco;
@@ -76,7 +83,25 @@ namespace clsBanco
         case WtType.Int:
           return MySql.Data.MySqlClient.MySqlDbType.Int32;
         case WtType.Real:
-          return MySql.Data.MySqlClient.MySqlDbType.Float;
+          return MySql.Data.MySqlClient.MySqlDbType.Double;
+      }
+      throw new ApplicationException("Tipo de dado inválido: " + awtType.ToString() + "(" + Convert.ToInt32(awtType).ToString() + ")");
+    }
+
+    internal DbType ToDbType(WtType awtType)
+    {
+      switch (awtType)
+      {
+        case WtType.Varchar:
+          return DbType.String;
+        case WtType.Bool:
+          return DbType.Boolean;
+        case WtType.DateTime:
+          return DbType.DateTime;
+        case WtType.Int:
+          return DbType.Int32;
+        case WtType.Real:
+          return DbType.Double;
       }
       throw new ApplicationException("Tipo de dado inválido: " + awtType.ToString() + "(" + Convert.ToInt32(awtType).ToString() + ")");
     }

@@ -93,16 +93,19 @@ namespace clsBanco
         }
 
         /// <summary>
-        /// Adds a column with a literal SQL value that is stored exactly as given. Only the name
-        /// and value arrays grow here; type, size and auto-increment are filled only by the other
-        /// overload.
+        /// Adds a column with a literal SQL value that is stored exactly as given. Type and size
+        /// are left at their defaults, and the column is never auto-increment.
         /// </summary>
         public void Add(string aStrCampoNome, string aStrCampoValor)
         {
             Array.Resize(ref lStrCampoNome, lIntCount + 1);
             Array.Resize(ref lStrCampoValor, lIntCount + 1);
+            Array.Resize(ref lWtType, lIntCount + 1);
+            Array.Resize(ref lIntSize, lIntCount + 1);
+            Array.Resize(ref lBlnAutoIncrement, lIntCount + 1);
             lStrCampoNome[lIntCount] = aStrCampoNome;
             lStrCampoValor[lIntCount] = aStrCampoValor;
+            lBlnAutoIncrement[lIntCount] = false;
             lIntCount = lIntCount + 1;
         }
 
@@ -251,6 +254,14 @@ namespace clsBanco
                             break;
                         }
 
+                    case ConnectionManager.TiposDeBanco.Sqlite:
+                        {
+                            lIdbAdapter = new System.Data.SQLite.SQLiteDataAdapter(aStrSql, (System.Data.SQLite.SQLiteConnection)lIdbConnection);
+                            lIdbAdapter.SelectCommand.Transaction = lIdbTransaction;
+                            ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Fill(lDataTable);
+                            break;
+                        }
+
                     default:
                         {
                             throw new System.Exception("Tipo de banco não implentado");
@@ -312,7 +323,6 @@ namespace clsBanco
             // EndEdit commits the row being edited in the BindingSource first. Without it, the
             // last change is not yet in the DataTable and would not be saved.
             lBindingSource.EndEdit();
-            var olebuilder = new OleDbCommandBuilder();
 
             // All four commands must already exist, so insert, update and delete must have been
             // built before Open. Each is enlisted in the current transaction, which may be null.
@@ -343,6 +353,12 @@ namespace clsBanco
                 case ConnectionManager.TiposDeBanco.MySql:
                     {
                         updateMySql();
+                        break;
+                    }
+
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    {
+                        ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Update(lDataTable);
                         break;
                     }
 
@@ -394,6 +410,12 @@ namespace clsBanco
                 case ConnectionManager.TiposDeBanco.MySql:
                     {
                         ((MySqlDataAdapter)lIdbAdapter).Dispose();
+                        break;
+                    }
+
+                case ConnectionManager.TiposDeBanco.Sqlite:
+                    {
+                        ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Dispose();
                         break;
                     }
 
@@ -512,6 +534,11 @@ namespace clsBanco
             oCampoEValor.Add(aStrCampoNome, aStrCampoValor);
         }
 
+        public void AddCol(string aStrCampoNome, TiposDeDados.WtType oWtType)
+        {
+            AddCol(aStrCampoNome, oWtType, 255);
+        }
+
         public void AddCol(string aStrCampoNome, TiposDeDados.WtType oWtType, int aIntSize)
         {
             oCampoEValor.Add(aStrCampoNome, oWtType, aIntSize, false, lTipoBanco);
@@ -546,20 +573,20 @@ namespace clsBanco
         /// using the given key columns in the WHERE clause. Each command is bound to the current
         /// connection.
         /// </summary>
-        public void CriaUpdateDeleteCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaUpdateDeleteCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             lIdbUpdateCommand = lComandos.CriaUpdateCommand(aStrTabela, aStrCampoChave, oCampoEValor);
             lIdbUpdateCommand.Connection = lIdbConnection;
             CriaDeleteCommand(aStrTabela, aStrCampoChave);
         }
 
-        public void CriaDeleteCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaDeleteCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             lIdbDeleteCommand = lComandos.CriaDeleteCommand(aStrTabela, aStrCampoChave, oCampoEValor);
             lIdbDeleteCommand.Connection = lIdbConnection;
         }
 
-        public void CriaInsertUpdateCommand(string aStrTabela, string[] aStrCampoChave)
+        public void CriaInsertUpdateCommand(string aStrTabela, params string[] aStrCampoChave)
         {
             CriaInsertCommand(aStrTabela);
             CriaUpdateDeleteCommand(aStrTabela, aStrCampoChave);
@@ -582,6 +609,15 @@ namespace clsBanco
         }
 
         public int State => lIntState;
+
+        /// <summary>
+        /// Values of State, under the names the programs compare it with.
+        /// </summary>
+        public static class adStateEnum
+        {
+            public const int adStateClosed = 0;
+            public const int adStateOpen = 1;
+        }
         #endregion
         #region "Field"
 
@@ -992,7 +1028,7 @@ namespace clsBanco
         /// the items. It also keeps a copy of the matching rows in the same order, so
         /// CampoVinculado can read other columns of a chosen item.
         /// </summary>
-        public void PreencheCombo(ComboBox aCombo, string aStrCampo, bool aBlnFiltrar)
+        public void PreencheCombo(ComboBox aCombo, string aStrCampo, bool aBlnFiltrar = false)
         {
             var sTxt = default(string);
             var sFiltro = default(string);
