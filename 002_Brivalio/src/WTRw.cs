@@ -625,12 +625,12 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Sends the pending command once the socket reports it is connecting, then stops itself.
+        /// Sends the pending command once the socket reports it is connected, then stops itself.
         /// Until then it keeps retrying every 200 ms.
         /// </summary>
         void tmrEnvioAssincrono_Tick(object eventSender, EventArgs eventArgs)
         {
-            if (Winsock1.IsConectando)
+            if (Winsock1.isConectado)
             {
                 EnviaDados(lStrDadoAssincrono);
                 tmrEnvioAssincrono.Enabled = false;

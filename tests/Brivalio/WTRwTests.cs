@@ -209,6 +209,29 @@ namespace CalraVel.Tests.Brivalio
             }
         }
 
+        // Fault mended: a command given while the link was down waited for a connect in progress
+        // and was dropped; it goes out once the link is up.
+        [Fact]
+        public void Tara_dada_com_o_link_caido_segue_ao_reconectar()
+        {
+            int porta = Espera.PortaLivre();
+            var bal = new WTRw();
+            var sim = new Simulador(M.WT21) { Peso = 1250, Intervalo = 50 };
+            try
+            {
+                bal.ComunicarTcp((int)M.WT21, "127.0.0.1", porta);
+                Thread.Sleep(100);
+                bal.Tarar();
+                sim.Escutar(porta);
+                Assert.True(Espera.Le(bal, b => b.Peso(0) && b.GetBrLq() == WTRw.BalBrLq.Liquido, 6000));
+            }
+            finally
+            {
+                bal.Desconectar();
+                sim.Parar();
+            }
+        }
+
         // Faults mended: Comunicar() returned false; TransmiteBge never sent and closed the link after
         // 2 s; a model with no frame layout crashed the process on the first byte.
         [Fact]
