@@ -2,7 +2,8 @@
 // WTRw parses and the commands it sends, not from any maker's documentation. It pushes its model's
 // frame every Intervalo ms (or only when polled), and tare, zero and polls change or read its state.
 // Usage: mono IndicatorSim.exe <model name or number> <port> [weight | file | -] [--demanda] [--discar host]
-//   weight: a fixed number; file: one weight a line, each frame takes the next; -: the same from stdin.
+//   weight: a fixed number; file: one weight a line, each frame takes the next; -: stdin, each line
+//   read becomes the weight sent from then on.
 //   --demanda: frames only on request; --discar host: dial out to host:port instead of listening.
 using System;
 using System.Collections.Generic;
@@ -256,7 +257,8 @@ namespace IndicatorSim
             string fonte = args.Length > 2 && !args[2].StartsWith("--") ? args[2] : "0";
             double fixo;
             if (double.TryParse(fonte, NumberStyles.Float, Inv, out fixo)) sim.Peso = fixo;
-            else sim.Sequencia = Ler(fonte == "-" ? Console.In : new StreamReader(fonte)).GetEnumerator();
+            else if (fonte != "-") sim.Sequencia = Ler(new StreamReader(fonte)).GetEnumerator();
+            else new Thread(() => { foreach (double p in Ler(Console.In)) sim.Peso = p; }) { IsBackground = true }.Start();
             sim.SoPorPedido = args.Contains("--demanda");
             int i = Array.IndexOf(args, "--discar");
             if (i > 0) sim.Discar(args[i + 1], porta);
