@@ -71,6 +71,8 @@ namespace CalraVel
         {
             WTSUnRegisterSessionNotification(Handle);
             PostQuitMessage(0);
+            // Where no WM_QUIT reaches the message loop (Mono), the loop ends on the main form's HandleDestroyed.
+            base.OnHandleDestroyed(e);
         }
 
 

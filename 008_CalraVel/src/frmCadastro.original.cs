@@ -599,11 +599,11 @@ namespace CalraVel
 			lBlnEvento.PodeEvento = false;
 			vobjExibe.Acao = "Erro";
 			try {
-				// This Find has no row-count check. On an empty user table, MoveFirst throws and
-				// the error is shown through ExibeErro.
-				mdlDados.rscmdUsuarios.MoveFirst();
-				mdlDados.rscmdUsuarios.Find("codigo='" + this.txtCodigoUsuario.Text.Replace("'", "''") + "'");
-				if (!(mdlDados.rscmdUsuarios.EOF)) {
+				// An empty user table has no first row to search from: every code is new there.
+				bool temUsuarios = mdlDados.rscmdUsuarios.RecordCount > 0;
+				if (temUsuarios) mdlDados.rscmdUsuarios.MoveFirst();
+				if (temUsuarios) mdlDados.rscmdUsuarios.Find("codigo='" + this.txtCodigoUsuario.Text.Replace("'", "''") + "'");
+				if (temUsuarios && !(mdlDados.rscmdUsuarios.EOF)) {
 					AtualizaCamposUsuario();
 				} else {
 					btnInserirUsuario.Enabled = true;

@@ -65,6 +65,12 @@ namespace CalraVel
 				oFrmConfigPesagens.cmbTipoSubPesagem.Items.AddRange(listaTipoDePesagem.ToArray());
 
 				cls.Acao = "Lendo a configuração";
+				// A database without configuration (its first start) gets its first row here; Salvar stores it.
+				if (mdlDados.rscmdConfiguracao.RecordCount <= 0)
+				{
+					mdlDados.rscmdConfiguracao.AddNew();
+					mdlDados.rscmdConfiguracao.SetString("identificacao", modDeclara.pStrIdentificacao);
+				}
 				Campos();
 				int idioma = Array.IndexOf(idiomas, modDeclara.oClsIni.GetString("Config", "Language", "pt"));
 				cmbIdioma.SelectedIndex = idioma < 0 ? 0 : idioma;

@@ -111,7 +111,8 @@ internal partial class frmLogin : Form
 				modDeclara.pblPermConfiguracao = true;
 				modDeclara.MostraTela(new frmCadastro(Icon), this);
 			}
-			mdlDados.rscmdUsuarios.Close();
+			// The registration screen closes the users' table when it closes on its users tab.
+			if (mdlDados.rscmdUsuarios.State != 0) mdlDados.rscmdUsuarios.Close();
 			clsExibeErro.Acao = "Abrindo a tabela de Usuarios";
 			mdlDados.rscmdUsuarios.Open("SELECT * FROM Usuarios WHERE codigo = '" + txtCodUsuario.Text.Replace("'", "''") + "' AND ativo = 1");
 			if (mdlDados.rscmdUsuarios.RecordCount > 0)

@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace CalraVel.Tests.CalraVel
+{
+    /// <summary>
+    /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
+    /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
+    /// start fresh). A UI-thread timer looks at the top form; each time another form comes on top it answers it from the
+    /// fields below, the way a person would: texts typed, boxes ticked, buttons clicked.
+    /// </summary>
+    public sealed class Operador : MarshalByRefObject
+    {
+        public string Banco = "";
+        public string Codigo = "1";
+        public string Nome = "Operador";
+        public string Senha = "4321";
+        /// <summary>Typed at the first login attempt, before Senha.</summary>
+        public string SenhaErrada;
+        /// <summary>False: the first login is left with Sair.</summary>
+        public bool Entrar = true;
+
+        private readonly List<string> lRegistro = new List<string>();
+        private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
+        private Timer oTimer;
+        private Form lTopo;
+        private int lIntLogins;
+        private bool lBlnPrincipalVisto;
+        private DateTime lDtPrincipal;
+        private volatile bool lBlnParado;
+
+        public override object InitializeLifetimeService() => null;
+
+        /// <summary>What happened, one line per form that came on top (message boxes with their text).</summary>
+        public string[] Registro { get { lock (lRegistro) return lRegistro.ToArray(); } }
+
+        /// <summary>What the main window showed: texts and enabled states, read before it was closed.</summary>
+        public Dictionary<string, string> Visto { get { lock (lVisto) return new Dictionary<string, string>(lVisto); } }
+
+        /// <summary>
+        /// The operator met a screen it has no answer for, or the program's notice that it will end (it would end the
+        /// test host): it answers nothing more, and the test stops waiting.
+        /// </summary>
+        public bool Parado => lBlnParado;
+
+        public void Preparar(string banco, string senhaErrada, bool entrar)
+        {
+            Banco = banco;
+            SenhaErrada = senhaErrada;
+            Entrar = entrar;
+        }
+
+        /// <summary>Runs the program's Main on this thread and returns when its message loop ends.</summary>
+        public void Executar(string exe)
+        {
+            Application.Idle += CriarTimer;
+            AppDomain.CurrentDomain.ExecuteAssembly(exe);
+        }
+
+        private void CriarTimer(object sender, EventArgs e)
+        {
+            Application.Idle -= CriarTimer;
+            oTimer = new Timer { Interval = 100 };
+            oTimer.Tick += Olhar;
+            oTimer.Start();
+        }
+
+        private void Anotar(string linha) { lock (lRegistro) lRegistro.Add(linha); }
+
+        private static Form Topo() =>
+            Application.OpenForms.Cast<Form>().LastOrDefault(f => f.TopLevel && f.Visible && !f.IsDisposed);
+
+        private void Olhar(object sender, EventArgs e)
+        {
+            Form topo = Topo();
+            if (topo == null) return;
+            string nome = topo.GetType().Name;
+            if (nome == "FrmPrincipal")
+            {
+                // Left at the first login, the program ends by itself; otherwise it is looked at and closed.
+                if (Entrar && topo.Opacity >= 1 && !lBlnPrincipalVisto) Principal(topo);
+                return;
+            }
+            if (topo == lTopo) return;
+            lTopo = topo;
+            if (lBlnParado) return;
+            if (nome == "MessageBoxForm")
+            {
+                string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
+                Anotar("MessageBox: " + texto);
+                lBlnParado = texto == (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty("OProgramaSeraFinalizado", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            }
+            else
+            {
+                Anotar(nome);
+                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome);
+            }
+            if (lBlnParado) return;
+            // Answered from the message queue, so a dialog the answer opens runs its own loop while this timer goes on.
+            topo.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { Responder(topo, nome); }
+                catch (Exception ex) { Anotar("failed to answer " + nome + ": " + ex); }
+            }));
+        }
+
+        private void Responder(Form f, string nome)
+        {
+            switch (nome)
+            {
+                case "MessageBoxForm":
+                    Clicar(f.Controls.OfType<Button>().First());
+                    break;
+                case "frmArmazenamento":
+                    Campo<ComboBox>(f, "cmbBanco").SelectedIndex = 3;
+                    Campo<TextBox>(f, "txtNomeBancoMySql").Text = Banco;
+                    Campo<TextBox>(f, "txtServidorMySql").Text = "127.0.0.1";
+                    Campo<TextBox>(f, "txtUsuarioMySql").Text = "calravel";
+                    Campo<TextBox>(f, "txtSenhaMySql").Text = "calravel";
+                    Clicar(Campo<Control>(f, "btnOK"));
+                    break;
+                case "frmConfiguracao":
+                    Clicar(Campo<Control>(f, "btnSalvar"));
+                    break;
+                case "frmLogin":
+                    Login(f);
+                    break;
+                case "frmCadastro":
+                    Cadastrar(f);
+                    break;
+            }
+        }
+
+        private void Login(Form f)
+        {
+            int vez = lIntLogins++;
+            if (vez > 3) { lBlnParado = true; return; }
+            if (!Entrar)
+            {
+                Clicar(Campo<Control>(f, "btnCancela"));
+                return;
+            }
+            Campo<TextBox>(f, "txtCodUsuario").Text = Codigo;
+            Campo<TextBox>(f, "txtSenha").Text = vez == 0 && SenhaErrada != null ? SenhaErrada : Senha;
+            // Closing the main window asks for the login again: Sair there ends the program.
+            Clicar(Campo<Control>(f, lBlnPrincipalVisto ? "btnCancela" : "btnOK"));
+        }
+
+        /// <summary>The users tab: a new user with weighing, registration and configuration rights (no reports).</summary>
+        private void Cadastrar(Form f)
+        {
+            // The tab loads its table after the switch, once the window has been active: the person waits for the
+            // users' grid before typing.
+            Ativar(f);
+            Campo<TabControl>(f, "SSTab1").SelectedIndex = 4;
+            var grade = Campo<DataGridView>(f, "dgrdTabelaUsuario");
+            var espera = new Timer { Interval = 100 };
+            DateTime limite = DateTime.Now.AddSeconds(5);
+            espera.Tick += (s, e) =>
+            {
+                if (grade.DataSource == null && DateTime.Now < limite) return;
+                espera.Dispose();
+                try { CadastrarUsuario(f); }
+                catch (Exception ex) { Anotar("failed to answer frmCadastro: " + ex); }
+            };
+            espera.Start();
+        }
+
+        private void CadastrarUsuario(Form f)
+        {
+            var codigo = Campo<TextBox>(f, "txtCodigoUsuario");
+            codigo.Text = Codigo;
+            // Leaving the code box looks the code up and, when it is new, offers Inserir.
+            Evento(codigo, "OnLeave");
+            Campo<TextBox>(f, "txtNomeUsuario").Text = Nome;
+            Campo<TextBox>(f, "txtSenha").Text = Senha;
+            Campo<TextBox>(f, "txtConfirmarSenha").Text = Senha;
+            Campo<CheckBox>(f, "chkAtivoUsuario").Checked = true;
+            Campo<CheckBox>(f, "chkPesagem").Checked = true;
+            Campo<CheckBox>(f, "chkCadastro").Checked = true;
+            Campo<CheckBox>(f, "chkConfiguracao").Checked = true;
+            Campo<CheckBox>(f, "chkRelatorio").Checked = false;
+            Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
+            Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
+            Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";
+            var inserir = Campo<Button>(f, "btnInserirUsuario");
+            Anotar("frmCadastro: Inserir " + (inserir.Enabled ? "enabled" : "disabled"));
+            if (inserir.Enabled) Clicar(inserir);
+            Clicar(Campo<Control>(f, "btnVoltarUsuario"));
+        }
+
+        /// <summary>Waits for the demo weight, notes what the window shows, then closes it with the exit button.</summary>
+        private void Principal(Form f)
+        {
+            if (lDtPrincipal == default(DateTime)) lDtPrincipal = DateTime.Now;
+            var demo = Campo<Label>(f, "lblDemo0");
+            var peso = Campo<Label>(f, "lblPeso0");
+            if (!(demo.Visible && demo.Text.Length > 0) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            lBlnPrincipalVisto = true;
+            Anotar("FrmPrincipal");
+            lock (lVisto)
+            {
+                lVisto["demo"] = demo.Visible ? demo.Text : "";
+                lVisto["peso"] = peso.Text;
+                lVisto["usuario"] = Campo<Label>(f, "lblUsuario").Text;
+                foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
+                    lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
+            }
+            f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+        }
+
+        private static object Membro(object alvo, string nome)
+        {
+            for (Type t = alvo.GetType(); t != null; t = t.BaseType)
+            {
+                const BindingFlags bf = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+                FieldInfo fi = t.GetField(nome, bf);
+                if (fi != null) return fi.GetValue(alvo);
+                PropertyInfo pi = t.GetProperty(nome, bf);
+                if (pi != null) return pi.GetValue(alvo);
+            }
+            return null;
+        }
+
+        private static T Campo<T>(Form f, string nome) where T : Control =>
+            (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
+
+        /// <summary>Raises a control's event as Windows would (activation and focus changes need a window manager under Xvfb).</summary>
+        private static void Evento(Control c, string metodo) =>
+            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+
+        private static void Ativar(Form f) => Evento(f, "OnActivated");
+
+        private static void Clicar(Control c)
+        {
+            if (c is Button b) b.PerformClick();
+            else c.GetType().GetMethod("PerformClick").Invoke(c, null);
+        }
+    }
+}
