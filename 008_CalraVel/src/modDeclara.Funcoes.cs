@@ -87,6 +87,10 @@ namespace CalraVel
                 case TiposDeBanco.Oracle:
                     return new OracleConnection("Data Source=" + pStrServidorOracle + ";User Id=" + pStrUsuarioBancoOracle + ";Password=" + pStrSenhaOracle + ";");
                 default:
+                    // Jet (Access) exists only on Windows. Mono's OleDbConnection throws from its constructor and again
+                    // from the finalizer of the half-built object, which ends the program: it is not built there.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        throw new PlatformNotSupportedException("OleDb (Access) is not available on Mono");
                     return new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + PastaDb + "CalraVel.mdb;Mode=ReadWrite|Share Deny None");
             }
         }
