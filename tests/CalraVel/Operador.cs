@@ -199,7 +199,8 @@ namespace CalraVel.Tests.CalraVel
             if (lDtPrincipal == default(DateTime)) lDtPrincipal = DateTime.Now;
             var demo = Campo<Label>(f, "lblDemo0");
             var peso = Campo<Label>(f, "lblPeso0");
-            if (!(demo.Visible && demo.Text.Length > 0) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            // The demo caption carries the hardkey note once the first demo weight is shown.
+            if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)
