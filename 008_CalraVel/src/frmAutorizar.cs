@@ -6,19 +6,27 @@ using Microsoft.VisualBasic;
 namespace CalraVel
 {
     /// <summary>
-    /// Lets a user with configuration rights authorise a weighing outside the weight tolerance.
-    /// On success modDeclara.pLngCodAutorizador and pStrAutorizador hold the authoriser; they
-    /// stay empty when the form is cancelled.
+    /// Lets a user who may release weighings out of tolerance (Usuarios.PermPesagemForaTol)
+    /// authorise one, within that user's limits in percent (LiberaForaTolMax) and in kg
+    /// (LiberaForaTolMaxKg); a limit of 0 sets no bound. On success modDeclara.pLngCodAutorizador
+    /// and pStrAutorizador hold the authoriser; they stay empty when the form is cancelled.
     /// </summary>
     internal partial class frmAutorizar : Form
     {
         private const string L_MODULO = "frmAutorizar";
 
-        public frmAutorizar(double tolKg, double difKg)
+        private readonly double desvio;
+        private readonly double diferencaKg;
+
+        /// <param name="desvioPercentual">deviation from the informed weight, in percent</param>
+        /// <param name="difKg">difference from the informed weight</param>
+        public frmAutorizar(double desvioPercentual, double difKg)
         {
             InitializeComponent();
-            lblMensagem.Text = string.Format("Tolerância: {0} {2}\r\nDiferença: {1} {2}",
-                tolKg.ToString(modDeclara.pStrMasc), difKg.ToString(modDeclara.pStrMasc), modDeclara.pStrUnidadePeso);
+            desvio = Math.Abs(desvioPercentual);
+            diferencaKg = Math.Abs(difKg);
+            lblMensagem.Text = string.Format("Desvio: {0:0.00} %\r\nDiferença: {1} {2}",
+                desvioPercentual, difKg.ToString(modDeclara.pStrMasc), modDeclara.pStrUnidadePeso);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -30,9 +38,10 @@ namespace CalraVel
                 string nome = null;
                 string senha = null;
                 bool podeAutorizar = false;
+                double maxPercentual = 0, maxKg = 0;
                 using (IDbCommand cmd = mdlDados.cnnCalraVel.CreateCommand())
                 {
-                    cmd.CommandText = "SELECT nome, senha, permConfiguracao FROM Usuarios WHERE codigo = @codigo AND ativo = 1";
+                    cmd.CommandText = "SELECT nome, senha, PermPesagemForaTol, LiberaForaTolMax, LiberaForaTolMaxKg FROM Usuarios WHERE codigo = @codigo AND ativo = 1";
                     IDbDataParameter par = cmd.CreateParameter();
                     par.ParameterName = "@codigo";
                     par.Value = txtCodUsuario.Text.Trim();
@@ -43,7 +52,9 @@ namespace CalraVel
                         {
                             nome = Convert.ToString(dr["nome"]);
                             senha = Convert.ToString(dr["senha"]);
-                            podeAutorizar = !(dr["permConfiguracao"] is DBNull) && Convert.ToInt32(dr["permConfiguracao"]) != 0;
+                            podeAutorizar = !(dr["PermPesagemForaTol"] is DBNull) && Convert.ToInt32(dr["PermPesagemForaTol"]) != 0;
+                            maxPercentual = dr["LiberaForaTolMax"] is DBNull ? 0 : Convert.ToDouble(dr["LiberaForaTolMax"]);
+                            maxKg = dr["LiberaForaTolMaxKg"] is DBNull ? 0 : Convert.ToDouble(dr["LiberaForaTolMaxKg"]);
                         }
                     }
                 }
@@ -58,7 +69,7 @@ namespace CalraVel
                     txtSenha.Focus();
                     return;
                 }
-                if (!podeAutorizar)
+                if (!podeAutorizar || (maxPercentual > 0 && desvio > maxPercentual) || (maxKg > 0 && diferencaKg > maxKg))
                 {
                     MessageBox.Show("Usuário sem permissão para autorizar a pesagem.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txtCodUsuario.Focus();
