@@ -51,7 +51,8 @@ namespace DigitalScaleNet
         {
             var doc = new XmlDocument();
             if (File.Exists(lStrArquivo))
-                doc.Load(lStrArquivo);
+                using (var fs = File.OpenRead(lStrArquivo))
+                    doc.Load(fs);
             if (doc.DocumentElement == null)
                 doc.AppendChild(doc.CreateElement("Settings"));
             return doc;
@@ -84,7 +85,8 @@ namespace DigitalScaleNet
             string pasta = Path.GetDirectoryName(lStrArquivo);
             if (!string.IsNullOrEmpty(pasta))
                 Directory.CreateDirectory(pasta);
-            doc.Save(lStrArquivo);
+            using (var fs = File.Create(lStrArquivo))
+                doc.Save(fs);
         }
     }
 

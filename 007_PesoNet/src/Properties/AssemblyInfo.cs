@@ -10,3 +10,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("1.1.1.0")]
 [assembly: AssemblyFileVersion("1.1.1.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CalraVel.Tests")]
