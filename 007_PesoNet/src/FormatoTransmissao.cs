@@ -99,7 +99,7 @@ namespace PesoNet
                 case Indicadores.WT1000_Antigo:
                     return (sobre ? "OL" : "  ") + Campo7(PesoLiquido) + " kg\n";
                 case Indicadores.WT3000I:
-                    return st + "," + brlq + "," + CampoComSinal(PesoLiquido, 9) + " kg\r\n";
+                    return st + "," + brlq + "," + CampoComSinal(PesoLiquido, 9) + "  kg\r\n";
                 case Indicadores.WT27:
                     return PacoteWT27(PesoLiquido, !Bruto);
                 case Indicadores.SB140:
