@@ -339,6 +339,8 @@ namespace PesoNet
 
                 intLeft = lIntLeft;
                 intTop = lIntTop;
+                // The saved place wins over CenterScreen also where the start position is applied after Load (Mono).
+                this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
                 if (intLeft < lngHLimit & intLeft >= 0)
                 {
                     this.Left = intLeft;

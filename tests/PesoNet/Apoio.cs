@@ -126,6 +126,21 @@ namespace CalraVel.Tests.PesoNet
             }
         }
 
+        /// <summary>Runs the action once on the first shown form of the type, as a person would in a modal window.</summary>
+        public static void QuandoAbrir<T>(Action<T> aAcao) where T : Form
+        {
+            var tmr = new System.Windows.Forms.Timer { Interval = 100 };
+            tmr.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null)
+                    return;
+                tmr.Stop();
+                aAcao(f);
+            };
+            tmr.Start();
+        }
+
         /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
         public static bool Esperar(Func<bool> aCondicao, int aIntMs = 15000)
         {

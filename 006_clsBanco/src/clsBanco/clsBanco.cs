@@ -415,6 +415,11 @@ namespace clsBanco
 
                 case ConnectionManager.TiposDeBanco.Sqlite:
                     {
+                        // This adapter disposes its commands with it; the insert, update and
+                        // delete commands are this object's own and serve the next Open.
+                        lIdbAdapter.InsertCommand = null;
+                        lIdbAdapter.UpdateCommand = null;
+                        lIdbAdapter.DeleteCommand = null;
                         ((System.Data.SQLite.SQLiteDataAdapter)lIdbAdapter).Dispose();
                         break;
                     }

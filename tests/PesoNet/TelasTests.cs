@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+using global::PesoNet;
+using TiposDeBanco = clsBanco.ConnectionManager.TiposDeBanco;
+
+namespace CalraVel.Tests.PesoNet
+{
+    [Collection("PesoNet")]
+    public class TelasTests
+    {
+        private static void Teclar(frmPesoNet t, Keys aTeclas)
+        {
+            Ui.Chamar(t, "frmPesoNet_KeyDown", t, new KeyEventArgs(aTeclas));
+        }
+
+        [Fact]
+        public void SettingsScreenSavesReloadsAndRestartsTheOutputs()
+        {
+            string arquivo = Path.Combine(Path.GetTempPath(), "pesonet_" + Guid.NewGuid().ToString("N"), "peso.txt");
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            using (var bal = new BalancaDeTeste())
+                Ui.Rodar(() =>
+                {
+                    Ui.ConfigurarBalanca("0", bal.Porta);
+                    Ui.Abrir(out frmPesoNet[] telas);
+                    frmPesoNet t = telas.Single();
+                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00") && t.btnTarar.Enabled));
+
+                    Ui.QuandoAbrir<frmConfiguracao>(f =>
+                    {
+                        f.chkTransmiteTcp.Checked = true;
+                        f.txtPortaTcp.Text = porta.ToString();
+                        f.cmbFormatoTCp.SelectedIndex = 0;
+                        f.chkHabilitaTara.Checked = false;
+                        f.cmbIdioma.SelectedIndex = 1;
+                        Ui.QuandoAbrir<frmArquivoTexto>(a =>
+                        {
+                            a.chkCriarArquivoTexto.Checked = true;
+                            a.cmbFormaDeAtualizacao.SelectedIndex = 1;
+                            a.txtArquivo.Text = "";
+                            a.btnOk.PerformClick();
+                            a.txtArquivo.Text = arquivo;
+                            a.btnOk.PerformClick();
+                        });
+                        f.btnArquivoTexto.PerformClick();
+                        f.btnSalvar.PerformClick();
+                    });
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.C);
+                    Assert.Single(Ui.Mensagens);
+
+                    Assert.True(Ui.Esperar(() => File.Exists(arquivo) && File.ReadAllText(arquivo) == "12.34,kg"));
+                    Assert.True(Ui.Esperar(() => !t.btnTarar.Enabled));
+                    using (var c = new TcpClient())
+                    {
+                        Assert.True(Ui.Esperar(() => { try { c.Connect(IPAddress.Loopback, porta); return true; } catch (SocketException) { return false; } }));
+                        var buf = new byte[64];
+                        Assert.True(Ui.Esperar(() => c.Available >= 18));
+                        Assert.Equal("ST,GS,+0012.34kg", System.Text.Encoding.ASCII.GetString(buf, 0, c.GetStream().Read(buf, 0, 16)));
+                    }
+                    var ini = new global::clsBanco.clsIni { SetDiretorioIni = Ui.Pasta + "Pesonet.ini" };
+                    Assert.Equal("en", ini.ReadINI("", "Config", "Language", ""));
+
+                    bool recarregou = false;
+                    Ui.QuandoAbrir<frmConfiguracao>(f =>
+                    {
+                        recarregou = f.chkTransmiteTcp.Checked && f.txtPortaTcp.Text == porta.ToString() && !f.chkHabilitaTara.Checked && f.chkHabilitaZero.Checked;
+                        f.btnVoltar.PerformClick();
+                    });
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.C);
+                    Assert.True(recarregou);
+                });
+            Directory.Delete(Path.GetDirectoryName(arquivo), true);
+        }
+
+        [Fact]
+        public void ScaleListEditorAddsAScaleAndReopensOneWindowPerScale()
+        {
+            using (var bal = new BalancaDeTeste())
+                Ui.Rodar(() =>
+                {
+                    Ui.ConfigurarBalanca("0", bal.Porta);
+                    Ui.ConfigurarBalanca("7", bal.Porta);
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Left", "150");
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Top", "90");
+                    frmIndicadores ind = Ui.Abrir(out frmPesoNet[] telas);
+                    Assert.True(Ui.Esperar(() => telas[0].lblPeso.Text == 12.34.ToString("0.00")));
+
+                    ind.exibir(telas[0]);
+                    ind.txtCodigo.Text = "7";
+                    ind.txtNome.Text = "Balança 7";
+                    ind.btnAdicionar.PerformClick();
+                    ind.txtCodigo.Text = "7";
+                    ind.txtNome.Text = "Outra";
+                    ind.btnAdicionar.PerformClick();
+                    Assert.True(Ui.Mensagens.Count == 1, string.Join("\n##\n", Ui.Mensagens));
+                    ind.btnVoltar.PerformClick();
+
+                    var novas = (frmPesoNet[])Ui.Campo(ind, "lOFrmPesoNet");
+                    Assert.Equal(new[] { "0", "7" }, novas.Select(x => x.Codigo).OrderBy(x => x).ToArray());
+                    Assert.True(telas[0].IsDisposed);
+                    frmPesoNet sete = novas.Single(x => x.Codigo == "7");
+                    Assert.True(Ui.Esperar(() => sete.lblPeso.Text == 12.34.ToString("0.00")));
+                    frmPesoNet zero = novas.Single(x => x.Codigo == "0");
+                    Assert.Equal(150, sete.Left - zero.Left);
+                    Assert.Equal(90, sete.Top - zero.Top);
+                    Assert.Contains("Balança 7", sete.Text);
+                    Assert.Equal(2 + 3, ind.oContextMenuStrip.Items.Count);
+                });
+        }
+
+        [Fact]
+        public void TrayShowsAllOrOneScaleWindow()
+        {
+            using (var bal = new BalancaDeTeste())
+                Ui.Rodar(() =>
+                {
+                    Ui.ConfigurarBalanca("0", bal.Porta);
+                    frmIndicadores ind = Ui.Abrir(out frmPesoNet[] telas);
+                    frmPesoNet t = telas.Single();
+                    // Closing by the user only minimises; a minimised window hides (a window manager would minimise it).
+                    var fechando = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    Ui.Chamar(t, "frmPesoNet_FormClosing", t, fechando);
+                    Assert.True(fechando.Cancel);
+                    Ui.Chamar(t, "ocultar");
+                    Assert.False(t.Visible);
+
+                    ind.MostrarToolStripMenuItem.PerformClick();
+                    Assert.True(Ui.Esperar(() => t.Visible && t.WindowState == FormWindowState.Normal));
+                    Assert.Equal(ind.MostrarToolStripMenuItem.Text, global::PesoNet.AppStrings.Strings.Mostrar);
+
+                    Ui.Chamar(t, "ocultar");
+                    ((ToolStripMenuItem[])Ui.Campo(ind, "lOTooStripMenuItem"))[0].PerformClick();
+                    Assert.True(Ui.Esperar(() => t.Visible));
+                });
+        }
+
+        [Fact]
+        public void VersionScreenOpensAfterItsThreeKeyChords()
+        {
+            using (var bal = new BalancaDeTeste())
+                Ui.Rodar(() =>
+                {
+                    Ui.ConfigurarBalanca("0", bal.Porta);
+                    Ui.Abrir(out frmPesoNet[] telas);
+                    frmPesoNet t = telas.Single();
+                    string versao = null;
+                    Ui.QuandoAbrir<frmVersao>(v => { versao = v.lblVersao.Text; v.Close(); });
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.R);
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.V);
+                    Teclar(t, Keys.Control | Keys.Shift | Keys.E);
+                    Assert.Null(versao);
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.R);
+                    Assert.Equal("1.1.1.0", versao);
+                });
+        }
+    }
+}
