@@ -83,6 +83,8 @@ namespace CalraVel.Tests.PesoNet
             Exception erro = null;
             var t = new Thread(() =>
             {
+                // Mono starts a timer only on a thread that has a message queue: a window made first gives it one.
+                using (var janela = new Control()) { IntPtr h = janela.Handle; }
                 var fecha = new System.Windows.Forms.Timer { Interval = 100 };
                 fecha.Tick += (s, e) => FecharMensagens();
                 fecha.Start();
