@@ -183,6 +183,23 @@ namespace CalraVel.Tests.PesoNet
             s.setParametro("Divisao", "0.01");
         }
 
+        /// <summary>
+        /// Runs a test with scale 0 on a test scale: the manager window is open and the scale window shows
+        /// the scale's weight.
+        /// </summary>
+        public static void ComUmaBalanca(Action<BalancaDeTeste, global::PesoNet.frmIndicadores, global::PesoNet.frmPesoNet> aTeste, double aDblPeso = 12.34)
+        {
+            using (var bal = new BalancaDeTeste { Peso = aDblPeso })
+                Rodar(() =>
+                {
+                    ConfigurarBalanca("0", bal.Porta);
+                    var ind = Abrir(out global::PesoNet.frmPesoNet[] telas);
+                    global::PesoNet.frmPesoNet t = telas.Single();
+                    Assert(Esperar(() => t.lblPeso.Text == aDblPeso.ToString("0.00") && t.btnTarar.Enabled == aDblPeso >= 0), "no weight: " + t.lblPeso.Text);
+                    aTeste(bal, ind, t);
+                });
+        }
+
         /// <summary>Opens the program's manager window as the splash does, and waits for every scale window to show a weight.</summary>
         public static global::PesoNet.frmIndicadores Abrir(out global::PesoNet.frmPesoNet[] aBalancas)
         {

@@ -11,13 +11,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void ScaleWindowShowsTheLiveWeightWithItsLights()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00")), t.lblPeso.Text);
                     Assert.True(t.pctEstavelOn.Visible && t.pctBrutoOn.Visible && !t.pctLiqOn.Visible && !t.pctZeroOn.Visible);
                     Assert.True(t.btnTarar.Enabled && !t.btnZerar.Enabled);
 
@@ -51,13 +46,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void TareByButtonTypedAndManualFollowsItsRules()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00") && t.btnTarar.Enabled));
 
                     t.btnTarar.PerformClick();
                     Assert.True(Ui.Esperar(() => t.lblTara.Text == 12.34.ToString("0.00") && t.lblPeso.Text == 0.ToString("0.00") && t.pctLiqOn.Visible));
@@ -83,13 +73,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void ZeroOnlyWithoutTareAndNearZero()
         {
-            using (var bal = new BalancaDeTeste { Peso = 10 })
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 10.ToString("0.00") && t.btnTarar.Enabled));
                     Assert.False(t.btnZerar.Enabled);
 
                     bal.Peso = 3;
@@ -103,19 +88,14 @@ namespace CalraVel.Tests.PesoNet
                     bal.Peso = 4;
                     Assert.True(Ui.Esperar(() => t.lblPeso.Text == 1.ToString("0.00") && t.lblSinal.Text == "-" && t.btnTarar.Enabled), "net " + t.lblPeso.Text);
                     Assert.False(t.btnZerar.Enabled);
-                });
+                }, 10);
         }
 
         [Fact]
         public void LostScaleHoldsTheWeightUntilReleased()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00")));
 
                     bal.Parada = true;
                     Assert.True(Ui.Esperar(() => t.btnHold.Visible));

@@ -62,13 +62,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void WeightServerAnswersCommandsAndStreamsOnRequest()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00") && t.btnTarar.Enabled));
                     int porta = LigarTcp(t, (int)FormatoTransmissao.Indicadores.WT27);
                     using (var c = new TcpClient())
                     {
@@ -116,13 +111,8 @@ namespace CalraVel.Tests.PesoNet
                 (FormatoTransmissao.Indicadores.SB140, WTRw.Indicador.Saturno_SB140),
                 (FormatoTransmissao.Indicadores.WT27, WTRw.Indicador.WT27D),
             };
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00")));
                     foreach (var m in modelos)
                     {
                         int porta = LigarTcp(t, (int)m.formato);

@@ -26,13 +26,8 @@ namespace CalraVel.Tests.PesoNet
             l.Start();
             int porta = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
-                    Assert.True(Ui.Esperar(() => t.lblPeso.Text == 12.34.ToString("0.00") && t.btnTarar.Enabled));
 
                     Ui.QuandoAbrir<frmConfiguracao>(f =>
                     {
@@ -119,12 +114,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void TrayShowsAllOrOneScaleWindow()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    frmIndicadores ind = Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
                     // Closing by the user only minimises; a minimised window hides (a window manager would minimise it).
                     var fechando = new FormClosingEventArgs(CloseReason.UserClosing, false);
                     Ui.Chamar(t, "frmPesoNet_FormClosing", t, fechando);
@@ -145,12 +136,8 @@ namespace CalraVel.Tests.PesoNet
         [Fact]
         public void VersionScreenOpensAfterItsThreeKeyChords()
         {
-            using (var bal = new BalancaDeTeste())
-                Ui.Rodar(() =>
+            Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.ConfigurarBalanca("0", bal.Porta);
-                    Ui.Abrir(out frmPesoNet[] telas);
-                    frmPesoNet t = telas.Single();
                     string versao = null;
                     Ui.QuandoAbrir<frmVersao>(v => { versao = v.lblVersao.Text; v.Close(); });
                     Teclar(t, Keys.Control | Keys.Alt | Keys.R);
