@@ -178,14 +178,21 @@ namespace Brivalio
             CONTADORA_520,
             CONFIANCA,
             Editavel,
-            WT21_MODO_COMANDO
+            WT21_MODO_COMANDO,
+            // Models named by CalraVel that have no frame layout here (they read nothing).
+            BALANCA_CONTADORA_SO, BAL_ACUMULA, BAL_CONTDINAM, BAL_TCS, BAL_TRIEIXO, BAL_UIP500, Dinamico, Dosatron,
+            Ind_MasterTP, Ind_proceq, Ind_Spider, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
+            // Names CalraVel uses for models above.
+            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520
         }
 
         public enum TipoDeConexao
         {
             wtbalSerial,
             wtbaltcp,
-            wtbalTcpServer
+            wtbalTcpServer,
+            none, wtOpcWebService, wtOpcWebSocket,
+            PortCom = wtbalSerial, SERIAL = wtbalSerial, TcpClient = wtbaltcp
         }
 
         public enum BalStatus
@@ -193,7 +200,10 @@ namespace Brivalio
             Estavel,
             Oscilando,
             SobreCarga,
-            FalhaComunicacao
+            FalhaComunicacao,
+            STT_OK = Estavel, BR_ST_ST = Estavel, BR_ST_US = Oscilando, BR_ST_OVL = SobreCarga, BR_ST_ERR = FalhaComunicacao,
+            // As CalraVel's remote-station encoder writes them, so that they decode back to the same status.
+            BalStatus_Instavel = Estavel, BalStatus_Standby = Oscilando, BalStatus_Erro = SobreCarga, BalStatus_Pesando = FalhaComunicacao
         }
 
         public enum BalBrLq
@@ -201,7 +211,9 @@ namespace Brivalio
             Bruto,
             Liquido,
             Tara,
-            Desligado
+            Desligado,
+            BR_TOT,
+            BR_LQ_GROSS = Bruto, BalBrLq_Bruto = Bruto, BR_LQ_NET = Liquido, BR_LQ_TARE = Tara, BR_LQ_DESCON = Desligado
         }
         public bool IsTrem
         {
@@ -613,12 +625,12 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Sends the pending command once the socket reports it is connecting, then stops itself.
+        /// Sends the pending command once the socket reports it is connected, then stops itself.
         /// Until then it keeps retrying every 200 ms.
         /// </summary>
         void tmrEnvioAssincrono_Tick(object eventSender, EventArgs eventArgs)
         {
-            if (Winsock1.IsConectando)
+            if (Winsock1.isConectado)
             {
                 EnviaDados(lStrDadoAssincrono);
                 tmrEnvioAssincrono.Enabled = false;
@@ -756,14 +768,18 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Resends lStrSendData every tick while the socket is connecting. After 2000 ms of ticks
-        /// the socket is closed and the cycle ends. At the 200 ms interval that is 10 ticks.
+        /// Sends lStrSendData on the first tick the socket is connected, and the cycle ends. If it
+        /// is not connected within 2000 ms of ticks the socket is closed and the cycle ends. At the
+        /// 200 ms interval that is 10 ticks.
         /// </summary>
         void tmrConfirma_Tick(object eventSender, EventArgs eventArgs)
         {
-            if (Winsock1.IsConectando)
+            if (Winsock1.isConectado)
             {
                 Winsock1.Send(lStrSendData);
+                tmrConfirma.Enabled = false;
+                tmrConfirma_Tick_intTm = 0;
+                return;
             }
             tmrConfirma_Tick_intTm++;
             if (tmrConfirma_Tick_intTm * tmrConfirma.Interval >= 2000)
@@ -778,7 +794,8 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// Does not send directly. It arms tmrConfirma, which repeats the text for up to 2 s.
+        /// Does not send directly. It arms tmrConfirma, which sends the text once the link is up,
+        /// waiting up to 2 s.
         /// </summary>
         public void TransmiteBge(string StrTxt)
         {
@@ -842,18 +859,14 @@ namespace Brivalio
             switch (Conec)
             {
                 case TipoDeConexao.wtbalSerial:
-                    ComunicarSerial(Convert.ToInt16(Ind), lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
-                    break;
+                    return ComunicarSerial(Convert.ToInt16(Ind), lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
                 case TipoDeConexao.wtbaltcp:
-                    ComunicarTcp(Convert.ToInt16(Ind), lStrIp, lLngPortaTcp);
-                    break;
+                    return ComunicarTcp(Convert.ToInt16(Ind), lStrIp, lLngPortaTcp);
                 case TipoDeConexao.wtbalTcpServer:
-                    ComunicarTcpServer(Convert.ToInt16(Ind), lLngPortaTcp);
-                    break;
+                    return ComunicarTcpServer(Convert.ToInt16(Ind), lLngPortaTcp);
                 default:
                     throw new ArgumentOutOfRangeException();
             }
-            return false;
         }
 
         /// <summary>
@@ -1277,6 +1290,7 @@ namespace Brivalio
                     vWeighed = LerWT27D(lStrDado);
                     break;
                 case Indicador.EPM_SP2400:
+                case Indicador.EPM_SP2500:
                     vWeighed = LerEpmSp2400(lStrDado);
                     break;
                 case Indicador.W11:
@@ -2831,6 +2845,7 @@ namespace Brivalio
         void Winsock1_ConnectionRequest(WTSocket sender)
         {
             lBlnAceitandoConexao = true;
+            Winsock1.aceitarConexao(Winsock1);
             lBlnAceitandoConexao = false;
             // A new client resets the change tracking, so the first BGE frame of this connection
             // is accepted.
@@ -2853,7 +2868,7 @@ namespace Brivalio
             string cStrDado = null;
             int i = 0;
             bool ValorRetorno = false;
-            if (string.IsNullOrEmpty(aStrDado))
+            if (string.IsNullOrEmpty(aStrDado) || CarFinal == null)
             {
                 return false;
             }

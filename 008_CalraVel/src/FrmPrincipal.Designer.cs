@@ -1,9 +1,6 @@
 using System;
 using System.Text;
 using System.Threading;
-using Ini.Net;
-using Google.Cloud.Firestore;
-using WTNucleo;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
@@ -13,8 +10,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using WTButtonNet;
 using System.Security.Policy;
-using WTDigital;
-using WTESTN_Sistema;
 
 namespace CalraVel
 {
@@ -833,6 +828,8 @@ namespace CalraVel
             // 
             resources.ApplyResources(this.txtObs3, "txtObs3");
             this.txtObs3.Name = "txtObs3";
+            this.txtObs3.Enter += new System.EventHandler(this.TxtObs3_Enter);
+            this.txtObs3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs3_KeyPress);
             // 
             // lblObs2
             // 
@@ -843,6 +840,8 @@ namespace CalraVel
             // 
             resources.ApplyResources(this.txtObs2, "txtObs2");
             this.txtObs2.Name = "txtObs2";
+            this.txtObs2.Enter += new System.EventHandler(this.TxtObs2_Enter);
+            this.txtObs2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs2_KeyPress);
             // 
             // lblObs1
             // 
@@ -854,6 +853,8 @@ namespace CalraVel
             resources.ApplyResources(this.txtObs1, "txtObs1");
             this.txtObs1.Name = "txtObs1";
             this.txtObs1.TextChanged += new System.EventHandler(this.txtObs1_TextChanged);
+            this.txtObs1.Enter += new System.EventHandler(this.txtObs1_Enter);
+            this.txtObs1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtObs1_KeyPress);
             // 
             // btnSai
             // 
@@ -1745,7 +1746,7 @@ namespace CalraVel
             this.btnCancelar.NormalPicture = global::CalraVel.Properties.Resources.cancelar2_normal;
             this.btnCancelar.OverPicure = ((System.Drawing.Image)(resources.GetObject("btnCancelar.OverPicure")));
             this.btnCancelar.ButtonClick += new WTButtonNet.WTButtonNet.ButtonClickEventHandler(this.btnCancelar_ButtonClick);
-            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
+            ((Control)this.btnCancelar).Click += new System.EventHandler(this.btnCancelar_Click);
             // 
             // btnCorrige
             // 
@@ -1780,7 +1781,7 @@ namespace CalraVel
             this.btnTiquete.Name = "btnTiquete";
             this.btnTiquete.NormalPicture = global::CalraVel.Properties.Resources.ultimotiquete2_normal;
             this.btnTiquete.OverPicure = ((System.Drawing.Image)(resources.GetObject("btnTiquete.OverPicure")));
-            this.btnTiquete.Click += new System.EventHandler(this.btnTiquete_Click);
+            ((Control)this.btnTiquete).Click += new System.EventHandler(this.btnTiquete_Click);
             // 
             // lblCodAcesso
             // 

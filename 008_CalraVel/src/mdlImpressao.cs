@@ -14,8 +14,6 @@ using System.Linq;
 using CalraVel;
 using CalraVel.Constantes;
 using CalraVel.Modelo;
-using WTButtonNet.CCore;
-using WTButtonNet.ButtonAPI;
 using System.Net.Mail;
 using ZXing.Common;
 using ZXing;
@@ -29,7 +27,7 @@ using clsBanco;
 
 namespace CalraVel
 {
-    internal static class mdlImpressao
+    internal static partial class mdlImpressao
     {
         private const int TAM_NF = 12;
 
