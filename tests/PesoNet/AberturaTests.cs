@@ -24,11 +24,11 @@ namespace CalraVel.Tests.PesoNet
                     Assert.Equal("es", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
                     splash.Show();
                     Assert.Equal(global::PesoNet.AppStrings.Strings.String62, splash.lblMsg.Text);
-                    Assert.True(Ui.Esperar(() => splash.IsDisposed || !splash.Visible, 20000), "splash " + splash.Opacity + " " + Ui.Campo(splash, "tmrFecha_Tick_intTm") + " " + splash.tmrFecha.Enabled + " " + splash.tmrFechaTela.Enabled + " " + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+                    Assert.True(Ui.Esperar(() => splash.IsDisposed || !splash.Visible, 20000));
                     frmIndicadores ind = Application.OpenForms.OfType<frmIndicadores>().Single();
                     Assert.True(ind.Visible);
                     var telas = (frmPesoNet[])Ui.Campo(ind, "lOFrmPesoNet");
-                    Assert.True(Ui.Esperar(() => telas.Single().lblPeso.Text == 12.34.ToString("0.00")), "peso " + telas.Single().lblPeso.Text + string.Join("|", Ui.Mensagens));
+                    Assert.True(Ui.Esperar(() => telas.Single().lblPeso.Text == 12.34.ToString("0.00")));
                     Assert.Equal("es", telas.Single().sdgBal.Idioma);
                 });
         }

@@ -93,7 +93,7 @@ namespace CalraVel.Tests.PesoNet
                 finally
                 {
                     fecha.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToArray())
                     {
                         if (f is global::PesoNet.frmPesoNet p) p.FecharConexoes();
                         if (f is global::PesoNet.frmIndicadores i) (Campo(i, "cnnSettings") as IDisposable)?.Dispose();
@@ -117,7 +117,7 @@ namespace CalraVel.Tests.PesoNet
 
         private static void FecharMensagens()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToArray())
             {
                 if (f.GetType().Name.Contains("MessageBox"))
                 {
