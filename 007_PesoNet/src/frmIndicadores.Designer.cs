@@ -480,7 +480,6 @@ namespace PesoNet
 			try
 			{
 				oExibeErro.Acao = AppStrings.Strings.AbrindoConexaoComABaseDeDadosEm_ + "\n" + strBanco;
-				System.IO.Directory.CreateDirectory(lStrProgramData);
 				cnnSettings = new System.Data.SQLite.SQLiteConnection("Data Source=" + strBanco);
 				cnnSettings.Open();
 			}
@@ -521,6 +520,7 @@ namespace PesoNet
 			lStrProgramData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\";
 			lStrProgramData += Application.CompanyName + "\\";
 			lStrProgramData += Application.ProductName + "\\";
+			System.IO.Directory.CreateDirectory(lStrProgramData);
 
 			lStrNomeArquivo = lStrProgramData + "Indicadores.xml";
 

@@ -83,8 +83,10 @@ namespace CalraVel.Tests.PesoNet
                 {
                     Ui.ConfigurarBalanca("0", bal.Porta);
                     Ui.ConfigurarBalanca("7", bal.Porta);
-                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Left", "150");
-                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Top", "90");
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "0", "Left", "10");
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "0", "Top", "20");
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Left", "160");
+                    Microsoft.VisualBasic.Interaction.SaveSetting(Ui.Produto, "7", "Top", "110");
                     frmIndicadores ind = Ui.Abrir(out frmPesoNet[] telas);
                     Assert.True(Ui.Esperar(() => telas[0].lblPeso.Text == 12.34.ToString("0.00")));
 
