@@ -121,7 +121,7 @@ namespace CalraVel.Tests.PesoNet
             {
                 if (f.GetType().Name.Contains("MessageBox"))
                 {
-                    Mensagens.Add((Campo(f, "msgbox_text") as string ?? f.Text) + "@" + string.Join(";", Environment.StackTrace.Split('\n').Where(l => l.Contains("PesoNet.") || l.Contains("Fncbase")).Select(l => l.Trim()).Take(3)));
+                    Mensagens.Add(Campo(f, "msgbox_text") as string ?? f.Text);
                     f.DialogResult = DialogResult.OK;
                     f.Close();
                 }

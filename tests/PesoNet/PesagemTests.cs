@@ -48,7 +48,6 @@ namespace CalraVel.Tests.PesoNet
         {
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-
                     t.btnTarar.PerformClick();
                     Assert.True(Ui.Esperar(() => t.lblTara.Text == 12.34.ToString("0.00") && t.lblPeso.Text == 0.ToString("0.00") && t.pctLiqOn.Visible));
                     Assert.False(t.btnZerar.Enabled);
@@ -96,7 +95,6 @@ namespace CalraVel.Tests.PesoNet
         {
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-
                     bal.Parada = true;
                     Assert.True(Ui.Esperar(() => t.btnHold.Visible));
                     Assert.Equal(12.34.ToString("0.00"), t.lblPeso.Text);

@@ -28,7 +28,9 @@ namespace CalraVel.Tests.PesoNet
             l.Stop();
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-
+                    // A new scale's row reads as the settings screen's defaults: 8 data bits, port 23.
+                    Assert.Equal(8, Ui.Campo(t, "lIntDataBits"));
+                    Assert.Equal(23, Ui.Campo(t, "lIntPortaTcp"));
                     Ui.QuandoAbrir<frmConfiguracao>(f =>
                     {
                         f.chkTransmiteTcp.Checked = true;
