@@ -44,6 +44,8 @@ namespace Brivalio
 			set
 			{
 				lDblDifEixos = value;
+				oEstimativaBoa.DiferencaEixos = lDblDifEixos;
+				oFiltroTorverel.DiferencaEixos = lDblDifEixos;
 			}
 		}
 

@@ -180,7 +180,7 @@ namespace Brivalio
 			lDblSoma = 0;
 			lDblMediaOld = 0;
 			lIntNumProximos = 0;
-			lDblMediaOld = 0;
+			lDblEixoCalculado = 0;
 			lBlnCalculoOk = false;
 			lBlnProximo = false;
 		}

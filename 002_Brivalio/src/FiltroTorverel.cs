@@ -43,7 +43,7 @@ namespace Brivalio
             get { return lBlnPlatCaminhaoInteiro; }
             set { lBlnPlatCaminhaoInteiro = value; }
         }
-        private double lDblDifEixos;
+        private double lDblDifEixos = 1000;
         public double DiferencaEixos
         {
             get { return lDblDifEixos; }
@@ -202,9 +202,8 @@ namespace Brivalio
             ppMaxReal = 0;
             isVerificarSemiPeriodo = false;
             minMax = 1;
-            // ppMax copies this default only here, so setting DiferencaEixos later leaves the
-            // swing limit at 1000 until the next Clear.
-            lDblDifEixos = 1000;
+            // ppMax copies DiferencaEixos only here, so a new value limits the swing from the next
+            // Clear on.
             ppMax = lDblDifEixos;
             upDown = 2;
             upDownOld = 2;

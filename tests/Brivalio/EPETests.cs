@@ -32,5 +32,40 @@ namespace CalraVel.Tests.Brivalio
                 epe.Encerrar();
             }
         }
+
+        static double[] Passagens(EPE aEpe, double[] aPesos, int aIntEixos)
+        {
+            var eixos = new System.Collections.Generic.List<double>();
+            try
+            {
+                foreach (var p in aPesos.Concat(aPesos))
+                    aEpe.Add(new DadosDePeso(p, true));
+                Espera.Ate(() => { while (aEpe.TemEixoEstimado) eixos.Add(aEpe.RemoveEixo()); return eixos.Count >= aIntEixos; });
+                System.Threading.Thread.Sleep(300);
+                while (aEpe.TemEixoEstimado) eixos.Add(aEpe.RemoveEixo());
+                return eixos.ToArray();
+            }
+            finally
+            {
+                aEpe.Encerrar();
+            }
+        }
+
+        // Faults mended: DiferencaEixos reached neither estimator, the oscillation filter put its
+        // own 1000 back at every pass, and in whole-truck mode a pass compared its steps with the
+        // last axle of the pass before (a second identical truck gave no axle).
+        [Fact]
+        public void DiferencaEixos_chega_aos_estimadores_e_cada_passagem_comeca_do_zero()
+        {
+            // Steps of 3000 and 7000 kg: with 5000 between axles only the 7000 closes one.
+            var inteira = new EPE { PlatCaminhaoInteiro = true, DiferencaEixos = 5000 };
+            double[] degraus = { 0, 3000, 3000, 3000, 3000, 3000, 7000, 7000, 7000, 7000, 7000, 300, 0 };
+            Assert.Equal(new double[] { 7000, 7000 }, Passagens(inteira, degraus, 2));
+            // A swing of 1500 kg is within 2000, so from the second pass on the filter averages it
+            // to 5250 (the worst case gives 5750).
+            var filtro = new EPE { DiferencaEixos = 2000 };
+            double[] balanco = { 0, 4250, 5750, 4250, 5750, 4250, 5750, 4250, 5750, 4250, 0 };
+            Assert.InRange(Passagens(filtro, balanco, 2)[1], 5200, 5300);
+        }
     }
 }
