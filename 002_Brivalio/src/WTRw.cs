@@ -424,7 +424,7 @@ namespace Brivalio
         {
             get
             {
-                return oEpe.TemEixoEstimado;
+                return oEpe != null && oEpe.TemEixoEstimado;
             }
         }
 
@@ -1192,7 +1192,7 @@ namespace Brivalio
         public void LerPeso(string dado)
         {
             lStrDado = dado;
-            LerPeso();
+            LerPeso(true);
         }
 
         int bytesDePeso = 0;
@@ -2955,6 +2955,10 @@ namespace Brivalio
                         temNovoPacote = true;
                         if (lBlnEstimarPe)
                         {
+                            // Decoded here, as on serial, so the estimator gets this frame's weight.
+                            // On the socket thread a parser's exception would end the program, so
+                            // such a frame is passed over as the serial reader does.
+                            try { LerPeso(true); } catch (Exception) { return; }
                             if (Information.IsNumeric(dados.Peso))
                             {
                                 oEpe.Add(new DadosDePeso(Convert.ToDouble(dados.Peso), (dados.status == BalStatus.Estavel)));

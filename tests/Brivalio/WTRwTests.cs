@@ -232,6 +232,45 @@ namespace CalraVel.Tests.Brivalio
             }
         }
 
+        // Faults mended: over TCP the estimator was fed the weight of the caller's last LerPeso()
+        // (no axle without polling), and TemEixoEstimado threw on a scale connected without
+        // estimation.
+        [Fact]
+        public void Estima_eixos_pela_tcp_sem_esperar_o_LerPeso()
+        {
+            var sim = new Simulador(M.WT21) { Peso = 0, Intervalo = 20 };
+            int porta = sim.Escutar(0);
+            var bal = new WTRw { EstimarPesoPorEixo = true };
+            var semEstimar = new WTRw();
+            try
+            {
+                bal.ComunicarTcp((int)M.WT21, "127.0.0.1", porta);
+                semEstimar.ComunicarTcp((int)M.WT21, "127.0.0.1", porta);
+                Assert.True(Espera.Ate(() => sim.Conexoes == 2));
+                Thread.Sleep(100);
+                sim.Sequencia = new double[] { 0, 5000, 5030, 4980, 5010, 4990, 5020, 5000, 0 }.AsEnumerable().GetEnumerator();
+                Assert.True(Espera.Ate(() => bal.TemEixoEstimado));
+                Assert.InRange(bal.RemoveEixo(), 4970, 5030);
+                Assert.False(semEstimar.TemEixoEstimado);
+            }
+            finally
+            {
+                bal.Desconectar();
+                semEstimar.Desconectar();
+                sim.Parar();
+            }
+        }
+
+        // Fault mended: LerPeso(text) parsed only when a frame had also come in from the port, so
+        // the counter scale's reply to a request was never read.
+        [Fact]
+        public void LerPeso_de_um_texto_le_esse_texto()
+        {
+            var bal = new WTRw { SetIndicador = M.BAL_CONTADORA };
+            bal.LerPeso(new Simulador(M.CONTADORA_520) { Peso = 12.5, Tara = 2 }.Quadro());
+            Assert.True(bal.Peso(10.5) && bal.GetTara() == 2);
+        }
+
         // Faults mended: Comunicar() returned false; TransmiteBge never sent and closed the link after
         // 2 s; a model with no frame layout crashed the process on the first byte.
         [Fact]
