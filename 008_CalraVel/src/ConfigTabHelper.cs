@@ -110,7 +110,7 @@ namespace CalraVel
                 lColuna.DataPropertyName = strColuna;
                 lColuna.Width = 70;
 
-                strColuna = "titulo";
+                strColuna = "Titulo";
 
                 lColuna = lTab.Columns[strColuna];
                 lColuna.HeaderText = Strings.Titulo;

@@ -4,17 +4,19 @@ using clsBanco;
 namespace CalraVel
 {
     /// <summary>
-    /// WHERE pieces of the weighing report for the movement chosen in frmRelatorios.cmbTipoDeMovimento:
-    /// 0 entry (data, codusuarioi, identificacaoE), 1 exit (dataf, codusuariof, identificacaoS),
-    /// 2 pre-registration (datapre, codusuariopre, identificacaoP).
+    /// WHERE pieces of the weighing report for the movement chosen in frmRelatorios.cmbTipoDeMovimento
+    /// (0 all, 1 saved, 2 pending, 3 with destination, 4 without, 5 finished, 6 finished without
+    /// exit; MontaSql filters the status): a saved weighing is dated by its pre-registration
+    /// (datapre, codusuariopre, identificacaoP), all and pending ones by the entry (data,
+    /// codusuarioi, identificacaoE), the others by the exit (dataf, codusuariof, identificacaoS).
     /// </summary>
     internal class clsTipoDeMovimento
     {
-        private static readonly string[] colunaData = { "p.data", "p.dataf", "p.datapre" };
-        private static readonly string[] colunaUsuario = { "p.codusuarioi", "p.codusuariof", "p.codusuariopre" };
-        private static readonly string[] colunaIdentificacao = { "p.identificacaoE", "p.identificacaoS", "p.identificacaoP" };
+        private static readonly string[] colunaData = { "p.data", "p.datapre", "p.dataf" };
+        private static readonly string[] colunaUsuario = { "p.codusuarioi", "p.codusuariopre", "p.codusuariof" };
+        private static readonly string[] colunaIdentificacao = { "p.identificacaoE", "p.identificacaoP", "p.identificacaoS" };
 
-        private static int Indice(short aIntTipo) => aIntTipo >= 0 && aIntTipo < colunaData.Length ? aIntTipo : 0;
+        private static int Indice(short aIntTipo) => aIntTipo == 1 ? 1 : aIntTipo >= 3 ? 2 : 0;
 
         private static string Texto(string valor) => "'" + valor.Replace("'", "''") + "'";
 

@@ -39,8 +39,9 @@ namespace CalraVel
 				lblSetor.Text = OptSetor1.Text = OptSetor2.Text = modDeclara.pblNomeSetor;
 
 				cmbTipoRelatorio.Items.AddRange(new object[] { Strings.RelatorioDePesagens, Strings.NotasFiscais, Strings.SubPesagens, "Bobinas", "Bobinas / " + Strings.NotasFiscais, "Bobinas / peças", "Cavalo / carreta", Strings.SubPesagens + " (simples)" });
-				cmbTipoDeMovimento.Items.AddRange(new object[] { Strings.PesEntrada, Strings.PesSaida, Strings.PreCadastro });
-				cmbTipoDeMovimento.SelectedIndex = 1;
+				// The order is MontaSql's: all, saved, pending, with destination, without, finished, finished without exit.
+				cmbTipoDeMovimento.Items.AddRange(new object[] { "Todas", "Salvas (" + Strings.PreCadastro + ")", "Pendentes", "Com destino", "Sem destino", "Finalizadas", "Finalizadas sem saída" });
+				cmbTipoDeMovimento.SelectedIndex = 0;
 				cmbMes.Items.AddRange(CultureInfo.CurrentCulture.DateTimeFormat.MonthNames);
 				cmbMes.Items.RemoveAt(12);
 				cmbJustificativas.Items.AddRange(new object[] { Strings.Evento + " (todos)", Strings.Justificativa, Strings.NaoJustificada });
@@ -503,7 +504,7 @@ namespace CalraVel
 			if (txtCarretaT.Text != "")
 				sql = Juntar(sql, "p.carreta = " + Texto(txtCarretaT.Text));
 			if (txtIdentificacaoT.Text != "")
-				sql = Juntar(sql, new clsTipoDeMovimento().SqlIdentificacao(1, txtIdentificacaoT.Text));
+				sql = Juntar(sql, new clsTipoDeMovimento().SqlIdentificacao(5, txtIdentificacaoT.Text));
 			if (optClienteT.Checked)
 				sql = Juntar(sql, "p.transacao = 1");
 			else if (optFornecedorT.Checked)
@@ -514,7 +515,7 @@ namespace CalraVel
 				sql = Juntar(sql, "p.carga = 'Descarga'");
 			sql = Juntar(sql, PesoInfStatus[1]);
 			if (dtpDataI.Checked || dtpHoraI.Checked)
-				sql = Juntar(sql, new clsTipoDeMovimento().SqlData((short)modDeclara.pIntTipoBanco, 1, Convert.ToDateTime(Data1), Convert.ToDateTime(Data2)));
+				sql = Juntar(sql, new clsTipoDeMovimento().SqlData((short)modDeclara.pIntTipoBanco, 5, Convert.ToDateTime(Data1), Convert.ToDateTime(Data2)));
 			querySql = sql;
 
 			string alias = isSubPesagem && optProduto1.Checked ? "sp." : "p.";
