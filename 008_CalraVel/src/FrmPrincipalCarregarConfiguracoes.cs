@@ -409,6 +409,18 @@ namespace CalraVel
                 // Batching always uses pre-registration, so the box is checked and locked.
                 chkPreCadastro.Checked = true;
                 chkPreCadastro.Enabled = false;
+                // One batch controller per indicator of the scale settings (the scale links stay
+                // closed in this mode); frmBatelada shows them.
+                for (int i = 0; i < lControle.Length; i++)
+                {
+                    if (lControle[i] == null)
+                        lControle[i] = new ControladorDeDosagem(new DadosDaBatelada
+                        {
+                            IP = modDeclara.oClsIni.GetString("Config", "IP" + (i + 1), "127.0.0.1"),
+                            PortaTcp = modDeclara.oClsIni.GetInt("Config", "PortaTcp" + (i + 1), 23),
+                            Pasta = modDeclara.Pasta
+                        });
+                }
 
             }
             else if (modDeclara.pTspTipoSubPesagem == modDeclara.TipoSubPesagem.DosagemPorPerdaDePeso)
