@@ -668,6 +668,7 @@ namespace CalraVel
                 modDeclara.pblPermPesManual = false;
                 modDeclara.pblBalancaPermitida = 0;
                 dcmbPlaca.Enabled = modDeclara.pblPermPesagem && tipoIntegracao == 0;
+                configuracoesDeUsuario();
             }
             modDeclara.IniciouAgora = false;
             tmrFecharSistema.Enabled = true;
