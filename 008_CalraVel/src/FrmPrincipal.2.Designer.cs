@@ -71,6 +71,8 @@ namespace CalraVel
         {
             WTSUnRegisterSessionNotification(Handle);
             PostQuitMessage(0);
+            // The base raises HandleDestroyed, which ends Application.Run where no WM_QUIT does.
+            base.OnHandleDestroyed(e);
         }
 
 
