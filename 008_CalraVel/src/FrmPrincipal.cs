@@ -1,7 +1,5 @@
 using ClsIni;
 using ControleDeDosagem;
-using Google.Cloud.Firestore;
-using MercuryAPI;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Devices;
 using System;
@@ -12,17 +10,14 @@ using System.Windows.Forms;
 using ThreadingTimer = System.Threading.Timer;
 using Brivalio;
 using System.Data.SqlClient;
-using Oracle.ManagedDataAccess.Client;
 using MySql.Data.MySqlClient;
 using CalraVel.auxiliar;
 using System.Runtime.InteropServices;
 using CalraVel.Modbus;
-using static CalraVel.FrmCadastroNf;
 using static CalraVel.modDeclara;
 
 namespace CalraVel
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	partial class FrmPrincipal : Form
 	{
 		#region Controles do formulário
@@ -307,14 +302,14 @@ namespace CalraVel
 		/// These delegates run scanner and tag processing on the UI thread through Invoke, because
 		/// Windows Forms controls may only be touched from the thread that created them.
 		/// </summary>
-		private delegate void TagReadDelegate();
+		private delegate void TagReadDelegate(Modelo.TagUhf tag);
 		private TagReadDelegate subTagRead;
 		private delegate void ProcessaScannerDelegate();
 		private ProcessaScannerDelegate subProcessaScanner;
 		#endregion Variáveis para leitura do Scanner
         
 		bool lBlnPesagemDeSilo;
-		VerificaSN oWtHs;
+		Wths oWtHs;
 		private const string COMUNICACAO_SERIAL_INATIVA = "Comunicação serial inativa";
 		bool lBlnEstimarSoNasaida;
 		private int lIntCodTipoCaminhao;
@@ -869,7 +864,7 @@ namespace CalraVel
 		private bool isAtivarIluminacaoOcr;
 		private bool isConfirmarOcr;
 
-		private delegate void processaPlacaOcrDelegate();
+		private delegate void processaPlacaOcrDelegate(string arquivo);
 
 		private processaPlacaOcrDelegate subProcessaPlacaOcr;
 
