@@ -304,7 +304,9 @@ namespace CalraVel
 				oBindingSource.RemoveCurrent();
 				modDeclara.Taras[this.status].Clear();
 				erro.Acao = "Iniciando atualização NFs";
-				PreencherTabela();
+				// The list is rebuilt from the rows left in the grid.
+				foreach (System.Data.DataRow row in dataTable.Rows)
+					modDeclara.Taras[this.status].Add(new Tara { Codigo = row["codigo"].ToString(), Nome = row["nome"].ToString(), PesoTara = Convert.ToDouble(row["tara"]) });
 
 			} catch (Exception ex) {
 				erro.ExibeErro(ex);

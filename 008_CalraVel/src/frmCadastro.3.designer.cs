@@ -14,6 +14,7 @@ namespace CalraVel
             Cursor = Cursors.WaitCursor;
             var frmLocaliza = new frmLocaliza(Icon);
             frmLocaliza.IndiceTab = Convert.ToInt16(SSTab1.SelectedIndex);
+            frmLocaliza.Taras = tarasDao;
             frmLocaliza.cmbCampo.Items.Add("Codigo");
             frmLocaliza.cmbCampo.Items.Add("Nome");
             modDeclara.FormatoCampo[0] = Strings.DigiteCodigo;

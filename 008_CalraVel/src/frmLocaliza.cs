@@ -143,7 +143,8 @@ namespace CalraVel
     }
     /// <summary>
     /// 0 to 5 select carriers, company, products, sectors, users or registered plates in
-    /// btnLocalizar_Click. Any other value leaves rsComando as it was.
+    /// btnLocalizar_Click; 6 the tares table the caller gives in Taras. Any other value leaves
+    /// rsComando as it was.
     /// </summary>
     short lIntIndiceTab = 0;
 
@@ -155,6 +156,9 @@ namespace CalraVel
       }
     }
     clsBanco.clsBanco rsComando;
+
+    /// <summary>The tares table of frmCadastro (it is not one of mdlDados' tables).</summary>
+    internal clsBanco.clsBanco Taras { get; set; }
 
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -189,6 +193,9 @@ namespace CalraVel
           break;
         case 5:
           rsComando = mdlDados.rscmdPlacasRegistradas;
+          break;
+        case 6:
+          rsComando = Taras;
           break;
       }
 
