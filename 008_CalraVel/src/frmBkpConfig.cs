@@ -458,7 +458,7 @@ namespace CalraVel
                         fraDia.Visible = true;
                         if (modAddZip.pBk.Frequencia == 1)
                         {
-                            cmbDia.SelectedIndex = modAddZip.pBk.Frequencia;
+                            cmbDia.SelectedIndex = Math.Max(modAddZip.pBk.Dia - 1, 0);
                         }
                         else
                         {
@@ -476,7 +476,7 @@ namespace CalraVel
                             cmbDia.Items.Add(i.ToString("00"));
                         if (modAddZip.pBk.Frequencia == 2)
                         {
-                            cmbDia.SelectedIndex = modAddZip.pBk.Frequencia;
+                            cmbDia.SelectedIndex = Math.Max(modAddZip.pBk.Dia - 1, 0);
                         }
                         else
                         {

@@ -167,9 +167,7 @@ internal partial class frmConfiguracao
       indicadorSelecionado[1].Posicao = listaFormatoDeTransmissao.Posicao(position2);
       indicadorSelecionado[1].Tipo = listaFormatoDeTransmissao[indicadorSelecionado[1].Posicao].Tipo;
       indicadorSelecionado[1].Descricao = listaFormatoDeTransmissao[indicadorSelecionado[1].Posicao].Descricao;
-      // Scale 2 reads its sync bytes from "CaracteresDeSincronizacao2" and not
-      // "BytesDeSincronizacao2", so the key that saves this value has to use the same name.
-      indicadorSelecionado[1].BytesDeSincronizacao = modDeclara.oClsIni.GetString("Config", "CaracteresDeSincronizacao2", "0D0A");
+      indicadorSelecionado[1].BytesDeSincronizacao = modDeclara.oClsIni.GetString("Config", "BytesDeSincronizacao2", "0D0A");
       indicadorSelecionado[1].ByteInicial = modDeclara.oClsIni.GetInt("Config", "ByteInicial2", 6);
       indicadorSelecionado[1].BytesDePeso = modDeclara.oClsIni.GetInt("Config", "BytesDePeso2", 8);
       indicadorSelecionado[1].BytesTotal = modDeclara.oClsIni.GetInt("Config", "BytesTotal2", 18);

@@ -283,7 +283,7 @@ namespace CalraVel
 
         // The scanner serial port is opened only when the AtivarScanner setting equals 1; the
         // default is 0.
-        if(Convert.ToDouble(VBI.GetSetting(My.MyApplication.Application.Info.Title, "Config", "AtivarScanner", Convert.ToString(0))) == 1)
+        if(Convert.ToDouble(modDeclara.oClsIni.ReadINI("Config", "AtivarScanner", Convert.ToString(0))) == 1)
         {
             // The port name is not set yet at this point, so the message is built without it.
             oErro.Acao = Strings.ErroAbrindoPortaCom + (cmmScanner != null ? cmmScanner.PortName : "") + " " + Strings.ParaScanner;
@@ -292,10 +292,10 @@ namespace CalraVel
             {
                 cmmScanner = new SerialPort();
 
-                cmmScanner.BaudRate = Convert.ToInt32(VBI.GetSetting(My.MyApplication.Application.Info.Title, "Config", "BaudRateScanner", Convert.ToString(9600)));
+                cmmScanner.BaudRate = Convert.ToInt32(modDeclara.oClsIni.ReadINI("Config", "BaudRateScanner", Convert.ToString(9600)));
                 // Only the first letter of the parity setting matters; any value not starting with
                 // n, e or o leaves the port's default parity.
-                string parity = VBI.GetSetting(My.MyApplication.Application.Info.Title, "Config", "ParityScanner", "none").Substring(0, 1);
+                string parity = modDeclara.oClsIni.ReadINI("Config", "ParityScanner", "none").Substring(0, 1);
 
                 switch(parity.Substring(0, 1))
                 {
@@ -310,11 +310,11 @@ namespace CalraVel
                     break;
                 }
 
-                cmmScanner.DataBits = Convert.ToInt32(VBI.GetSetting(My.MyApplication.Application.Info.Title, "Config", "DataBitsScanner", Convert.ToString(8)));
+                cmmScanner.DataBits = Convert.ToInt32(modDeclara.oClsIni.ReadINI("Config", "DataBitsScanner", Convert.ToString(8)));
                 cmmScanner.StopBits = StopBits.One;
                 // The setting holds only the port number; "COM" is prepended, so the default gives
                 // COM4.
-                cmmScanner.PortName = "COM" + VBI.GetSetting(My.MyApplication.Application.Info.Title, "Config", "PortaSerialScanner", Convert.ToString(4));
+                cmmScanner.PortName = "COM" + modDeclara.oClsIni.ReadINI("Config", "PortaSerialScanner", Convert.ToString(4));
 
                 if(cmmScanner.IsOpen)
                     cmmScanner.Close();
