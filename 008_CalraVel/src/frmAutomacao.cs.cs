@@ -123,11 +123,11 @@ namespace CalraVel
             // frame on every tick.
             if (fraPainel.Text != Caption)
                 fraPainel.Text = Caption;
-            texto = DefineStatus(lCmmPainel[index].SocketState, dblCor);
+            texto = DefineStatus(lCmmPainel[index].SocketState, ref dblCor);
             if ((tag.FraTeste.Text != texto))
             {
                 tag.FraTeste.Text = texto;
-                tag.FraTeste.ForeColor = ColorTranslator.FromOle(Convert.ToInt32(dblCor));
+                tag.FraTeste.ForeColor = ColorTranslator.FromOle(unchecked((int)(long)dblCor));
             }
         }
 
@@ -157,7 +157,7 @@ namespace CalraVel
         /// aDblCor is passed by value, so the colours set in the cases below never reach the
         /// caller; tmrStatus_Tick always receives 0 back in its own variable.
         /// </summary>
-        private string DefineStatus(int status, double aDblCor)
+        private string DefineStatus(int status, ref double aDblCor)
         {
             switch (status)
             {
