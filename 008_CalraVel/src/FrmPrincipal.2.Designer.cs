@@ -71,7 +71,7 @@ namespace CalraVel
         {
             WTSUnRegisterSessionNotification(Handle);
             PostQuitMessage(0);
-            // Where no WM_QUIT reaches the message loop (Mono), the loop ends on the main form's HandleDestroyed.
+            // The base raises HandleDestroyed, which ends Application.Run where no WM_QUIT does.
             base.OnHandleDestroyed(e);
         }
 
