@@ -23,6 +23,9 @@ namespace CalraVel.Tests.CalraVel
         public string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
         public bool Entrar = true;
+        /// <summary>"Type, Method" of a static string M(Form, database name): run on a thread of its own with the main window before it
+        /// is closed; what it returns is Visto["trabalho"].</summary>
+        public string Trabalho;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -32,6 +35,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private volatile bool lBlnTrabalhando;
 
         public override object InitializeLifetimeService() => null;
 
@@ -88,6 +92,8 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
+            // While the work runs, it answers the screens it opens.
+            if (lBlnTrabalhando) { Anotar(nome); return; }
             if (nome == "MessageBoxForm")
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
@@ -211,7 +217,22 @@ namespace CalraVel.Tests.CalraVel
                 foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
                     lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
             }
-            f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+            if (Trabalho == null)
+            {
+                f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+                return;
+            }
+            string[] tm = Trabalho.Split(',');
+            lBlnTrabalhando = true;
+            new System.Threading.Thread(() =>
+            {
+                string r;
+                try { r = (string)Type.GetType(tm[0].Trim(), true).GetMethod(tm[1].Trim()).Invoke(null, new object[] { f, Banco }); }
+                catch (Exception ex) { r = "failed: " + ex; }
+                lock (lVisto) lVisto["trabalho"] = r;
+                lBlnTrabalhando = false;
+                f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+            }) { IsBackground = true }.Start();
         }
 
         private static object Membro(object alvo, string nome)
