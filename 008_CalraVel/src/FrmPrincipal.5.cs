@@ -110,7 +110,7 @@ namespace CalraVel
                         {
                             dMsg.Acao = "Lendo o campo " + modDeclara.oCamposExpAuto.Campo(Convert.ToInt16(indice));
                             valor = mdlDados.rscmdPesagens.GetString(modDeclara.oCamposExpAuto.Campo(Convert.ToInt32(indice)), "");
-                            escritor.WriteElementString(modDeclara.oCamposExpAuto.Campo(Convert.ToInt32(indice)), valor, "");
+                            escritor.WriteElementString(modDeclara.oCamposExpAuto.Campo(Convert.ToInt32(indice)), valor);
                         }
                         escritor.WriteEndElement();
                         escritor.WriteEndElement();
