@@ -28,6 +28,8 @@ namespace CalraVel {
                 // deleting any file in that folder raises Deleted, not just this file.
                 FileInfo path1FileInfo = new FileInfo(arquivoTexto);
                 string pastaArquivoTexto = path1FileInfo.DirectoryName;
+                // The folder is made with the first start that writes the file (the watcher needs it).
+                Directory.CreateDirectory(pastaArquivoTexto);
                 // The delegate must exist before the watcher is enabled, because the Deleted
                 // handler invokes it.
                 this.subProcessaArquivo = new ProcessaArquivoDelegate(this.processarArquivoApagado);
