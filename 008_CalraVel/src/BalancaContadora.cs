@@ -152,7 +152,7 @@ namespace CalraVel
             }
 
             if (isVersaoNova){
-                if (!respostaDaContadora(COMANDO_LIMPAR_PRETARA, true, true, COMANDO_LIMPAR_TARA))
+                if (!respostaDaContadora(COMANDO_LIMPAR_PRETARA, true, true, COMANDO_LIMPAR_PRETARA))
                 {
                     return;
                 }
