@@ -93,7 +93,7 @@ namespace CalraVel.Tests.CalraVel
             lTopo = topo;
             if (lBlnParado) return;
             // While the work runs, it answers the screens it opens.
-            if (lBlnTrabalhando) { Anotar(nome); return; }
+            if (lBlnTrabalhando) { Anotar(nome == "MessageBoxForm" ? "MessageBox: " + Membro(topo, "msgbox_text") : nome); return; }
             if (nome == "MessageBoxForm")
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
