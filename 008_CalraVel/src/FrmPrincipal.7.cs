@@ -389,10 +389,10 @@ namespace CalraVel
 			};
 
 			// A read that comes while a scanner weighing is already running, or with no user
-			// logged in, is ignored. The branch is empty on purpose.
+			// logged in, is ignored; the next read may be taken.
 			if((lBlnPesandoScanner || !modDeclara.UsuarioLogado)) // botão de pesagem ativo? lBlnPesando?
 			{
-
+				isProcessandoLeitura = false;
 			} else {
 				bool isPesoAbaixoDoMinimo;
 
