@@ -257,12 +257,13 @@ namespace CalraVel
             Divergente = 4
         }
 
-        /// <summary>I/O module of the automation (INI tipo_io), in combo order.</summary>
+        /// <summary>I/O module of the automation (INI tipo_io), in combo order: WT-CLP, EX-5029. The loader
+        /// reads every value but EX5029 as W833IO, the WT-CLP whose reply tmrAutomacao_Tick reads.</summary>
         public enum TipoIo
         {
             W833IO = 0,
             EX5029 = 1,
-            WTCLP = 2
+            WTCLP = W833IO
         }
 
         /// <summary>Camera models in the order of frmConfigCameras' combo.</summary>

@@ -13,6 +13,12 @@ namespace CalraVel.Tests.CalraVel
     /// start fresh). A UI-thread timer looks at the top form; each time another form comes on top it answers it from the
     /// fields below, the way a person would: texts typed, boxes ticked, buttons clicked.
     /// </summary>
+    /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
+    public interface IRoteiro
+    {
+        bool Passo(Form principal, Dictionary<string, string> visto);
+    }
+
     public sealed class Operador : MarshalByRefObject
     {
         public string Banco = "";
@@ -23,6 +29,9 @@ namespace CalraVel.Tests.CalraVel
         public string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
         public bool Entrar = true;
+        /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
+        public string Roteiro;
+        private IRoteiro oRoteiro;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -201,6 +210,14 @@ namespace CalraVel.Tests.CalraVel
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            if (Roteiro != null)
+            {
+                if (oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
+                bool fim;
+                try { lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
+                catch (Exception ex) { Anotar("roteiro failed: " + ex); fim = true; }
+                if (!fim) return;
+            }
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)

@@ -24,17 +24,21 @@ namespace CalraVel.Tests.CalraVel
         public static readonly string Ini = Path.Combine(Pasta, "CalraVel.ini");
         private readonly byte[] lIniAntes;
         private readonly Simulador oIndicador = new Simulador(WTRw.Indicador.WT21) { Peso = 1250 };
+        public Simulador Indicador => oIndicador;
+        /// <summary>Passed to the Operador (its Roteiro).</summary>
+        public string Roteiro;
         private AppDomain oDominio;
 
         /// <param name="comBanco">The INI holds the database keys as the data-store screen writes them.</param>
-        public Partida(bool comBanco)
+        /// <param name="config">More [Config] lines of the INI.</param>
+        public Partida(bool comBanco, string config = "")
         {
             if (Environment.GetEnvironmentVariable("MONO_IOMAP") != "all")
                 throw new XunitException("The program builds its paths with backslashes: run the tests with MONO_IOMAP=all.");
             Directory.CreateDirectory(Pasta);
             if (File.Exists(Ini)) lIniAntes = File.ReadAllBytes(Ini);
             int porta = oIndicador.Escutar(0);
-            string ini = "[Config]\r\nLanguage=pt\r\nTipoComunicacao1=1\r\nIP1=127.0.0.1\r\nPortaTcp1=" + porta + "\r\nIndicador1=0\r\n";
+            string ini = "[Config]\r\nLanguage=pt\r\nTipoComunicacao1=1\r\nIP1=127.0.0.1\r\nPortaTcp1=" + porta + "\r\nIndicador1=0\r\n" + config;
             if (comBanco)
             {
                 ini += "[Banco]\r\nTipo=3\r\nServidor=" + Programa.Encriptar("127.0.0.1") +
@@ -62,6 +66,7 @@ namespace CalraVel.Tests.CalraVel
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
             op.Preparar(Banco, senhaErrada, entrar);
+            op.Roteiro = Roteiro;
             Exception erro = null;
             var t = new Thread(() =>
             {

@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Brivalio;
+using IndicatorSim;
+using Xunit;
+
+namespace CalraVel.Tests.CalraVel.Dispositivos
+{
+    /// <summary>
+    /// The main window's devices as the program starts them from its INI: scales, remote weighing server, driver
+    /// panel and I/O module, each played on 127.0.0.1 by a peer of this file. No hardkey here (demo weights).
+    /// </summary>
+    [Collection("CalraVel start")]
+    public class DispositivosTests
+    {
+        private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+
+        [Fact]
+        public void DuasBalancas_F2EClique_SelecionamBalanca_ZeroETaraDoMenuChegamAoIndicador()
+        {
+            var bal2 = new Simulador(WTRw.Indicador.WT21) { Peso = 300 };
+            try
+            {
+                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) +
+                             "\r\nIndicador2=0\r\nExibirBotaoDeZerar=1\r\nExibirBotaoDeTarar=1\r\n";
+                using (var p = new Partida(true, cfg) { Roteiro = typeof(Balancas).AssemblyQualifiedName })
+                {
+                    var visto = p.Executar().Visto;
+
+                    Assert.Equal("1", visto["F2"]);
+                    Assert.Equal("0", visto["clique"]);
+                    Assert.Contains("MZ", Comandos(bal2));
+                    Assert.DoesNotContain("MZ", Comandos(p.Indicador));
+                    Assert.Contains("MT", Comandos(p.Indicador));
+                }
+            }
+            finally { bal2.Parar(); }
+        }
+
+        public class Balancas : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                if (visto.ContainsKey("F2")) return Esperou(visto, 1000);
+                Protegido(f, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                visto["F2"] = Declara("bal").ToString();
+                Protegido(Membro(f, "lblPeso0"), "OnClick", EventArgs.Empty);
+                visto["clique"] = Declara("bal").ToString();
+                ((ToolStripItem[])Membro(f, "zerarToolStripMenuItem"))[1].PerformClick();
+                ((ToolStripItem[])Membro(f, "tararToolStripMenuItem"))[0].PerformClick();
+                return false;
+            }
+        }
+
+        [Fact]
+        public void PesagemRemota_ZeroTaraEOutroComandoDoClienteChegamABalanca_ClienteRecebeQuadros()
+        {
+            int porta = PortaLivre();
+            var cliente = new Cliente(porta, "CDL", "TAR", "PR\r\n");
+            using (var p = new Partida(true, "PermitirPesagemRemota=1\r\nPortaTcpPesagemRemota=" + porta + "\r\n")
+                   { Roteiro = typeof(Esperar).AssemblyQualifiedName })
+            {
+                p.Executar();
+
+                var cmds = Comandos(p.Indicador);
+                Assert.Contains("MZ", cmds);
+                Assert.Contains("MT", cmds);
+                Assert.Contains("PR", cmds);
+                // Every 200 ms the frame of the scale; this client has asked no authorisation (AS 0).
+                Assert.StartsWith("DPE: ", cliente.Recebido);
+                Assert.Contains(" AS: 0 HN: ", cliente.Recebido);
+            }
+            cliente.Parar();
+        }
+
+        public class Esperar : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto) => Esperou(visto, 4000);
+        }
+
+        [Fact]
+        public void PainelDoMotorista_LimpoAoConectar_MensagemEmQuadroSpider()
+        {
+            using (var painel = new Par(null))
+            using (var p = new Partida(true, "AtivarBalPainel1=1\r\nTipoComunicacaoPainel1=1\r\nIPPainel1=127.0.0.1\r\nPortaTcpPainel1=" + painel.Porta + "\r\n")
+                   { Roteiro = typeof(Painel).AssemblyQualifiedName })
+            {
+                p.Executar();
+
+                string limpa = "\x01\x02\x50\x01\x01\xAA\x01\x01\x83\x01\x01\x00\x00\x03";
+                string ok = "\x01\x02\x50\x01\x01\xAA\x01\x01\x82\x01\x01\x00\x02OK\x03\x33\x65";
+                string recebido = painel.Recebido;
+                Assert.StartsWith(limpa, recebido);
+                Assert.Contains(ok, recebido);
+            }
+        }
+
+        public class Painel : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                if (!visto.ContainsKey("ok"))
+                {
+                    visto["ok"] = "";
+                    f.GetType().GetMethod("MostrarNoPainel", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null)
+                        .Invoke(f, new object[] { "OK" });
+                }
+                return Esperou(visto, 1000);
+            }
+        }
+
+        [Fact]
+        public void Automacao_RespostaDoModuloLida_CancelaManualSaiEmOutComChecksum()
+        {
+            // The WT-CLP module: R_IN is answered with its inputs (input 0, gate 1 open), OUT(...) with "0k".
+            using (var io = new Par(l => l.StartsWith("R_IN") ? RespostaIo("1") : l.StartsWith("OUT(") ? "0k\r\n" : null))
+            using (var p = new Partida(true, "UsarAutomacao=1\r\ntipo_io=0\r\nTipoComunicacaoAutomacao=1\r\nIpAutomacao=127.0.0.1\r\nPortaTcpAutomacao=" + io.Porta + "\r\n")
+                   { Roteiro = typeof(Cancelas).AssemblyQualifiedName })
+            {
+                var op = p.Executar();
+                var visto = op.Visto;
+
+                Assert.Equal(Programa.Texto("Cancela1Aberta"), visto["entrada"]);
+                Assert.Contains("R_IN\r\xAA\n", io.Recebido);
+                var saidas = io.Linhas.Where(l => l.StartsWith("OUT(")).ToList();
+                Assert.True(saidas.Count > 0, string.Join(" | ", io.Linhas.Distinct()));
+                Assert.All(saidas, l => Assert.Equal(ComplementoDe1(l.Substring(0, 30)) + "\n", l.Substring(30)));
+                // Gate 1 was ticked open (output 6); gate 2, open at the input, is pulsed closed (output 4).
+                Assert.Contains("OUT(000010100000000000000000)\r", saidas.Select(l => l.Substring(0, 30)));
+            }
+        }
+
+        public class Cancelas : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                if (!visto.ContainsKey("entrada"))
+                {
+                    string texto = ((Label)Membro(f, "lblChkCancela2")).Text;
+                    if (texto != Programa.Texto("Cancela1Aberta") && !Esperou(visto, 10000)) return false;
+                    visto["entrada"] = texto;
+                    visto.Remove("desde");
+                    // A click, as the operator ticks it (Mono raises CheckStateChanged for a click, not for Checked set in code).
+                    Protegido(Membro(f, "chkCancela1"), "OnClick", EventArgs.Empty);
+                }
+                return Esperou(visto, 2000);
+            }
+        }
+
+        // ---- peers and helpers ----
+
+        /// <summary>The 31-character WT-CLP reply: "IN(" and the input flags, its checksum and LF.</summary>
+        private static string RespostaIo(string entradas)
+        {
+            string dado = ("IN(" + entradas).PadRight(28, '0') + ")";
+            return dado + ComplementoDe1(dado) + "\n";
+        }
+
+        private static char ComplementoDe1(string s) => (char)(byte)~s.Aggregate(0, (a, c) => (byte)(a + (byte)c));
+
+        private static int PortaLivre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return porta;
+        }
+
+        private static string[] Comandos(Simulador s)
+        {
+            lock (s.Comandos) return s.Comandos.ToArray();
+        }
+
+        /// <summary>True once the roteiro has waited so long since its first wait.</summary>
+        private static bool Esperou(Dictionary<string, string> visto, int ms)
+        {
+            if (!visto.ContainsKey("desde")) visto["desde"] = DateTime.Now.Ticks.ToString();
+            return DateTime.Now - new DateTime(long.Parse(visto["desde"])) > TimeSpan.FromMilliseconds(ms);
+        }
+
+        private static object Declara(string campo) =>
+            Type.GetType("CalraVel.modDeclara, CalraVel", true).GetField(campo).GetValue(null);
+
+        private static object Membro(object o, string nome)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var fi = t.GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (fi != null) return fi.GetValue(o);
+                var pi = t.GetProperty(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (pi != null) return pi.GetValue(o);
+            }
+            return null;
+        }
+
+        private static void Protegido(object o, string metodo, EventArgs e) =>
+            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(o, new object[] { e });
+
+        /// <summary>A device on 127.0.0.1 that the program dials: keeps what it gets, answers each LF-ended line.</summary>
+        private sealed class Par : IDisposable
+        {
+            private readonly TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
+            private readonly Func<string, string> fResponder;
+            private readonly StringBuilder lRecebido = new StringBuilder();
+            private readonly List<string> lLinhas = new List<string>();
+            public readonly int Porta;
+
+            public Par(Func<string, string> responder)
+            {
+                fResponder = responder;
+                oListener.Start();
+                Porta = ((IPEndPoint)oListener.LocalEndpoint).Port;
+                new Thread(Aceitar) { IsBackground = true }.Start();
+            }
+
+            public string Recebido { get { lock (lRecebido) return lRecebido.ToString(); } }
+            public string[] Linhas { get { lock (lRecebido) return lLinhas.ToArray(); } }
+
+            private void Aceitar()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = oListener.AcceptTcpClient();
+                        new Thread(() => Atender(c)) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }
+
+            private void Atender(TcpClient c)
+            {
+                var buff = new byte[1024];
+                string resto = "";
+                try
+                {
+                    var s = c.GetStream();
+                    int n;
+                    while ((n = s.Read(buff, 0, buff.Length)) > 0)
+                    {
+                        string txt = Latin1.GetString(buff, 0, n);
+                        lock (lRecebido) lRecebido.Append(txt);
+                        resto += txt;
+                        int fim;
+                        while ((fim = resto.IndexOf('\n')) >= 0)
+                        {
+                            string linha = resto.Substring(0, fim + 1);
+                            resto = resto.Substring(fim + 1);
+                            lock (lRecebido) lLinhas.Add(linha);
+                            string resposta = fResponder?.Invoke(linha);
+                            if (resposta != null) s.Write(Latin1.GetBytes(resposta), 0, resposta.Length);
+                        }
+                    }
+                }
+                catch (Exception) { }
+                c.Close();
+            }
+
+            public void Dispose() => oListener.Stop();
+        }
+
+        /// <summary>A remote station: dials the weighing server as soon as it listens, sends its commands, keeps what comes.</summary>
+        private sealed class Cliente
+        {
+            private readonly StringBuilder lRecebido = new StringBuilder();
+            private volatile bool lBlnParar;
+
+            public Cliente(int porta, params string[] comandos)
+            {
+                new Thread(() =>
+                {
+                    var fim = DateTime.Now.AddSeconds(90);
+                    while (!lBlnParar && DateTime.Now < fim)
+                    {
+                        try
+                        {
+                            using (var c = new TcpClient("127.0.0.1", porta))
+                            {
+                                var s = c.GetStream();
+                                s.ReadTimeout = 500;
+                                foreach (string cmd in comandos)
+                                {
+                                    Thread.Sleep(500);
+                                    s.Write(Latin1.GetBytes(cmd), 0, cmd.Length);
+                                }
+                                var buff = new byte[1024];
+                                while (!lBlnParar)
+                                {
+                                    try
+                                    {
+                                        int n = s.Read(buff, 0, buff.Length);
+                                        if (n == 0) return;
+                                        lock (lRecebido) lRecebido.Append(Latin1.GetString(buff, 0, n));
+                                    }
+                                    catch (System.IO.IOException) { }
+                                }
+                                return;
+                            }
+                        }
+                        catch (SocketException) { Thread.Sleep(100); }
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public string Recebido { get { lock (lRecebido) return lRecebido.ToString(); } }
+            public void Parar() => lBlnParar = true;
+        }
+    }
+}
