@@ -154,6 +154,40 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             }
         }
 
+        [Fact]
+        public void DisplayRemotoW12Manual_SinalClicadoEPesoNosFormatos_NadaEnviadoSemHardkey()
+        {
+            using (var display = new Par(null))
+            using (var p = new Partida(true, "AtivarDisplay=1\r\nTipoComDisplay=1\r\nIpDisplay=127.0.0.1\r\nPortaTcpDisplay=" + display.Porta + "\r\nFormatoDisplay=3\r\n")
+                   { Roteiro = typeof(Display).AssemblyQualifiedName })
+            {
+                var visto = p.Executar().Visto;
+
+                // The indicator's 1250.0 kg, stable gross: W12 line with both lights red (Pare), WT21 frame, reversed digits.
+                Assert.Equal("00,\x40\x40,+01250.0kg,000\r\n", visto["formatoW12"]);
+                Assert.Equal("ST,GS,+01250.0kg" + Environment.NewLine, visto["formatoWT21"]);
+                Assert.Equal("=0.05210", visto["formatoDisplayGigante"]);
+                // The display was dialled, but demo weights (no hardkey) are not sent to it.
+                Assert.True(display.Conexoes > 0);
+                Assert.Equal("", display.Recebido);
+            }
+        }
+
+        public class Display : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                // The manual signals: picture 2 is Pare.
+                Protegido(Membro(f, "pctSinalDisplay2"), "OnClick", EventArgs.Empty);
+                foreach (string formato in new[] { "formatoW12", "formatoWT21", "formatoDisplayGigante" })
+                {
+                    visto[formato] = (string)f.GetType()
+                        .GetMethod(formato, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(f, new object[] { 0 });
+                }
+                return true;
+            }
+        }
+
         // ---- peers and helpers ----
 
         /// <summary>The 31-character WT-CLP reply: "IN(" and the input flags, its checksum and LF.</summary>
@@ -212,6 +246,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             private readonly StringBuilder lRecebido = new StringBuilder();
             private readonly List<string> lLinhas = new List<string>();
             public readonly int Porta;
+            public int Conexoes;
 
             public Par(Func<string, string> responder)
             {
@@ -231,6 +266,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                     while (true)
                     {
                         var c = oListener.AcceptTcpClient();
+                        Interlocked.Increment(ref Conexoes);
                         new Thread(() => Atender(c)) { IsBackground = true }.Start();
                     }
                 }
