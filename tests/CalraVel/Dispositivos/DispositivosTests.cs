@@ -60,6 +60,46 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         [Fact]
+        public void SomaDasBalancas_MarcadaMostraAsDuasJuntas_DesmarcadaVoltaABalanca1()
+        {
+            var bal2 = new Simulador(WTRw.Indicador.WT21) { Peso = 300 };
+            try
+            {
+                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) + "\r\nIndicador2=0\r\nExibirSomaBalancas=1\r\n";
+                using (var p = new Partida(true, cfg) { Roteiro = typeof(Soma).AssemblyQualifiedName })
+                {
+                    var visto = p.Executar().Visto;
+
+                    Assert.Equal("2 1550", visto["soma"]);
+                    Assert.Equal("0", visto["volta"]);
+                }
+            }
+            finally { bal2.Parar(); }
+        }
+
+        public class Soma : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                var chk = Membro(f, "chkExibirSomaBal");
+                if (!visto.ContainsKey("marcou"))
+                {
+                    visto["marcou"] = "";
+                    Protegido(chk, "OnClick", EventArgs.Empty);
+                    return false;
+                }
+                // The sum shown is read from both indicators by the timer; a second lets both frames arrive.
+                if (!Esperou(visto, 1000)) return false;
+                var pRdBal = Membro(f, "pRdBal");
+                var soma = pRdBal.GetType().GetProperty("Item").GetValue(pRdBal, new object[] { 2 });
+                visto["soma"] = Declara("bal") + " " + soma.GetType().GetMethod("GetPeso").Invoke(soma, null);
+                Protegido(chk, "OnClick", EventArgs.Empty);
+                visto["volta"] = Declara("bal").ToString();
+                return true;
+            }
+        }
+
+        [Fact]
         public void PesagemRemota_ZeroTaraEOutroComandoDoClienteChegamABalanca_ClienteRecebeQuadros()
         {
             int porta = PortaLivre();
