@@ -177,6 +177,23 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             }
         }
 
+        [Fact]
+        public void AutomacaoEx5029_CoilsLidas_CancelaManualEscritaEmFc15()
+        {
+            // The EX5029 (Modbus RTU, slave 1): FC1 answered with input 0 on, FC15 with its echo.
+            using (var io = new Par(q => q.Length < 2 ? null : q[1] == 1 ? Rtu(1, 1, 2, 1, 0) : q[1] == 15 ? Rtu(1, 15, 0, 0x40, 0, 16) : null, porLinha: false))
+            using (var p = new Partida(true, "UsarAutomacao=1\r\ntipo_io=1\r\nTipoComunicacaoAutomacao=1\r\nIpAutomacao=127.0.0.1\r\nPortaTcpAutomacao=" + io.Porta + "\r\n")
+                   { Roteiro = typeof(Cancelas).AssemblyQualifiedName })
+            {
+                var visto = p.Executar().Visto;
+
+                Assert.Equal(Programa.Texto("Cancela1Aberta"), visto["entrada"]);
+                Assert.Contains("\x01\x01\x00\x00\x00\x10\x3D\xC6", io.Linhas);
+                // Outputs 4 and 6 (as in the WT-CLP test) in the first data byte.
+                Assert.Contains(Rtu(1, 15, 0, 0x40, 0, 16, 2, 0x50, 0), io.Linhas);
+            }
+        }
+
         public class Cancelas : IRoteiro
         {
             public bool Passo(Form f, Dictionary<string, string> visto)
@@ -237,6 +254,18 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             return dado + ComplementoDe1(dado) + "\n";
         }
 
+        /// <summary>A Modbus RTU frame: the bytes and their CRC-16 (0xA001, low byte first).</summary>
+        private static string Rtu(params int[] bytes)
+        {
+            int crc = 0xFFFF;
+            foreach (int b in bytes)
+            {
+                crc ^= b;
+                for (int i = 0; i < 8; i++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+            }
+            return new string(bytes.Concat(new[] { crc & 0xFF, crc >> 8 }).Select(b => (char)b).ToArray());
+        }
+
         private static char ComplementoDe1(string s) => (char)(byte)~s.Aggregate(0, (a, c) => (byte)(a + (byte)c));
 
         private static int PortaLivre()
@@ -288,9 +317,13 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             public readonly int Porta;
             public int Conexoes;
 
-            public Par(Func<string, string> responder)
+            private readonly bool lBlnPorLinha;
+
+            /// <param name="porLinha">False: each chunk received is one message (binary frames).</param>
+            public Par(Func<string, string> responder, bool porLinha = true)
             {
                 fResponder = responder;
+                lBlnPorLinha = porLinha;
                 oListener.Start();
                 Porta = ((IPEndPoint)oListener.LocalEndpoint).Port;
                 new Thread(Aceitar) { IsBackground = true }.Start();
@@ -327,7 +360,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                         lock (lRecebido) lRecebido.Append(txt);
                         resto += txt;
                         int fim;
-                        while ((fim = resto.IndexOf('\n')) >= 0)
+                        while ((fim = lBlnPorLinha ? resto.IndexOf('\n') : resto.Length - 1) >= 0)
                         {
                             string linha = resto.Substring(0, fim + 1);
                             resto = resto.Substring(fim + 1);
