@@ -178,6 +178,21 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         [Fact]
+        public void AutomacaoSensorDePresenca_AbreACancela1()
+        {
+            // Input 12, the presence sensor at gate 1, is active low; input 13 (gate 2) is clear.
+            using (var io = new Par(l => l.StartsWith("R_IN") ? RespostaIo("00000000000001") : l.StartsWith("OUT(") ? "0k\r\n" : null))
+            using (var p = new Partida(true, "UsarAutomacao=1\r\nAbrirPeloSensor=1\r\nTipoComunicacaoAutomacao=1\r\nIpAutomacao=127.0.0.1\r\nPortaTcpAutomacao=" + io.Porta + "\r\n")
+                   { Roteiro = typeof(Esperar).AssemblyQualifiedName })
+            {
+                p.Executar();
+
+                // Gate 1 (entry) pulsed open: output 4.
+                Assert.Contains("OUT(000010000000000000000000)\r", io.Linhas.Where(l => l.StartsWith("OUT(")).Select(l => l.Substring(0, 30)));
+            }
+        }
+
+        [Fact]
         public void AutomacaoEx5029_CoilsLidas_CancelaManualEscritaEmFc15()
         {
             // The EX5029 (Modbus RTU, slave 1): FC1 answered with input 0 on, FC15 with its echo.
