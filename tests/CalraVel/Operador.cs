@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,14 +14,14 @@ namespace CalraVel.Tests.CalraVel
     /// </summary>
     public sealed class Operador : MarshalByRefObject
     {
-        public string Banco = "";
-        public string Codigo = "1";
-        public string Nome = "Operador";
-        public string Senha = "4321";
+        /// <summary>The user the registration screen creates and the login takes.</summary>
+        public const string Codigo = "1", Nome = "Operador", Senha = "4321";
+        /// <summary>The database typed on the data-store screen.</summary>
+        private string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
-        public string SenhaErrada;
+        private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
-        public bool Entrar = true;
+        private bool Entrar = true;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -32,6 +31,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
 
@@ -92,7 +92,8 @@ namespace CalraVel.Tests.CalraVel
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
                 Anotar("MessageBox: " + texto);
-                lBlnParado = texto == (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty("OProgramaSeraFinalizado", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                lBlnParado = texto == Texto("OProgramaSeraFinalizado");
+                lBlnRecusada |= texto == Texto("SenhaInvalida");
             }
             else
             {
@@ -145,7 +146,7 @@ namespace CalraVel.Tests.CalraVel
                 return;
             }
             Campo<TextBox>(f, "txtCodUsuario").Text = Codigo;
-            Campo<TextBox>(f, "txtSenha").Text = vez == 0 && SenhaErrada != null ? SenhaErrada : Senha;
+            Campo<TextBox>(f, "txtSenha").Text = SenhaErrada != null && !lBlnRecusada ? SenhaErrada : Senha;
             // Closing the main window asks for the login again: Sair there ends the program.
             Clicar(Campo<Control>(f, lBlnPrincipalVisto ? "btnCancela" : "btnOK"));
         }
@@ -226,6 +227,9 @@ namespace CalraVel.Tests.CalraVel
             }
             return null;
         }
+
+        private static string Texto(string nome) =>
+            (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
         private static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();

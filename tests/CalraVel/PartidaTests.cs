@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -29,42 +30,82 @@ namespace CalraVel.Tests.CalraVel
                 Assert.Contains("NomeBanco=" + Programa.Encriptar(p.Banco), ini);
             }
         }
+    }
+
+    /// <summary>
+    /// A first start on a database without users, run once for the two jobs it holds: the first user is registered at
+    /// the login (a wrong password refused, the right one let in), then the main window is looked at and closed.
+    /// </summary>
+    [Collection("CalraVel start")]
+    public class PrimeiroUsoTests : IClassFixture<PrimeiroUsoTests.Uso>
+    {
+        public sealed class Uso : IDisposable
+        {
+            public readonly Partida Partida = new Partida(comBanco: true);
+            public readonly string[] Telas;
+            public readonly Dictionary<string, string> Visto;
+
+            public Uso()
+            {
+                try
+                {
+                    var op = Partida.Executar(senhaErrada: "9");
+                    Telas = op.Registro;
+                    Visto = op.Visto;
+                }
+                catch
+                {
+                    Partida.Dispose();
+                    throw;
+                }
+            }
+
+            public void Dispose() => Partida.Dispose();
+        }
+
+        private readonly Uso oUso;
+
+        public PrimeiroUsoTests(Uso uso) { oUso = uso; }
 
         [Fact]
-        public void PrimeiroUsuario_CadastradoNoLogin_SenhaErradaRecusada_JanelaPrincipalComPesoDemo()
+        public void SemUsuarios_CadastroNoLogin_SenhaErradaRecusada_CertaAceita()
         {
-            using (var p = new Partida(comBanco: true))
-            {
-                var op = p.Executar(senhaErrada: "9");
-                var telas = op.Registro.ToList();
-                var visto = op.Visto;
+            var telas = oUso.Telas.ToList();
+            var p = oUso.Partida;
 
-                Assert.DoesNotContain("frmArmazenamento", telas);
-                int cadastro = telas.IndexOf("frmCadastro");
-                Assert.True(cadastro > 0, string.Join(" | ", telas));
-                Assert.Equal("MessageBox: " + Programa.Texto("NaoHaUsuariosCadastrados"), telas[cadastro - 1]);
-                Assert.Contains("frmCadastro: Inserir enabled", telas);
-                Assert.Equal("1", Convert.ToString(p.Escalar("SELECT COUNT(*) FROM Usuarios WHERE codigo = '1' AND ativo = 1")));
-                Assert.NotEqual("4321", Convert.ToString(p.Escalar("SELECT senha FROM Usuarios WHERE codigo = '1'")));
-                // The wrong password is refused, the right one lets the user in.
-                Assert.Contains("MessageBox: " + Programa.Texto("SenhaInvalida"), telas);
-                Assert.Contains("FrmPrincipal", telas);
-                Assert.Equal(Programa.Texto("Usuario") + ": Operador", visto["usuario"]);
+            Assert.DoesNotContain("frmArmazenamento", telas);
+            int cadastro = telas.IndexOf("frmCadastro");
+            Assert.True(cadastro > 0, string.Join(" | ", telas));
+            Assert.Equal("MessageBox: " + Programa.Texto("NaoHaUsuariosCadastrados"), telas[cadastro - 1]);
+            Assert.Contains("frmCadastro: Inserir enabled", telas);
+            Assert.Equal("1", Convert.ToString(p.Escalar("SELECT COUNT(*) FROM Usuarios WHERE codigo = '" + Operador.Codigo + "' AND ativo = 1")));
+            Assert.NotEqual(Operador.Senha, Convert.ToString(p.Escalar("SELECT senha FROM Usuarios")));
+            Assert.True(telas.Contains("MessageBox: " + Programa.Texto("SenhaInvalida")), string.Join(" | ", telas));
+            Assert.Contains("FrmPrincipal", telas);
+            Assert.Equal(Programa.Texto("Usuario") + ": " + Operador.Nome, oUso.Visto["usuario"]);
+        }
 
-                // No hardkey: demo weights, as the program runs without one.
-                Assert.Equal(Programa.Texto("ModoDemonstracaoPesoAleatorio") + " - " + Programa.Texto("HardkeyNaoDetectada"), visto["demo"]);
-                Assert.Matches(@"^\d+0 $", visto["peso"]);
-                // Buttons follow the user's rights: weighing, registration, configuration, no reports.
-                Assert.Equal("True", visto["btnCadastro"]);
-                Assert.Equal("True", visto["btnConfiguracao"]);
-                Assert.Equal("False", visto["btnRelatorio"]);
-                Assert.Equal("True", visto["dcmbPlaca"]);
+        [Fact]
+        public void JanelaPrincipal_PesoDemoSemHardkey_BotoesPelosDireitos_FecharGrava()
+        {
+            var visto = oUso.Visto;
+            var p = oUso.Partida;
 
-                // Closing asked for the login again and ended the program; FormClosed saved the weight format and the window's place.
-                Assert.Equal("frmLogin", telas.Last());
-                Assert.NotNull(p.Escalar("SELECT peso_formato FROM Configuracao") as string);
-                Assert.Contains("FrmPrincipalLeft=", File.ReadAllText(Partida.Ini));
-            }
+            // No hardkey: demo weights, as the program runs without one.
+            Assert.Equal(Programa.Texto("ModoDemonstracaoPesoAleatorio") + " - " + Programa.Texto("HardkeyNaoDetectada"), visto["demo"]);
+            Assert.Matches(@"^\d+0 $", visto["peso"]);
+            // Buttons follow the user's rights: weighing, registration, configuration, no reports.
+            Assert.Equal("True", visto["btnCadastro"]);
+            Assert.Equal("True", visto["btnConfiguracao"]);
+            Assert.Equal("False", visto["btnRelatorio"]);
+            Assert.Equal("True", visto["dcmbPlaca"]);
+
+            // Closing asked for the login again and ended the program; FormClosed saved the weight format and the
+            // window's place, and the closing was logged.
+            Assert.Equal("frmLogin", oUso.Telas.Last());
+            Assert.NotNull(p.Escalar("SELECT peso_formato FROM Configuracao") as string);
+            Assert.Contains("FrmPrincipalLeft=", File.ReadAllText(Partida.Ini));
+            Assert.Equal(Programa.Texto("FechouSistema"), p.Escalar("SELECT acao FROM Eventos ORDER BY chave DESC LIMIT 1"));
         }
     }
 }
