@@ -1,34 +1,33 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace CalraVel.Tests.CalraVel
 {
-    /// <summary>
-    /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
-    /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
-    /// start fresh). A UI-thread timer looks at the top form; each time another form comes on top it answers it from the
-    /// fields below, the way a person would: texts typed, boxes ticked, buttons clicked.
-    /// </summary>
     /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
     public interface IRoteiro
     {
         bool Passo(Form principal, Dictionary<string, string> visto);
     }
 
+    /// <summary>
+    /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
+    /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
+    /// start fresh). A UI-thread timer looks at the top form; each time another form comes on top it answers it from the
+    /// fields below, the way a person would: texts typed, boxes ticked, buttons clicked.
+    /// </summary>
     public sealed class Operador : MarshalByRefObject
     {
-        public string Banco = "";
-        public string Codigo = "1";
-        public string Nome = "Operador";
-        public string Senha = "4321";
+        /// <summary>The user the registration screen creates and the login takes.</summary>
+        public const string Codigo = "1", Nome = "Operador", Senha = "4321";
+        /// <summary>The database typed on the data-store screen.</summary>
+        private string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
-        public string SenhaErrada;
+        private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
-        public bool Entrar = true;
+        private bool Entrar = true;
         /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
         public string Roteiro;
         private IRoteiro oRoteiro;
@@ -41,6 +40,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
 
@@ -101,7 +101,8 @@ namespace CalraVel.Tests.CalraVel
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
                 Anotar("MessageBox: " + texto);
-                lBlnParado = texto == (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty("OProgramaSeraFinalizado", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                lBlnParado = texto == Texto("OProgramaSeraFinalizado");
+                lBlnRecusada |= texto == Texto("SenhaInvalida");
             }
             else
             {
@@ -154,7 +155,7 @@ namespace CalraVel.Tests.CalraVel
                 return;
             }
             Campo<TextBox>(f, "txtCodUsuario").Text = Codigo;
-            Campo<TextBox>(f, "txtSenha").Text = vez == 0 && SenhaErrada != null ? SenhaErrada : Senha;
+            Campo<TextBox>(f, "txtSenha").Text = SenhaErrada != null && !lBlnRecusada ? SenhaErrada : Senha;
             // Closing the main window asks for the login again: Sair there ends the program.
             Clicar(Campo<Control>(f, lBlnPrincipalVisto ? "btnCancela" : "btnOK"));
         }
@@ -243,6 +244,9 @@ namespace CalraVel.Tests.CalraVel
             }
             return null;
         }
+
+        private static string Texto(string nome) =>
+            (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
         private static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
