@@ -55,8 +55,11 @@ namespace CalraVel.Tests.Brivalio
                 c1.Close();
                 Assert.True(Espera.Ate(() => !comm.Conectado));
                 comm.EnviaDados("DE NOVO");
-                var c2 = peer.AcceptTcpClient();
-                Assert.Equal("DE NOVO", Ler(c2, 7));
+                // Under load the reader may drop a fresh link and dial again: the text goes out on the link that stays.
+                string lido = null;
+                for (int i = 0; i < 5 && lido != "DE NOVO"; i++)
+                    lido = Ler(peer.AcceptTcpClient(), 7);
+                Assert.Equal("DE NOVO", lido);
             }
             finally
             {

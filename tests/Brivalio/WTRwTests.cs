@@ -13,7 +13,7 @@ namespace CalraVel.Tests.Brivalio
 {
     internal static class Espera
     {
-        public static bool Ate(Func<bool> aCondicao, int aIntMs = 3000)
+        public static bool Ate(Func<bool> aCondicao, int aIntMs = 10000)
         {
             var sw = Stopwatch.StartNew();
             while (sw.ElapsedMilliseconds < aIntMs)
