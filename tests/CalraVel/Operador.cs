@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace CalraVel.Tests.CalraVel
 {
+    /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
+    public interface IRoteiro
+    {
+        bool Passo(Form principal, Dictionary<string, string> visto);
+    }
+
     /// <summary>
     /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
     /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
@@ -15,17 +20,17 @@ namespace CalraVel.Tests.CalraVel
     /// </summary>
     public sealed class Operador : MarshalByRefObject
     {
-        public string Banco = "";
-        public string Codigo = "1";
-        public string Nome = "Operador";
-        public string Senha = "4321";
+        /// <summary>The user the registration screen creates and the login takes.</summary>
+        public const string Codigo = "1", Nome = "Operador", Senha = "4321";
+        /// <summary>The database typed on the data-store screen.</summary>
+        private string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
-        public string SenhaErrada;
+        private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
-        public bool Entrar = true;
-        /// <summary>"Type, Method" of a static string M(Form, database name): run on a thread of its own with the main window before it
-        /// is closed; what it returns is Visto["trabalho"].</summary>
-        public string Trabalho;
+        private bool Entrar = true;
+        /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
+        public string Roteiro;
+        private IRoteiro oRoteiro;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -35,7 +40,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
-        private volatile bool lBlnTrabalhando;
+        private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
 
@@ -92,13 +97,14 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
-            // While the work runs, it answers the screens it opens.
-            if (lBlnTrabalhando) { Anotar(nome == "MessageBoxForm" ? "MessageBox: " + Membro(topo, "msgbox_text") : nome); return; }
+            // The screens the steps open are theirs to answer (message boxes are answered as always).
+            if (oRoteiro != null && !lBlnPrincipalVisto && nome != "MessageBoxForm") { Anotar(nome); return; }
             if (nome == "MessageBoxForm")
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
                 Anotar("MessageBox: " + texto);
-                lBlnParado = texto == (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty("OProgramaSeraFinalizado", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                lBlnParado = texto == Texto("OProgramaSeraFinalizado");
+                lBlnRecusada |= texto == Texto("SenhaInvalida");
             }
             else
             {
@@ -151,7 +157,7 @@ namespace CalraVel.Tests.CalraVel
                 return;
             }
             Campo<TextBox>(f, "txtCodUsuario").Text = Codigo;
-            Campo<TextBox>(f, "txtSenha").Text = vez == 0 && SenhaErrada != null ? SenhaErrada : Senha;
+            Campo<TextBox>(f, "txtSenha").Text = SenhaErrada != null && !lBlnRecusada ? SenhaErrada : Senha;
             // Closing the main window asks for the login again: Sair there ends the program.
             Clicar(Campo<Control>(f, lBlnPrincipalVisto ? "btnCancela" : "btnOK"));
         }
@@ -207,6 +213,14 @@ namespace CalraVel.Tests.CalraVel
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            if (Roteiro != null)
+            {
+                if (oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
+                bool fim;
+                try { lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
+                catch (Exception ex) { Anotar("roteiro failed: " + ex); fim = true; }
+                if (!fim) return;
+            }
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)
@@ -217,22 +231,7 @@ namespace CalraVel.Tests.CalraVel
                 foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
                     lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
             }
-            if (Trabalho == null)
-            {
-                f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
-                return;
-            }
-            string[] tm = Trabalho.Split(',');
-            lBlnTrabalhando = true;
-            new System.Threading.Thread(() =>
-            {
-                string r;
-                try { r = (string)Type.GetType(tm[0].Trim(), true).GetMethod(tm[1].Trim()).Invoke(null, new object[] { f, Banco }); }
-                catch (Exception ex) { r = "failed: " + ex; }
-                lock (lVisto) lVisto["trabalho"] = r;
-                lBlnTrabalhando = false;
-                f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
-            }) { IsBackground = true }.Start();
+            f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
         }
 
         private static object Membro(object alvo, string nome)
@@ -247,6 +246,9 @@ namespace CalraVel.Tests.CalraVel
             }
             return null;
         }
+
+        private static string Texto(string nome) =>
+            (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
         private static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
