@@ -20,6 +20,10 @@ if [ ! -f "$PASTA/CalraVel.ini" ]; then
   printf '[Config]\r\nLanguage=pt\r\nTipoComunicacao1=1\r\nIP1=127.0.0.1\r\nPortaTcp1=%s\r\nIndicador1=0\r\n' "$PORTA" > "$PASTA/CalraVel.ini"
 fi
 
+# The ticket templates the program prints (an installer's part): copied once, edits kept.
+mkdir -p "$PASTA/Tiquete"
+cp -n 008_CalraVel/bin/Debug/net48/Tiquete/*.txt "$PASTA/Tiquete/"
+
 mono stubs/IndicatorSim/bin/Debug/net48/IndicatorSim.exe WT21 "$PORTA" 1250 >/dev/null &
 SIM=$!
 trap 'kill $SIM 2>/dev/null' EXIT

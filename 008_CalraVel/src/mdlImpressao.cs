@@ -329,11 +329,11 @@ namespace CalraVel
                 lLogErro.Acao = "Preparando variáveis 9";
                 total = 0;
                 fatorArray = new double[modDeclara.tFatorDePerda.Length];
-                peso = rsPesagens.GetDouble("TotalLiq");
+                peso = rsPesagens.GetDouble("TotalLiq", 0);
                 for (short i = 0; i < modDeclara.tFatorDePerda.Length; i++)
                 {
                     fator = i > 0 ? (i + 1).ToString() : "";
-                    fatorArray[i] = rsPesagens.GetDouble("FatorDePerda" + fator);
+                    fatorArray[i] = rsPesagens.GetDouble("FatorDePerda" + fator, 0);
                     total += fatorArray[i];
 
                     int index = 0;
@@ -1527,9 +1527,9 @@ namespace CalraVel
 
         private static double PrecoTotal(clsBanco.clsBanco rsPesagens)
         {
-            double lDblValor = rsPesagens.GetDouble("valor");
-            int lShtUnidade = rsPesagens.GetInt("valorunidade");
-            double lDblPesoCorrigido = rsPesagens.GetDouble("PesoCorrigido");
+            double lDblValor = rsPesagens.GetDouble("valor", 0);
+            int lShtUnidade = rsPesagens.GetInt("valorunidade", 0);
+            double lDblPesoCorrigido = rsPesagens.GetDouble("PesoCorrigido", 0);
 
             var preco = (lDblPesoCorrigido * lDblValor) / Math.Pow(1000, lShtUnidade);
             return preco;

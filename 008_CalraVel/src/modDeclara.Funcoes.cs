@@ -372,21 +372,24 @@ namespace CalraVel
                 SubPesagens[status].Add((int)Numero(row, "num_conjunto"), Numero(row, "peso"), Numero(row, "tara"),
                                         Texto(row, "codproduto"), Texto(row, "nomeproduto"), data);
             }
-            pClsCaminhao[0] = ProcurarCaminhao(codTipoCaminhaoEntrada);
-            pClsCaminhao[1] = ProcurarCaminhao(codTipoCaminhaoSaida);
+            pClsCaminhao[0] = CaminhaoRegistrado(codTipoCaminhaoEntrada);
+            pClsCaminhao[1] = CaminhaoRegistrado(codTipoCaminhaoSaida);
         }
 
         // ================================================================ trucks
 
         /// <summary>Copy of the truck type with this code, or an undefined truck when there is none.</summary>
-        public static Caminhao ProcurarCaminhao(int codigo)
+        public static Caminhao ProcurarCaminhao(int codigo) => CaminhaoRegistrado(codigo) ?? new Caminhao();
+
+        /// <summary>Copy of the truck type with this code, null when there is none (pClsCaminhao: no truck type).</summary>
+        private static Caminhao CaminhaoRegistrado(int codigo)
         {
             for (int i = 0; i < pClsListaDeCaminhoes.Count; i++)
             {
                 Caminhao c = pClsListaDeCaminhoes.Caminhao(i);
                 if (c != null && c.Codigo == codigo) return c.Clone;
             }
-            return new Caminhao();
+            return null;
         }
 
         /// <summary>Lets the user pick a truck type; returns its code, -1 when none was chosen.</summary>

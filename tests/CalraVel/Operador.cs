@@ -23,6 +23,8 @@ namespace CalraVel.Tests.CalraVel
         public string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
         public bool Entrar = true;
+        /// <summary>A test's own steps at the main window, run each tick (before it is looked at and closed) until they answer true.</summary>
+        public Func<Form, bool> NaPrincipal;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -201,6 +203,7 @@ namespace CalraVel.Tests.CalraVel
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            if (NaPrincipal != null && !NaPrincipal(f)) return;
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)

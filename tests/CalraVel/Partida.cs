@@ -46,7 +46,7 @@ namespace CalraVel.Tests.CalraVel
         }
 
         /// <summary>Runs Main until its message loop ends; the operator answers the screens.</summary>
-        public Operador Executar(string senhaErrada = null, bool entrar = true)
+        public Operador Executar(string senhaErrada = null, bool entrar = true, Func<System.Windows.Forms.Form, bool> naPrincipal = null)
         {
             // The program ends itself when another process of its name runs (here: another test host).
             var eu = Process.GetCurrentProcess();
@@ -59,9 +59,11 @@ namespace CalraVel.Tests.CalraVel
             string exe = Path.Combine(dir, "CalraVel.exe");
             var setup = new AppDomainSetup { ApplicationBase = dir };
             if (File.Exists(exe + ".config")) setup.ConfigurationFile = exe + ".config";
+            Descarregar();
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
             op.Preparar(Banco, senhaErrada, entrar);
+            op.NaPrincipal = naPrincipal;
             Exception erro = null;
             var t = new Thread(() =>
             {
@@ -90,7 +92,8 @@ namespace CalraVel.Tests.CalraVel
             }
         }
 
-        public void Dispose()
+        /// <summary>The last run's domain is let go (a second run of one Partida starts a new one).</summary>
+        private void Descarregar()
         {
             if (oDominio != null)
             {
@@ -101,6 +104,12 @@ namespace CalraVel.Tests.CalraVel
                 t.Start();
                 t.Join(TimeSpan.FromSeconds(10));
             }
+            oDominio = null;
+        }
+
+        public void Dispose()
+        {
+            Descarregar();
             oIndicador.Parar();
             if (lIniAntes != null) File.WriteAllBytes(Ini, lIniAntes);
             else File.Delete(Ini);
