@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,12 +23,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                // The station's first start (data store, first configuration, first user), then printer 1 set on TCP
-                // (LX-300 format) for every weighing, printer 2 for none; the templates are in the data folder.
-                p.Executar();
-                Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
-                           "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
-                           "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
+                Estacao(p, impressora);
                 var op = p.Executar(naPrincipal: Balanca.EntradaESaida);
                 string telas = string.Join(" | ", op.Registro);
 
@@ -42,6 +39,57 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 Assert.Matches(@"Placa: ABC1234", tiquete);
                 Assert.Matches(@"Peso liquido: +" + Math.Abs(saida - entrada).ToString("0") + @"\D", tiquete);
             }
+        }
+
+        [Fact]
+        public void PesagemUnicaMarcada_RegistraNumaPesagem_OpcaoGuardadaNoIni_UltimoTiqueteReimpresso()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Estacao(p, impressora);
+                var op = p.Executar(naPrincipal: Balanca.PesagemUnicaEUltimoTiquete);
+                string ini = File.ReadAllText(Partida.Ini);
+
+                Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
+                Assert.Equal("3", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'XYZ9876'")));
+                Assert.Matches(@"AbSimples=(1|True)", ini);
+                string tiquete = impressora.Texto();
+                Assert.Equal(2, Regex.Matches(tiquete, "TIQUETE DE PESAGEM UNICA").Count);
+            }
+        }
+
+        [Fact]
+        public void PreCadastroMarcado_RegistraOPreCadastro_APlacaDepoisEntraPorEle()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Estacao(p, impressora);
+                var op = p.Executar(naPrincipal: Balanca.PreCadastroEEntrada);
+                string ini = File.ReadAllText(Partida.Ini);
+
+                Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
+                Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'PRE1234'")));
+                Assert.NotNull(p.Escalar("SELECT datapre FROM Pesagens") as DateTime?);
+                Assert.True(Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens")) > 0);
+                Assert.Matches(@"AbPrepesagem=(0|False)", ini);
+                string tiquete = impressora.Texto();
+                Assert.Contains("TIQUETE DE PRE-CADASTRO", tiquete);
+                Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", tiquete);
+            }
+        }
+
+        /// <summary>
+        /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
+        /// format) for every weighing, printer 2 for none; the templates are in the data folder.
+        /// </summary>
+        private static void Estacao(Partida p, Impressora impressora)
+        {
+            p.Executar();
+            Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
+                       "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
+                       "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
         }
 
         /// <summary>Sets keys of the INI's [Config] section (key=value), as the configuration screen would.</summary>
@@ -97,41 +145,75 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
     }
 
-    /// <summary>Steps at the main window, run in the program's domain by the Operador until they answer true.</summary>
+    /// <summary>
+    /// Steps at the main window, run in the program's domain by the Operador (one test's script at a time): each step
+    /// is done when it answers true, or after 8 s; the next then starts.
+    /// </summary>
     internal static class Balanca
     {
-        private static int sPasso;
+        private static Queue<Func<Form, bool>> sPassos;
         private static DateTime sDesde;
+
+        public static bool EntradaESaida(Form f) => Roteiro(f,
+            Placa("ABC1234"), Clicar("btnPesar"), Limpa,
+            Placa("ABC1234"), Clicar("btnPesar"), Limpa);
+
+        public static bool PesagemUnicaEUltimoTiquete(Form f) => Roteiro(f,
+            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete"));
+
+        public static bool PreCadastroEEntrada(Form f) => Roteiro(f,
+            Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
+            Marcar("chkPreCadastro", false), Placa("PRE1234"), Clicar("btnPesar"), Limpa);
+
+        private static bool Roteiro(Form f, params Func<Form, bool>[] passos)
+        {
+            if (sPassos == null)
+            {
+                // The first configuration asks every ticket field at entry and exit; this station asks none.
+                foreach (string obriga in new[] { "ObrigaEntrada", "ObrigaSaida" })
+                    Membro(f, obriga).SetValue(f, false);
+                sPassos = new Queue<Func<Form, bool>>(passos);
+                sDesde = DateTime.Now;
+            }
+            if (sPassos.Count > 0 && (sPassos.Peek()(f) || DateTime.Now - sDesde > TimeSpan.FromSeconds(8)))
+            {
+                sPassos.Dequeue();
+                sDesde = DateTime.Now;
+            }
+            return sPassos.Count == 0;
+        }
+
+        private static FieldInfo Membro(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
 
         private static Control Campo(Form f, string nome) => f.Controls.Find(nome, true).First();
 
-        /// <summary>Two weighings of one plate: entry, then exit.</summary>
-        public static bool EntradaESaida(Form f)
+        /// <summary>The plate typed; done once the program has looked it up (PlacaOk).</summary>
+        private static Func<Form, bool> Placa(string placa)
         {
-            var placa = Campo(f, "dcmbPlaca");
-            var pesar = Campo(f, "btnPesar");
-            // Steps: type the plate, click Pesar once it is enabled, wait for the window to clear; twice.
-            bool esperar = DateTime.Now - sDesde < TimeSpan.FromSeconds(8);
-            switch (sPasso % 3)
+            bool digitada = false;
+            return f =>
             {
-                case 0:
-                    if (sPasso == 6) return true;
-                    // The first configuration asks every ticket field at entry and exit; this station asks none.
-                    foreach (string obriga in new[] { "ObrigaEntrada", "ObrigaSaida" })
-                        f.GetType().GetField(obriga, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, false);
-                    placa.Text = "ABC1234";
-                    break;
-                case 1:
-                    if (!pesar.Enabled && esperar) return false;
-                    f.BeginInvoke((MethodInvoker)(() => pesar.GetType().GetMethod("PerformClick").Invoke(pesar, null)));
-                    break;
-                default:
-                    if (placa.Text != "" && esperar) return false;
-                    break;
-            }
-            sPasso++;
-            sDesde = DateTime.Now;
-            return false;
+                if (!digitada) Campo(f, "dcmbPlaca").Text = placa;
+                digitada = true;
+                return (bool)Membro(f, "PlacaOk").GetValue(f);
+            };
         }
+
+        private static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
+
+        /// <summary>A mouse click: the control's Click, then the picture button's own click events.</summary>
+        private static Func<Form, bool> Clicar(string botao) => f =>
+        {
+            var b = Campo(f, botao);
+            f.BeginInvoke((MethodInvoker)(() =>
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+                b.GetType().GetMethod("PerformClick").Invoke(b, null);
+            }));
+            return true;
+        };
+
+        /// <summary>The weighing is concluded: the window is cleared for the next vehicle.</summary>
+        private static bool Limpa(Form f) => Campo(f, "dcmbPlaca").Text == "";
     }
 }
