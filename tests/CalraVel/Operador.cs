@@ -25,6 +25,8 @@ namespace CalraVel.Tests.CalraVel
         public bool Entrar = true;
         /// <summary>A test's own steps at the main window, run each tick (before it is looked at and closed) until they answer true.</summary>
         public Func<Form, bool> NaPrincipal;
+        /// <summary>A test's answer to a screen the operator doesn't know: true when it answered it.</summary>
+        public Func<Form, bool> NaTela;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -99,7 +101,8 @@ namespace CalraVel.Tests.CalraVel
             else
             {
                 Anotar(nome);
-                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome);
+                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome) &&
+                             !(NaTela?.Invoke(topo) ?? false);
             }
             if (lBlnParado) return;
             // Answered from the message queue, so a dialog the answer opens runs its own loop while this timer goes on.

@@ -46,7 +46,8 @@ namespace CalraVel.Tests.CalraVel
         }
 
         /// <summary>Runs Main until its message loop ends; the operator answers the screens.</summary>
-        public Operador Executar(string senhaErrada = null, bool entrar = true, Func<System.Windows.Forms.Form, bool> naPrincipal = null)
+        public Operador Executar(string senhaErrada = null, bool entrar = true, Func<System.Windows.Forms.Form, bool> naPrincipal = null,
+                                Func<System.Windows.Forms.Form, bool> naTela = null)
         {
             // The program ends itself when another process of its name runs (here: another test host).
             var eu = Process.GetCurrentProcess();
@@ -64,6 +65,7 @@ namespace CalraVel.Tests.CalraVel
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
             op.Preparar(Banco, senhaErrada, entrar);
             op.NaPrincipal = naPrincipal;
+            op.NaTela = naTela;
             Exception erro = null;
             var t = new Thread(() =>
             {

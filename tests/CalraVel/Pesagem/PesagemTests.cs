@@ -23,16 +23,12 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Estacao(p, impressora);
-                var op = p.Executar(naPrincipal: Balanca.EntradaESaida);
-                string telas = string.Join(" | ", op.Registro);
+                Pesar(p, impressora, Balanca.EntradaESaida);
 
                 Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'ABC1234'")));
                 double entrada = Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens"));
                 double saida = Convert.ToDouble(p.Escalar("SELECT pesobrutos FROM Pesagens"));
-                Assert.True(entrada > 0 && saida > 0, telas);
-                // The greeting is the only message: no refusal, no error box while the tickets are built.
-                Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
+                Assert.True(entrada > 0 && saida > 0);
                 string tiquete = impressora.Texto();
                 Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", tiquete);
                 Assert.Contains("TIQUETE DE PESAGEM - SAIDA", tiquete);
@@ -47,11 +43,9 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Estacao(p, impressora);
-                var op = p.Executar(naPrincipal: Balanca.PesagemUnicaEUltimoTiquete);
+                Pesar(p, impressora, Balanca.PesagemUnicaEUltimoTiquete);
                 string ini = File.ReadAllText(Partida.Ini);
 
-                Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
                 Assert.Equal("3", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'XYZ9876'")));
                 Assert.Matches(@"AbSimples=(1|True)", ini);
                 string tiquete = impressora.Texto();
@@ -65,11 +59,9 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Estacao(p, impressora);
-                var op = p.Executar(naPrincipal: Balanca.PreCadastroEEntrada);
+                Pesar(p, impressora, Balanca.PreCadastroEEntrada);
                 string ini = File.ReadAllText(Partida.Ini);
 
-                Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
                 Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'PRE1234'")));
                 Assert.NotNull(p.Escalar("SELECT datapre FROM Pesagens") as DateTime?);
                 Assert.True(Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens")) > 0);
@@ -80,16 +72,39 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        [Fact]
+        public void NotasFiscais_NaEntradaPelaTelaDeNotas_EIncluidaDepoisNoTiquete()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // Several invoices per weighing, and the button that adds invoices to a weighing already made.
+                var op = Pesar(p, impressora, Balanca.EntradaComNotaFiscal, Balanca.NotaFiscal, "NFMultipla=1", "IncluirNf=1");
+
+                Assert.Equal(new[] { "frmNf", "frmNumeroDePesagem", "frmNf" }, op.Registro.Where(t => t.StartsWith("frmN")));
+                Assert.Equal("4567:20000 8910:5000", Convert.ToString(p.Escalar(
+                    "SELECT GROUP_CONCAT(CONCAT(n.nfiscal, ':', n.pesoinf) ORDER BY n.nfiscal SEPARATOR ' ') FROM notasfiscais n " +
+                    "JOIN Pesagens p ON p.tiquete = n.tiquete WHERE p.placa = 'NFE1234'")));
+                Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", impressora.Texto());
+            }
+        }
+
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
-        /// format) for every weighing, printer 2 for none; the templates are in the data folder.
+        /// format) for every weighing, printer 2 for none, with the keys given; the templates are in the data folder.
+        /// The day's run then goes through the steps; the greeting is its only message (no refusal, no error box).
         /// </summary>
-        private static void Estacao(Partida p, Impressora impressora)
+        private static Operador Pesar(Partida p, Impressora impressora, Func<Form, bool> roteiro, Func<Form, bool> naTela = null,
+                                      params string[] chaves)
         {
             p.Executar();
+            Configurar(chaves);
             Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
                        "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
+            var op = p.Executar(naPrincipal: roteiro, naTela: naTela);
+            Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
+            return op;
         }
 
         /// <summary>Sets keys of the INI's [Config] section (key=value), as the configuration screen would.</summary>
@@ -165,6 +180,30 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
             Marcar("chkPreCadastro", false), Placa("PRE1234"), Clicar("btnPesar"), Limpa);
 
+        public static bool EntradaComNotaFiscal(Form f) => Roteiro(f,
+            Placa("NFE1234"), Clicar("btnNf"), Clicar("btnPesar"), Limpa, Clicar("btnIncluirNf"));
+
+        private static int sNotas;
+
+        /// <summary>The invoice screen (one invoice typed and inserted, then back) and the weighing number asked for it.</summary>
+        public static bool NotaFiscal(Form f)
+        {
+            switch (f.GetType().Name)
+            {
+                case "frmNf":
+                    Campo(f, "txtNFiscal").Text = sNotas++ == 0 ? "4567" : "8910";
+                    Campo(f, "txtPesoInf").Text = sNotas == 1 ? "20000" : "5000";
+                    Clicar("btnInserir")(f);
+                    Clicar("btnVoltar")(f);
+                    return true;
+                case "frmNumeroDePesagem":
+                    Campo(f, "txtTiquete").Text = "1";
+                    Clicar("btnOk")(f);
+                    return true;
+            }
+            return false;
+        }
+
         private static bool Roteiro(Form f, params Func<Form, bool>[] passos)
         {
             if (sPassos == null)
@@ -175,17 +214,19 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 sPassos = new Queue<Func<Form, bool>>(passos);
                 sDesde = DateTime.Now;
             }
-            if (sPassos.Count > 0 && (sPassos.Peek()(f) || DateTime.Now - sDesde > TimeSpan.FromSeconds(8)))
+            // Done on a tick after the last step, when the main window is on top again (dialogs it opened are closed).
+            if (sPassos.Count == 0) return true;
+            if (sPassos.Peek()(f) || DateTime.Now - sDesde > TimeSpan.FromSeconds(8))
             {
                 sPassos.Dequeue();
                 sDesde = DateTime.Now;
             }
-            return sPassos.Count == 0;
+            return false;
         }
 
         private static FieldInfo Membro(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
 
-        private static Control Campo(Form f, string nome) => f.Controls.Find(nome, true).First();
+        private static Control Campo(Form f, string nome) => (Membro(f, nome)?.GetValue(f) as Control) ?? f.Controls.Find(nome, true).First();
 
         /// <summary>The plate typed; done once the program has looked it up (PlacaOk).</summary>
         private static Func<Form, bool> Placa(string placa)
@@ -201,12 +242,17 @@ namespace CalraVel.Tests.CalraVel.Pesagem
 
         private static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
 
-        /// <summary>A mouse click: the control's Click, then the picture button's own click events.</summary>
+        /// <summary>A mouse click: a button's click; on a picture button the control's Click, then its own click events.</summary>
         private static Func<Form, bool> Clicar(string botao) => f =>
         {
             var b = Campo(f, botao);
             f.BeginInvoke((MethodInvoker)(() =>
             {
+                if (b is Button botaoComum)
+                {
+                    botaoComum.PerformClick();
+                    return;
+                }
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
                 b.GetType().GetMethod("PerformClick").Invoke(b, null);
             }));
