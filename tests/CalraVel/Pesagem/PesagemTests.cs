@@ -89,16 +89,34 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        [Fact]
+        public void FatorDePerdaDigitadoNaEntrada_CorrigeOPesoLiquidoNaSaida()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // The first loss factor shown, in kg (the default unit).
+                Pesar(p, impressora, Balanca.EntradaComFatorDePerda, Balanca.FatorDePerda, "UPDATE Configuracao SET mostrafatordeperda = 1");
+
+                double liquido = Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens WHERE placa = 'FAT1234'"));
+                Assert.Equal(100d, Convert.ToDouble(p.Escalar("SELECT fatordeperdakg FROM Pesagens")));
+                Assert.Equal(liquido - 100, Convert.ToDouble(p.Escalar("SELECT pesocorrigido FROM Pesagens")));
+                Assert.Matches(@"Peso corrigido: +" + (liquido - 100).ToString("0") + @"\D", impressora.Texto());
+            }
+        }
+
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
-        /// format) for every weighing, printer 2 for none, with the keys given; the templates are in the data folder.
+        /// format) for every weighing, printer 2 for none, with the INI keys (or UPDATEs of the configuration) given; the
+        /// templates are in the data folder.
         /// The day's run then goes through the steps; the greeting is its only message (no refusal, no error box).
         /// </summary>
         private static Operador Pesar(Partida p, Impressora impressora, Func<Form, bool> roteiro, Func<Form, bool> naTela = null,
                                       params string[] chaves)
         {
             p.Executar();
-            Configurar(chaves);
+            foreach (string sql in chaves.Where(c => c.StartsWith("UPDATE "))) p.Escalar(sql);
+            Configurar(chaves.Where(c => !c.StartsWith("UPDATE ")).ToArray());
             Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
                        "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
@@ -182,6 +200,19 @@ namespace CalraVel.Tests.CalraVel.Pesagem
 
         public static bool EntradaComNotaFiscal(Form f) => Roteiro(f,
             Placa("NFE1234"), Clicar("btnNf"), Clicar("btnPesar"), Limpa, Clicar("btnIncluirNf"));
+
+        public static bool EntradaComFatorDePerda(Form f) => Roteiro(f,
+            Placa("FAT1234"), Clicar("btnMostraFatoresDePerda"), Clicar("btnPesar"), Limpa,
+            Placa("FAT1234"), Clicar("btnPesar"), Limpa);
+
+        /// <summary>The loss-factor screen: 100 kg typed in the first factor.</summary>
+        public static bool FatorDePerda(Form f)
+        {
+            if (f.GetType().Name != "frmFatoresDePerda") return false;
+            Campo(f, "txtFatorDePerda1").Text = "100";
+            Clicar("btnOk")(f);
+            return true;
+        }
 
         private static int sNotas;
 
