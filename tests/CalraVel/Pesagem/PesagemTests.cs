@@ -79,7 +79,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var impressora = new Impressora())
             {
                 // Several invoices per weighing, and the button that adds invoices to a weighing already made.
-                var op = Pesar(p, impressora, Balanca.EntradaComNotaFiscal, Balanca.NotaFiscal, "NFMultipla=1", "IncluirNf=1");
+                var op = Pesar(p, impressora, Balanca.EntradaComNotaFiscal, Balanca.NotaFiscal, null, "NFMultipla=1", "IncluirNf=1");
 
                 Assert.Equal(new[] { "frmNf", "frmNumeroDePesagem", "frmNf" }, op.Registro.Where(t => t.StartsWith("frmN")));
                 Assert.Equal("4567:20000 8910:5000", Convert.ToString(p.Escalar(
@@ -96,7 +96,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var impressora = new Impressora())
             {
                 // The first loss factor shown, in kg (the default unit).
-                Pesar(p, impressora, Balanca.EntradaComFatorDePerda, Balanca.FatorDePerda, "UPDATE Configuracao SET mostrafatordeperda = 1");
+                Pesar(p, impressora, Balanca.EntradaComFatorDePerda, Balanca.FatorDePerda, null, "UPDATE Configuracao SET mostrafatordeperda = 1");
 
                 double liquido = Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens WHERE placa = 'FAT1234'"));
                 Assert.Equal(100d, Convert.ToDouble(p.Escalar("SELECT fatordeperdakg FROM Pesagens")));
@@ -105,14 +105,28 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        [Fact]
+        public void PesoAcumulado_ImpressoComAsPesagensDaEstacao_ELimpo()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, Balanca.AcumularImprimirELimpar, null, "Deseja zerar o peso acumulado?", "TipoAcumulacao=1");
+
+                Assert.Matches(@"PESO ACUMULADO\r?\nTiquete: 000000001  Placa: ACU1111 +Peso: +\d+[.,]?\d*\r?\nTiquete: 000000002  Placa: ACU2222 ", impressora.Texto());
+                Assert.Equal(2L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE status_acumulacao = 0")));
+            }
+        }
+
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
         /// format) for every weighing, printer 2 for none, with the INI keys (or UPDATEs of the configuration) given; the
         /// templates are in the data folder.
-        /// The day's run then goes through the steps; the greeting is its only message (no refusal, no error box).
+        /// The day's run then goes through the steps; after the greeting its only message is the question asked (Yes):
+        /// no refusal, no error box.
         /// </summary>
         private static Operador Pesar(Partida p, Impressora impressora, Func<Form, bool> roteiro, Func<Form, bool> naTela = null,
-                                      params string[] chaves)
+                                      string pergunta = null, params string[] chaves)
         {
             p.Executar();
             foreach (string sql in chaves.Where(c => c.StartsWith("UPDATE "))) p.Escalar(sql);
@@ -121,7 +135,8 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
                        "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
             var op = p.Executar(naPrincipal: roteiro, naTela: naTela);
-            Assert.Single(op.Registro, t => t.StartsWith("MessageBox"));
+            Assert.Equal(pergunta == null ? new string[0] : new[] { "MessageBox: " + pergunta },
+                         op.Registro.Where(t => t.StartsWith("MessageBox")).Skip(1));
             return op;
         }
 
@@ -213,6 +228,10 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Clicar("btnOk")(f);
             return true;
         }
+
+        public static bool AcumularImprimirELimpar(Form f) => Roteiro(f,
+            Marcar("chkPesagemUnica", true), Placa("ACU1111"), Clicar("btnPesar"), Limpa, Placa("ACU2222"), Clicar("btnPesar"), Limpa,
+            Clicar("btnImprimirAcumulado"), Clicar("btnLimparAcumulado"));
 
         private static int sNotas;
 
