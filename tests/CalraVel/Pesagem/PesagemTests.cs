@@ -38,6 +38,22 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         [Fact]
+        public void PesoInformadoForaDaTolerancia_SaidaRecusada_PesagemCancelada()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // 1 kg declared on the invoice: any load is above the tolerance, and out-of-tolerance exits are not let
+                // through (the default). The refused weighing is then cancelled: the window is cleared.
+                Pesar(p, impressora, Balanca.SaidaForaDaToleranciaECancelada, null, Programa.Texto("PesagemNaoPermitidaPesoForaDaTolerncia"));
+
+                Assert.Equal("1234:1", Convert.ToString(p.Escalar("SELECT CONCAT(n.nfiscal, ':', n.pesoinf) FROM notasfiscais n")));
+                Assert.True(p.Escalar("SELECT pesobrutos FROM Pesagens WHERE placa = 'TOL1234'") is DBNull);
+                Assert.DoesNotContain("SAIDA", impressora.Texto());
+            }
+        }
+
+        [Fact]
         public void PesagemUnicaMarcada_RegistraNumaPesagem_OpcaoGuardadaNoIni_UltimoTiqueteReimpresso()
         {
             using (var p = new Partida(comBanco: true))
@@ -233,6 +249,10 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Marcar("chkPesagemUnica", true), Placa("ACU1111"), Clicar("btnPesar"), Limpa, Placa("ACU2222"), Clicar("btnPesar"), Limpa,
             Clicar("btnImprimirAcumulado"), Clicar("btnLimparAcumulado"));
 
+        public static bool SaidaForaDaToleranciaECancelada(Form f) => Roteiro(f,
+            Placa("TOL1234"), Digitar("txtNFiscal", "1234"), Digitar("txtPesoInf", "1"), Clicar("btnPesar"), Limpa,
+            Placa("TOL1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa);
+
         private static int sNotas;
 
         /// <summary>The invoice screen (one invoice typed and inserted, then back) and the weighing number asked for it.</summary>
@@ -266,8 +286,12 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
             // Done on a tick after the last step, when the main window is on top again (dialogs it opened are closed).
             if (sPassos.Count == 0) return true;
-            if (sPassos.Peek()(f) || DateTime.Now - sDesde > TimeSpan.FromSeconds(8))
+            bool feito = sPassos.Peek()(f);
+            if (feito || DateTime.Now - sDesde > TimeSpan.FromSeconds(8))
             {
+                // A step not done in time is told as a message, which the test sees.
+                int n = passos.Length - sPassos.Count;
+                if (!feito) f.BeginInvoke((MethodInvoker)(() => MessageBox.Show("Passo " + n + " não concluído")));
                 sPassos.Dequeue();
                 sDesde = DateTime.Now;
             }
@@ -289,6 +313,8 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 return (bool)Membro(f, "PlacaOk").GetValue(f);
             };
         }
+
+        private static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
 
         private static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
 
