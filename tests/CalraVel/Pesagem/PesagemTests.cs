@@ -54,7 +54,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         [Fact]
-        public void PesagemUnicaMarcada_RegistraNumaPesagem_OpcaoGuardadaNoIni_UltimoTiqueteReimpresso()
+        public void PesagemUnicaMarcada_RegistraNumaPesagemComATaraDigitada_OpcaoGuardadaNoIni_UltimoTiqueteReimpresso()
         {
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
@@ -63,6 +63,9 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 string ini = File.ReadAllText(Partida.Ini);
 
                 Assert.Equal("3", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'XYZ9876'")));
+                // The typed tare stands for the other weighing.
+                Assert.Equal(1000d, Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens")));
+                Assert.Equal(Convert.ToDouble(p.Escalar("SELECT pesobrutos FROM Pesagens")) - 1000, Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens")));
                 Assert.Matches(@"AbSimples=(1|True)", ini);
                 string tiquete = impressora.Texto();
                 Assert.Equal(2, Regex.Matches(tiquete, "TIQUETE DE PESAGEM UNICA").Count);
@@ -223,7 +226,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Placa("ABC1234"), Clicar("btnPesar"), Limpa);
 
         public static bool PesagemUnicaEUltimoTiquete(Form f) => Roteiro(f,
-            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete"));
+            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Digitar("txtTara", "1000"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete"));
 
         public static bool PreCadastroEEntrada(Form f) => Roteiro(f,
             Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
