@@ -18,7 +18,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
     public class PesagemTests
     {
         [Fact]
-        public void PlacaDigitada_EntradaESaida_RegistramAPesagemEImprimemOTiqueteNaImpressoraTcp()
+        public void PlacaDigitadaNaEntrada_EscolhidaNaListaNaSaida_RegistramAPesagemEImprimemOTiqueteNaImpressoraTcp()
         {
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
@@ -221,9 +221,10 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         private static Queue<Func<Form, bool>> sPassos;
         private static DateTime sDesde;
 
+        /// <summary>The entry with the plate typed; the exit with the plate picked from the list of open weighings.</summary>
         public static bool EntradaESaida(Form f) => Roteiro(f,
             Placa("ABC1234"), Clicar("btnPesar"), Limpa,
-            Placa("ABC1234"), Clicar("btnPesar"), Limpa);
+            DaLista("ABC1234"), Clicar("btnPesar"), Limpa);
 
         public static bool PesagemUnicaEUltimoTiquete(Form f) => Roteiro(f,
             Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Digitar("txtTara", "1000"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete"));
@@ -317,6 +318,27 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             };
         }
 
+        /// <summary>The list opened, the plate picked; done once the program has looked it up.</summary>
+        private static Func<Form, bool> DaLista(string placa)
+        {
+            bool escolhida = false;
+            return f =>
+            {
+                var lista = (ComboBox)Campo(f, "dcmbPlaca");
+                if (!escolhida)
+                {
+                    Evento(lista, "OnDropDown");
+                    lista.SelectedIndex = lista.FindStringExact(placa);
+                    Evento(lista, "OnSelectionChangeCommitted");
+                }
+                escolhida = true;
+                return (bool)Membro(f, "PlacaOk").GetValue(f);
+            };
+        }
+
+        private static void Evento(Control c, string metodo) =>
+            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+
         private static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
 
         private static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
@@ -332,7 +354,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                     botaoComum.PerformClick();
                     return;
                 }
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+                Evento(b, "OnClick");
                 b.GetType().GetMethod("PerformClick").Invoke(b, null);
             }));
             return true;
