@@ -1,12 +1,24 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace CalraVel.Tests.CalraVel
 {
+    /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
+    public interface IRoteiro
+    {
+        bool Passo(Form principal, Dictionary<string, string> visto);
+    }
+
+    /// <summary>A Roteiro that also answers the screens its steps open (the operator knows only the start's).</summary>
+    public interface IRespondeTelas
+    {
+        /// <summary>True when it answered the screen.</summary>
+        bool Responder(Form tela);
+    }
+
     /// <summary>
     /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
     /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
@@ -15,18 +27,17 @@ namespace CalraVel.Tests.CalraVel
     /// </summary>
     public sealed class Operador : MarshalByRefObject
     {
-        public string Banco = "";
-        public string Codigo = "1";
-        public string Nome = "Operador";
-        public string Senha = "4321";
+        /// <summary>The user the registration screen creates and the login takes.</summary>
+        public const string Codigo = "1", Nome = "Operador", Senha = "4321";
+        /// <summary>The database typed on the data-store screen.</summary>
+        private string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
-        public string SenhaErrada;
+        private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
-        public bool Entrar = true;
-        /// <summary>A test's own steps at the main window, run each tick (before it is looked at and closed) until they answer true.</summary>
-        public Func<Form, bool> NaPrincipal;
-        /// <summary>A test's answer to a screen the operator doesn't know: true when it answered it.</summary>
-        public Func<Form, bool> NaTela;
+        private bool Entrar = true;
+        /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
+        public string Roteiro;
+        private IRoteiro oRoteiro;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -36,6 +47,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
 
@@ -96,13 +108,14 @@ namespace CalraVel.Tests.CalraVel
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
                 Anotar("MessageBox: " + texto);
-                lBlnParado = texto == (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty("OProgramaSeraFinalizado", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                lBlnParado = texto == Texto("OProgramaSeraFinalizado");
+                lBlnRecusada |= texto == Texto("SenhaInvalida");
             }
             else
             {
                 Anotar(nome);
                 lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome) &&
-                             !(NaTela?.Invoke(topo) ?? false);
+                             !(oRoteiro is IRespondeTelas r && r.Responder(topo));
             }
             if (lBlnParado) return;
             // Answered from the message queue, so a dialog the answer opens runs its own loop while this timer goes on.
@@ -150,7 +163,7 @@ namespace CalraVel.Tests.CalraVel
                 return;
             }
             Campo<TextBox>(f, "txtCodUsuario").Text = Codigo;
-            Campo<TextBox>(f, "txtSenha").Text = vez == 0 && SenhaErrada != null ? SenhaErrada : Senha;
+            Campo<TextBox>(f, "txtSenha").Text = SenhaErrada != null && !lBlnRecusada ? SenhaErrada : Senha;
             // Closing the main window asks for the login again: Sair there ends the program.
             Clicar(Campo<Control>(f, lBlnPrincipalVisto ? "btnCancela" : "btnOK"));
         }
@@ -206,7 +219,14 @@ namespace CalraVel.Tests.CalraVel
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
-            if (NaPrincipal != null && !NaPrincipal(f)) return;
+            if (Roteiro != null)
+            {
+                if (oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
+                bool fim;
+                try { lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
+                catch (Exception ex) { Anotar("roteiro failed: " + ex); fim = true; }
+                if (!fim) return;
+            }
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)
@@ -232,6 +252,9 @@ namespace CalraVel.Tests.CalraVel
             }
             return null;
         }
+
+        private static string Texto(string nome) =>
+            (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
         private static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();

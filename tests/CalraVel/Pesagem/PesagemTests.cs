@@ -23,7 +23,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Pesar(p, impressora, Balanca.EntradaESaida);
+                Pesar(p, impressora, typeof(EntradaESaida));
 
                 Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'ABC1234'")));
                 double entrada = Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens"));
@@ -45,7 +45,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             {
                 // 1 kg declared on the invoice: any load is above the tolerance, and out-of-tolerance exits are not let
                 // through (the default). The refused weighing is then cancelled: the window is cleared.
-                Pesar(p, impressora, Balanca.SaidaForaDaToleranciaECancelada, null, Programa.Texto("PesagemNaoPermitidaPesoForaDaTolerncia"));
+                Pesar(p, impressora, typeof(SaidaForaDaToleranciaECancelada), Programa.Texto("PesagemNaoPermitidaPesoForaDaTolerncia"));
 
                 Assert.Equal("1234:1", Convert.ToString(p.Escalar("SELECT CONCAT(n.nfiscal, ':', n.pesoinf) FROM notasfiscais n")));
                 Assert.True(p.Escalar("SELECT pesobrutos FROM Pesagens WHERE placa = 'TOL1234'") is DBNull);
@@ -59,7 +59,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Pesar(p, impressora, Balanca.PesagemUnicaEUltimoTiquete);
+                Pesar(p, impressora, typeof(PesagemUnicaEUltimoTiquete));
                 string ini = File.ReadAllText(Partida.Ini);
 
                 Assert.Equal("3", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'XYZ9876'")));
@@ -78,7 +78,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Pesar(p, impressora, Balanca.PreCadastroEEntrada);
+                Pesar(p, impressora, typeof(PreCadastroEEntrada));
                 string ini = File.ReadAllText(Partida.Ini);
 
                 Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'PRE1234'")));
@@ -98,7 +98,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var impressora = new Impressora())
             {
                 // Several invoices per weighing, and the button that adds invoices to a weighing already made.
-                var op = Pesar(p, impressora, Balanca.EntradaComNotaFiscal, Balanca.NotaFiscal, null, "NFMultipla=1", "IncluirNf=1");
+                var op = Pesar(p, impressora, typeof(EntradaComNotasFiscais), null, "NFMultipla=1", "IncluirNf=1");
 
                 Assert.Equal(new[] { "frmNf", "frmNumeroDePesagem", "frmNf" }, op.Registro.Where(t => t.StartsWith("frmN")));
                 Assert.Equal("4567:20000 8910:5000", Convert.ToString(p.Escalar(
@@ -115,7 +115,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var impressora = new Impressora())
             {
                 // The first loss factor shown, in kg (the default unit).
-                Pesar(p, impressora, Balanca.EntradaComFatorDePerda, Balanca.FatorDePerda, null, "UPDATE Configuracao SET mostrafatordeperda = 1");
+                Pesar(p, impressora, typeof(EntradaComFatorDePerda), null, "UPDATE Configuracao SET mostrafatordeperda = 1");
 
                 double liquido = Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens WHERE placa = 'FAT1234'"));
                 Assert.Equal(100d, Convert.ToDouble(p.Escalar("SELECT fatordeperdakg FROM Pesagens")));
@@ -130,7 +130,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Pesar(p, impressora, Balanca.AcumularImprimirELimpar, null, "Deseja zerar o peso acumulado?", "TipoAcumulacao=1");
+                Pesar(p, impressora, typeof(AcumularImprimirELimpar), "Deseja zerar o peso acumulado?", "TipoAcumulacao=1");
 
                 Assert.Matches(@"PESO ACUMULADO\r?\nTiquete: 000000001  Placa: ACU1111 +Peso: +\d+[.,]?\d*\r?\nTiquete: 000000002  Placa: ACU2222 ", impressora.Texto());
                 Assert.Equal(2L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE status_acumulacao = 0")));
@@ -144,8 +144,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         /// The day's run then goes through the steps; after the greeting its only message is the question asked (Yes):
         /// no refusal, no error box.
         /// </summary>
-        private static Operador Pesar(Partida p, Impressora impressora, Func<Form, bool> roteiro, Func<Form, bool> naTela = null,
-                                      string pergunta = null, params string[] chaves)
+        private static Operador Pesar(Partida p, Impressora impressora, Type roteiro, string pergunta = null, params string[] chaves)
         {
             p.Executar();
             foreach (string sql in chaves.Where(c => c.StartsWith("UPDATE "))) p.Escalar(sql);
@@ -153,7 +152,8 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
                        "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
-            var op = p.Executar(naPrincipal: roteiro, naTela: naTela);
+            p.Roteiro = roteiro.AssemblyQualifiedName;
+            var op = p.Executar();
             Assert.Equal(pergunta == null ? new string[0] : new[] { "MessageBox: " + pergunta },
                          op.Registro.Where(t => t.StartsWith("MessageBox")).Skip(1));
             return op;
@@ -213,101 +213,49 @@ namespace CalraVel.Tests.CalraVel.Pesagem
     }
 
     /// <summary>
-    /// Steps at the main window, run in the program's domain by the Operador (one test's script at a time): each step
-    /// is done when it answers true, or after 8 s; the next then starts.
+    /// Steps at the main window, run in the program's domain by the Operador (its Roteiro): each step is done when it
+    /// answers true, or after 8 s; the next then starts.
     /// </summary>
-    internal static class Balanca
+    public abstract class RoteiroDePesagem : IRoteiro, IRespondeTelas
     {
-        private static Queue<Func<Form, bool>> sPassos;
-        private static DateTime sDesde;
+        private Func<Form, bool>[] lPassos;
+        private int lIntPasso;
+        private DateTime lDtDesde;
 
-        /// <summary>The entry with the plate typed; the exit with the plate picked from the list of open weighings.</summary>
-        public static bool EntradaESaida(Form f) => Roteiro(f,
-            Placa("ABC1234"), Clicar("btnPesar"), Limpa,
-            DaLista("ABC1234"), Clicar("btnPesar"), Limpa);
+        protected abstract Func<Form, bool>[] Passos();
 
-        public static bool PesagemUnicaEUltimoTiquete(Form f) => Roteiro(f,
-            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Digitar("txtTara", "1000"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete"));
+        public virtual bool Responder(Form tela) => false;
 
-        public static bool PreCadastroEEntrada(Form f) => Roteiro(f,
-            Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
-            Marcar("chkPreCadastro", false), Placa("PRE1234"), Clicar("btnPesar"), Limpa);
-
-        public static bool EntradaComNotaFiscal(Form f) => Roteiro(f,
-            Placa("NFE1234"), Clicar("btnNf"), Clicar("btnPesar"), Limpa, Clicar("btnIncluirNf"));
-
-        public static bool EntradaComFatorDePerda(Form f) => Roteiro(f,
-            Placa("FAT1234"), Clicar("btnMostraFatoresDePerda"), Clicar("btnPesar"), Limpa,
-            Placa("FAT1234"), Clicar("btnPesar"), Limpa);
-
-        /// <summary>The loss-factor screen: 100 kg typed in the first factor.</summary>
-        public static bool FatorDePerda(Form f)
+        public bool Passo(Form f, Dictionary<string, string> visto)
         {
-            if (f.GetType().Name != "frmFatoresDePerda") return false;
-            Campo(f, "txtFatorDePerda1").Text = "100";
-            Clicar("btnOk")(f);
-            return true;
-        }
-
-        public static bool AcumularImprimirELimpar(Form f) => Roteiro(f,
-            Marcar("chkPesagemUnica", true), Placa("ACU1111"), Clicar("btnPesar"), Limpa, Placa("ACU2222"), Clicar("btnPesar"), Limpa,
-            Clicar("btnImprimirAcumulado"), Clicar("btnLimparAcumulado"));
-
-        public static bool SaidaForaDaToleranciaECancelada(Form f) => Roteiro(f,
-            Placa("TOL1234"), Digitar("txtNFiscal", "1234"), Digitar("txtPesoInf", "1"), Clicar("btnPesar"), Limpa,
-            Placa("TOL1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa);
-
-        private static int sNotas;
-
-        /// <summary>The invoice screen (one invoice typed and inserted, then back) and the weighing number asked for it.</summary>
-        public static bool NotaFiscal(Form f)
-        {
-            switch (f.GetType().Name)
-            {
-                case "frmNf":
-                    Campo(f, "txtNFiscal").Text = sNotas++ == 0 ? "4567" : "8910";
-                    Campo(f, "txtPesoInf").Text = sNotas == 1 ? "20000" : "5000";
-                    Clicar("btnInserir")(f);
-                    Clicar("btnVoltar")(f);
-                    return true;
-                case "frmNumeroDePesagem":
-                    Campo(f, "txtTiquete").Text = "1";
-                    Clicar("btnOk")(f);
-                    return true;
-            }
-            return false;
-        }
-
-        private static bool Roteiro(Form f, params Func<Form, bool>[] passos)
-        {
-            if (sPassos == null)
+            if (lPassos == null)
             {
                 // The first configuration asks every ticket field at entry and exit; this station asks none.
                 foreach (string obriga in new[] { "ObrigaEntrada", "ObrigaSaida" })
                     Membro(f, obriga).SetValue(f, false);
-                sPassos = new Queue<Func<Form, bool>>(passos);
-                sDesde = DateTime.Now;
+                lPassos = Passos();
+                lDtDesde = DateTime.Now;
             }
             // Done on a tick after the last step, when the main window is on top again (dialogs it opened are closed).
-            if (sPassos.Count == 0) return true;
-            bool feito = sPassos.Peek()(f);
-            if (feito || DateTime.Now - sDesde > TimeSpan.FromSeconds(8))
+            if (lIntPasso == lPassos.Length) return true;
+            bool feito = lPassos[lIntPasso](f);
+            if (feito || DateTime.Now - lDtDesde > TimeSpan.FromSeconds(8))
             {
                 // A step not done in time is told as a message, which the test sees.
-                int n = passos.Length - sPassos.Count;
+                int n = lIntPasso;
                 if (!feito) f.BeginInvoke((MethodInvoker)(() => MessageBox.Show("Passo " + n + " não concluído")));
-                sPassos.Dequeue();
-                sDesde = DateTime.Now;
+                lIntPasso++;
+                lDtDesde = DateTime.Now;
             }
             return false;
         }
 
-        private static FieldInfo Membro(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
+        protected static FieldInfo Membro(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
 
-        private static Control Campo(Form f, string nome) => (Membro(f, nome)?.GetValue(f) as Control) ?? f.Controls.Find(nome, true).First();
+        protected static Control Campo(Form f, string nome) => (Membro(f, nome)?.GetValue(f) as Control) ?? f.Controls.Find(nome, true).First();
 
         /// <summary>The plate typed; done once the program has looked it up (PlacaOk).</summary>
-        private static Func<Form, bool> Placa(string placa)
+        protected static Func<Form, bool> Placa(string placa)
         {
             bool digitada = false;
             return f =>
@@ -319,7 +267,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         /// <summary>The list opened, the plate picked; done once the program has looked it up.</summary>
-        private static Func<Form, bool> DaLista(string placa)
+        protected static Func<Form, bool> DaLista(string placa)
         {
             bool escolhida = false;
             return f =>
@@ -339,12 +287,12 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         private static void Evento(Control c, string metodo) =>
             c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
-        private static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
+        protected static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
 
-        private static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
+        protected static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
 
         /// <summary>A mouse click: a button's click; on a picture button the control's Click, then its own click events.</summary>
-        private static Func<Form, bool> Clicar(string botao) => f =>
+        protected static Func<Form, bool> Clicar(string botao) => f =>
         {
             var b = Campo(f, botao);
             f.BeginInvoke((MethodInvoker)(() =>
@@ -361,6 +309,99 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         };
 
         /// <summary>The weighing is concluded: the window is cleared for the next vehicle.</summary>
-        private static bool Limpa(Form f) => Campo(f, "dcmbPlaca").Text == "";
+        protected static bool Limpa(Form f) => Campo(f, "dcmbPlaca").Text == "";
+    }
+
+    /// <summary>The entry with the plate typed; the exit with the plate picked from the list of open weighings.</summary>
+    public sealed class EntradaESaida : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("ABC1234"), Clicar("btnPesar"), Limpa,
+            DaLista("ABC1234"), Clicar("btnPesar"), Limpa
+        };
+    }
+
+    public sealed class PesagemUnicaEUltimoTiquete : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Digitar("txtTara", "1000"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete")
+        };
+    }
+
+    public sealed class PreCadastroEEntrada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
+            Marcar("chkPreCadastro", false), Placa("PRE1234"), Clicar("btnPesar"), Limpa
+        };
+    }
+
+    /// <summary>An invoice at entry on the invoice screen, another added to the weighing afterwards.</summary>
+    public sealed class EntradaComNotasFiscais : RoteiroDePesagem
+    {
+        private int lIntNotas;
+
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("NFE1234"), Clicar("btnNf"), Clicar("btnPesar"), Limpa, Clicar("btnIncluirNf")
+        };
+
+        /// <summary>The invoice screen (one invoice typed and inserted, then back) and the weighing number asked for it.</summary>
+        public override bool Responder(Form f)
+        {
+            switch (f.GetType().Name)
+            {
+                case "frmNf":
+                    Campo(f, "txtNFiscal").Text = lIntNotas++ == 0 ? "4567" : "8910";
+                    Campo(f, "txtPesoInf").Text = lIntNotas == 1 ? "20000" : "5000";
+                    Clicar("btnInserir")(f);
+                    Clicar("btnVoltar")(f);
+                    return true;
+                case "frmNumeroDePesagem":
+                    Campo(f, "txtTiquete").Text = "1";
+                    Clicar("btnOk")(f);
+                    return true;
+            }
+            return false;
+        }
+    }
+
+    public sealed class EntradaComFatorDePerda : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("FAT1234"), Clicar("btnMostraFatoresDePerda"), Clicar("btnPesar"), Limpa,
+            Placa("FAT1234"), Clicar("btnPesar"), Limpa
+        };
+
+        /// <summary>The loss-factor screen: 100 kg typed in the first factor.</summary>
+        public override bool Responder(Form f)
+        {
+            if (f.GetType().Name != "frmFatoresDePerda") return false;
+            Campo(f, "txtFatorDePerda1").Text = "100";
+            Clicar("btnOk")(f);
+            return true;
+        }
+    }
+
+    public sealed class AcumularImprimirELimpar : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPesagemUnica", true), Placa("ACU1111"), Clicar("btnPesar"), Limpa, Placa("ACU2222"), Clicar("btnPesar"), Limpa,
+            Clicar("btnImprimirAcumulado"), Clicar("btnLimparAcumulado")
+        };
+    }
+
+    public sealed class SaidaForaDaToleranciaECancelada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("TOL1234"), Digitar("txtNFiscal", "1234"), Digitar("txtPesoInf", "1"), Clicar("btnPesar"), Limpa,
+            Placa("TOL1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa
+        };
     }
 }
