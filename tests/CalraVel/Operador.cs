@@ -12,6 +12,13 @@ namespace CalraVel.Tests.CalraVel
         bool Passo(Form principal, Dictionary<string, string> visto);
     }
 
+    /// <summary>A Roteiro that also answers the screens its steps open (the operator knows only the start's).</summary>
+    public interface IRespondeTelas
+    {
+        /// <summary>True when it answered the screen.</summary>
+        bool Responder(Form tela);
+    }
+
     /// <summary>
     /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
     /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
@@ -109,7 +116,8 @@ namespace CalraVel.Tests.CalraVel
             else
             {
                 Anotar(nome);
-                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome);
+                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome) &&
+                             !(oRoteiro is IRespondeTelas r && r.Responder(topo));
             }
             if (lBlnParado) return;
             // Answered from the message queue, so a dialog the answer opens runs its own loop while this timer goes on.

@@ -1,0 +1,407 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalraVel.Tests.CalraVel.Pesagem
+{
+    /// <summary>The weighing at the main window, as the program runs it: plate typed, Pesar clicked, demo weight.</summary>
+    [Collection("CalraVel start")]
+    public class PesagemTests
+    {
+        [Fact]
+        public void PlacaDigitadaNaEntrada_EscolhidaNaListaNaSaida_RegistramAPesagemEImprimemOTiqueteNaImpressoraTcp()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(EntradaESaida));
+
+                Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'ABC1234'")));
+                double entrada = Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens"));
+                double saida = Convert.ToDouble(p.Escalar("SELECT pesobrutos FROM Pesagens"));
+                Assert.True(entrada > 0 && saida > 0);
+                string tiquete = impressora.Texto();
+                Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", tiquete);
+                Assert.Contains("TIQUETE DE PESAGEM - SAIDA", tiquete);
+                Assert.Matches(@"Placa: ABC1234", tiquete);
+                Assert.Matches(@"Peso liquido: +" + Math.Abs(saida - entrada).ToString("0") + @"\D", tiquete);
+            }
+        }
+
+        [Fact]
+        public void PesoInformadoForaDaTolerancia_SaidaRecusada_PesagemCancelada()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // 1 kg declared on the invoice: any load is above the tolerance, and out-of-tolerance exits are not let
+                // through (the default). The refused weighing is then cancelled: the window is cleared.
+                Pesar(p, impressora, typeof(SaidaForaDaToleranciaECancelada), Programa.Texto("PesagemNaoPermitidaPesoForaDaTolerncia"));
+
+                Assert.Equal("1234:1", Convert.ToString(p.Escalar("SELECT CONCAT(n.nfiscal, ':', n.pesoinf) FROM notasfiscais n")));
+                Assert.True(p.Escalar("SELECT pesobrutos FROM Pesagens WHERE placa = 'TOL1234'") is DBNull);
+                Assert.DoesNotContain("SAIDA", impressora.Texto());
+            }
+        }
+
+        [Fact]
+        public void PesagemUnicaMarcada_RegistraNumaPesagemComATaraDigitada_OpcaoGuardadaNoIni_UltimoTiqueteReimpresso()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(PesagemUnicaEUltimoTiquete));
+                string ini = File.ReadAllText(Partida.Ini);
+
+                Assert.Equal("3", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'XYZ9876'")));
+                // The typed tare stands for the other weighing.
+                Assert.Equal(1000d, Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens")));
+                Assert.Equal(Convert.ToDouble(p.Escalar("SELECT pesobrutos FROM Pesagens")) - 1000, Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens")));
+                Assert.Matches(@"AbSimples=(1|True)", ini);
+                string tiquete = impressora.Texto();
+                Assert.Equal(2, Regex.Matches(tiquete, "TIQUETE DE PESAGEM UNICA").Count);
+            }
+        }
+
+        [Fact]
+        public void PreCadastroMarcado_RegistraOPreCadastro_APlacaDepoisEntraPorEle()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(PreCadastroEEntrada));
+                string ini = File.ReadAllText(Partida.Ini);
+
+                Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'PRE1234'")));
+                Assert.NotNull(p.Escalar("SELECT datapre FROM Pesagens") as DateTime?);
+                Assert.True(Convert.ToDouble(p.Escalar("SELECT pesobrutoe FROM Pesagens")) > 0);
+                Assert.Matches(@"AbPrepesagem=(0|False)", ini);
+                string tiquete = impressora.Texto();
+                Assert.Contains("TIQUETE DE PRE-CADASTRO", tiquete);
+                Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", tiquete);
+            }
+        }
+
+        [Fact]
+        public void NotasFiscais_NaEntradaPelaTelaDeNotas_EIncluidaDepoisNoTiquete()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // Several invoices per weighing, and the button that adds invoices to a weighing already made.
+                var op = Pesar(p, impressora, typeof(EntradaComNotasFiscais), null, "NFMultipla=1", "IncluirNf=1");
+
+                Assert.Equal(new[] { "frmNf", "frmNumeroDePesagem", "frmNf" }, op.Registro.Where(t => t.StartsWith("frmN")));
+                Assert.Equal("4567:20000 8910:5000", Convert.ToString(p.Escalar(
+                    "SELECT GROUP_CONCAT(CONCAT(n.nfiscal, ':', n.pesoinf) ORDER BY n.nfiscal SEPARATOR ' ') FROM notasfiscais n " +
+                    "JOIN Pesagens p ON p.tiquete = n.tiquete WHERE p.placa = 'NFE1234'")));
+                Assert.Contains("TIQUETE DE PESAGEM - ENTRADA", impressora.Texto());
+            }
+        }
+
+        [Fact]
+        public void FatorDePerdaDigitadoNaEntrada_CorrigeOPesoLiquidoNaSaida()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // The first loss factor shown, in kg (the default unit).
+                Pesar(p, impressora, typeof(EntradaComFatorDePerda), null, "UPDATE Configuracao SET mostrafatordeperda = 1");
+
+                double liquido = Convert.ToDouble(p.Escalar("SELECT totalliq FROM Pesagens WHERE placa = 'FAT1234'"));
+                Assert.Equal(100d, Convert.ToDouble(p.Escalar("SELECT fatordeperdakg FROM Pesagens")));
+                Assert.Equal(liquido - 100, Convert.ToDouble(p.Escalar("SELECT pesocorrigido FROM Pesagens")));
+                Assert.Matches(@"Peso corrigido: +" + (liquido - 100).ToString("0") + @"\D", impressora.Texto());
+            }
+        }
+
+        [Fact]
+        public void PesoAcumulado_ImpressoComAsPesagensDaEstacao_ELimpo()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(AcumularImprimirELimpar), "Deseja zerar o peso acumulado?", "TipoAcumulacao=1");
+
+                Assert.Matches(@"PESO ACUMULADO\r?\nTiquete: 000000001  Placa: ACU1111 +Peso: +\d+[.,]?\d*\r?\nTiquete: 000000002  Placa: ACU2222 ", impressora.Texto());
+                Assert.Equal(2L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE status_acumulacao = 0")));
+            }
+        }
+
+        /// <summary>
+        /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
+        /// format) for every weighing, printer 2 for none, with the INI keys (or UPDATEs of the configuration) given; the
+        /// templates are in the data folder.
+        /// The day's run then goes through the steps; after the greeting its only message is the question asked (Yes):
+        /// no refusal, no error box.
+        /// </summary>
+        private static Operador Pesar(Partida p, Impressora impressora, Type roteiro, string pergunta = null, params string[] chaves)
+        {
+            p.Executar();
+            foreach (string sql in chaves.Where(c => c.StartsWith("UPDATE "))) p.Escalar(sql);
+            Configurar(chaves.Where(c => !c.StartsWith("UPDATE ")).ToArray());
+            Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
+                       "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
+                       "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
+            p.Roteiro = roteiro.AssemblyQualifiedName;
+            var op = p.Executar();
+            Assert.Equal(pergunta == null ? new string[0] : new[] { "MessageBox: " + pergunta },
+                         op.Registro.Where(t => t.StartsWith("MessageBox")).Skip(1));
+            return op;
+        }
+
+        /// <summary>Sets keys of the INI's [Config] section (key=value), as the configuration screen would.</summary>
+        private static void Configurar(params string[] chaves)
+        {
+            var linhas = File.ReadAllLines(Partida.Ini).Where(l => !chaves.Any(c => l.StartsWith(c.Split('=')[0] + "=", StringComparison.OrdinalIgnoreCase))).ToList();
+            linhas.InsertRange(linhas.IndexOf("[Config]") + 1, chaves);
+            File.WriteAllLines(Partida.Ini, linhas);
+        }
+    }
+
+    /// <summary>A printer on TCP: keeps what the program sends. The ticket templates go to the data folder while it lives.</summary>
+    internal sealed class Impressora : IDisposable
+    {
+        private readonly TcpListener oEscuta = new TcpListener(IPAddress.Loopback, 0);
+        private readonly MemoryStream lRecebido = new MemoryStream();
+        private readonly string lPasta = Path.Combine(Partida.Pasta, "Tiquete");
+        private readonly bool lBlnPastaExistia;
+        public readonly int Porta;
+
+        public Impressora()
+        {
+            lBlnPastaExistia = Directory.Exists(lPasta);
+            Directory.CreateDirectory(lPasta);
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiquete")))
+                File.Copy(f, Path.Combine(lPasta, Path.GetFileName(f)), true);
+            oEscuta.Start();
+            Porta = ((IPEndPoint)oEscuta.LocalEndpoint).Port;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (var c = oEscuta.AcceptTcpClient())
+                        {
+                            var b = new byte[4096];
+                            for (int n; (n = c.GetStream().Read(b, 0, b.Length)) > 0;)
+                                lock (lRecebido) lRecebido.Write(b, 0, n);
+                        }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public string Texto() { lock (lRecebido) return Encoding.GetEncoding(28591).GetString(lRecebido.ToArray()); }
+
+        public void Dispose()
+        {
+            oEscuta.Stop();
+            if (!lBlnPastaExistia) Directory.Delete(lPasta, true);
+        }
+    }
+
+    /// <summary>
+    /// Steps at the main window, run in the program's domain by the Operador (its Roteiro): each step is done when it
+    /// answers true, or after 8 s; the next then starts.
+    /// </summary>
+    public abstract class RoteiroDePesagem : IRoteiro, IRespondeTelas
+    {
+        private Func<Form, bool>[] lPassos;
+        private int lIntPasso;
+        private DateTime lDtDesde;
+
+        protected abstract Func<Form, bool>[] Passos();
+
+        public virtual bool Responder(Form tela) => false;
+
+        public bool Passo(Form f, Dictionary<string, string> visto)
+        {
+            if (lPassos == null)
+            {
+                // The first configuration asks every ticket field at entry and exit; this station asks none.
+                foreach (string obriga in new[] { "ObrigaEntrada", "ObrigaSaida" })
+                    Membro(f, obriga).SetValue(f, false);
+                lPassos = Passos();
+                lDtDesde = DateTime.Now;
+            }
+            // Done on a tick after the last step, when the main window is on top again (dialogs it opened are closed).
+            if (lIntPasso == lPassos.Length) return true;
+            bool feito = lPassos[lIntPasso](f);
+            if (feito || DateTime.Now - lDtDesde > TimeSpan.FromSeconds(8))
+            {
+                // A step not done in time is told as a message, which the test sees.
+                int n = lIntPasso;
+                if (!feito) f.BeginInvoke((MethodInvoker)(() => MessageBox.Show("Passo " + n + " não concluído")));
+                lIntPasso++;
+                lDtDesde = DateTime.Now;
+            }
+            return false;
+        }
+
+        protected static FieldInfo Membro(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
+
+        protected static Control Campo(Form f, string nome) => (Membro(f, nome)?.GetValue(f) as Control) ?? f.Controls.Find(nome, true).First();
+
+        /// <summary>The plate typed; done once the program has looked it up (PlacaOk).</summary>
+        protected static Func<Form, bool> Placa(string placa)
+        {
+            bool digitada = false;
+            return f =>
+            {
+                if (!digitada) Campo(f, "dcmbPlaca").Text = placa;
+                digitada = true;
+                return (bool)Membro(f, "PlacaOk").GetValue(f);
+            };
+        }
+
+        /// <summary>The list opened, the plate picked; done once the program has looked it up.</summary>
+        protected static Func<Form, bool> DaLista(string placa)
+        {
+            bool escolhida = false;
+            return f =>
+            {
+                var lista = (ComboBox)Campo(f, "dcmbPlaca");
+                if (!escolhida)
+                {
+                    Evento(lista, "OnDropDown");
+                    lista.SelectedIndex = lista.FindStringExact(placa);
+                    Evento(lista, "OnSelectionChangeCommitted");
+                }
+                escolhida = true;
+                return (bool)Membro(f, "PlacaOk").GetValue(f);
+            };
+        }
+
+        private static void Evento(Control c, string metodo) =>
+            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+
+        protected static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
+
+        protected static Func<Form, bool> Marcar(string caixa, bool marcada) => f => { ((CheckBox)Campo(f, caixa)).Checked = marcada; return true; };
+
+        /// <summary>A mouse click: a button's click; on a picture button the control's Click, then its own click events.</summary>
+        protected static Func<Form, bool> Clicar(string botao) => f =>
+        {
+            var b = Campo(f, botao);
+            f.BeginInvoke((MethodInvoker)(() =>
+            {
+                if (b is Button botaoComum)
+                {
+                    botaoComum.PerformClick();
+                    return;
+                }
+                Evento(b, "OnClick");
+                b.GetType().GetMethod("PerformClick").Invoke(b, null);
+            }));
+            return true;
+        };
+
+        /// <summary>The weighing is concluded: the window is cleared for the next vehicle.</summary>
+        protected static bool Limpa(Form f) => Campo(f, "dcmbPlaca").Text == "";
+    }
+
+    /// <summary>The entry with the plate typed; the exit with the plate picked from the list of open weighings.</summary>
+    public sealed class EntradaESaida : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("ABC1234"), Clicar("btnPesar"), Limpa,
+            DaLista("ABC1234"), Clicar("btnPesar"), Limpa
+        };
+    }
+
+    public sealed class PesagemUnicaEUltimoTiquete : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPesagemUnica", true), Placa("XYZ9876"), Digitar("txtTara", "1000"), Clicar("btnPesar"), Limpa, Clicar("btnTiquete")
+        };
+    }
+
+    public sealed class PreCadastroEEntrada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPreCadastro", true), Placa("PRE1234"), Clicar("btnPesar"), Limpa,
+            Marcar("chkPreCadastro", false), Placa("PRE1234"), Clicar("btnPesar"), Limpa
+        };
+    }
+
+    /// <summary>An invoice at entry on the invoice screen, another added to the weighing afterwards.</summary>
+    public sealed class EntradaComNotasFiscais : RoteiroDePesagem
+    {
+        private int lIntNotas;
+
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("NFE1234"), Clicar("btnNf"), Clicar("btnPesar"), Limpa, Clicar("btnIncluirNf")
+        };
+
+        /// <summary>The invoice screen (one invoice typed and inserted, then back) and the weighing number asked for it.</summary>
+        public override bool Responder(Form f)
+        {
+            switch (f.GetType().Name)
+            {
+                case "frmNf":
+                    Campo(f, "txtNFiscal").Text = lIntNotas++ == 0 ? "4567" : "8910";
+                    Campo(f, "txtPesoInf").Text = lIntNotas == 1 ? "20000" : "5000";
+                    Clicar("btnInserir")(f);
+                    Clicar("btnVoltar")(f);
+                    return true;
+                case "frmNumeroDePesagem":
+                    Campo(f, "txtTiquete").Text = "1";
+                    Clicar("btnOk")(f);
+                    return true;
+            }
+            return false;
+        }
+    }
+
+    public sealed class EntradaComFatorDePerda : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("FAT1234"), Clicar("btnMostraFatoresDePerda"), Clicar("btnPesar"), Limpa,
+            Placa("FAT1234"), Clicar("btnPesar"), Limpa
+        };
+
+        /// <summary>The loss-factor screen: 100 kg typed in the first factor.</summary>
+        public override bool Responder(Form f)
+        {
+            if (f.GetType().Name != "frmFatoresDePerda") return false;
+            Campo(f, "txtFatorDePerda1").Text = "100";
+            Clicar("btnOk")(f);
+            return true;
+        }
+    }
+
+    public sealed class AcumularImprimirELimpar : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPesagemUnica", true), Placa("ACU1111"), Clicar("btnPesar"), Limpa, Placa("ACU2222"), Clicar("btnPesar"), Limpa,
+            Clicar("btnImprimirAcumulado"), Clicar("btnLimparAcumulado")
+        };
+    }
+
+    public sealed class SaidaForaDaToleranciaECancelada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("TOL1234"), Digitar("txtNFiscal", "1234"), Digitar("txtPesoInf", "1"), Clicar("btnPesar"), Limpa,
+            Placa("TOL1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa
+        };
+    }
+}
