@@ -101,7 +101,7 @@ namespace CalraVel
 					lblNumRegistrosVeiculo.Text = mdlDados.rscmdPlacasRegistradas.RecordCount.ToString() + " " + CalraVel.Strings.Registro_s;
 
 					//'Grava registro
-					string strAcao = CalraVel.Strings.EfetuouAlteracaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+					string strAcao = CalraVel.Strings.EfetuouAlteracaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 					modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 				}
 				catch (Exception e)
@@ -201,7 +201,7 @@ namespace CalraVel
 					lblNumRegistrosTara.Text = rscmd.RecordCount + " " + CalraVel.Strings.Registros;
 
 					//'Grava registro
-					string strAcao = CalraVel.Strings.EfetuouAlteracaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.TabIndex].Text;
+					string strAcao = CalraVel.Strings.EfetuouAlteracaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 					modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 				}
 				catch (Exception e)
@@ -356,7 +356,7 @@ namespace CalraVel
 						rscmd.Update();
 
 						//'Grava registro
-						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 						modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 					}
 					catch (Exception e)
@@ -422,7 +422,7 @@ namespace CalraVel
 						rscmd.Update();
 
 						//'Grava registro
-						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 						modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 					}
 					catch (Exception e)
@@ -484,7 +484,7 @@ namespace CalraVel
 						rscmd.Update();
 
 						//'Grava registro
-						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 						modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 					}
 					catch (Exception e)
@@ -547,7 +547,7 @@ namespace CalraVel
 						rscmd.Update();
 
 						//'Grava registro
-						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 						modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 					}
 					catch (Exception e)
@@ -607,7 +607,7 @@ namespace CalraVel
 						rscmd.Update();
 
 						//'Grava registro
-						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.TabIndex].Text;
+						string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 						modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 					}
 					catch (Exception e)
@@ -671,7 +671,7 @@ namespace CalraVel
 							mdlDados.rscmdUsuarios.Update();
 
 							//'Grava registro
-							string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.TabIndex].Text;
+							string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 							modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 						}
 						catch (Exception e)
@@ -750,7 +750,7 @@ namespace CalraVel
 					mdlDados.rscmdPlacasRegistradas.Execultar("DELETE FROM PlacasRegistradas WHERE cod_acesso = '" + (codAcesso ?? "").Replace("'", "''") + "'");
 					mdlDados.rscmdPlacasRegistradas.Open();
 
-					string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.TabIndex].Text;
+					string strAcao = CalraVel.Strings.EfetuouExclsaoNoCadastroDe + " " + SSTab1.TabPages[SSTab1.SelectedIndex].Text;
 					modDeclara.pblRegistraAcao(strAcao, 1, modDeclara.pblJustificaAlt);
 				}
 				catch (Exception e)

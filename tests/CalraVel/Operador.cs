@@ -23,6 +23,11 @@ namespace CalraVel.Tests.CalraVel
         public string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
         public bool Entrar = true;
+        /// <summary>A type of the tests with a static Rodar(Operador, Form): run at the main window before it is closed.</summary>
+        public string Roteiro;
+
+        /// <summary>While a script runs: answers a screen that came on top (true), or leaves it to the defaults.</summary>
+        internal Func<Form, bool> AoAbrir;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -32,6 +37,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private volatile bool lBlnRoteiro;
 
         public override object InitializeLifetimeService() => null;
 
@@ -47,8 +53,9 @@ namespace CalraVel.Tests.CalraVel
         /// </summary>
         public bool Parado => lBlnParado;
 
-        public void Preparar(string banco, string senhaErrada, bool entrar)
+        public void Preparar(string banco, string senhaErrada, bool entrar, string roteiro = null)
         {
+            Roteiro = roteiro;
             Banco = banco;
             SenhaErrada = senhaErrada;
             Entrar = entrar;
@@ -69,7 +76,7 @@ namespace CalraVel.Tests.CalraVel
             oTimer.Start();
         }
 
-        private void Anotar(string linha) { lock (lRegistro) lRegistro.Add(linha); }
+        internal void Anotar(string linha) { lock (lRegistro) lRegistro.Add(linha); }
 
         private static Form Topo() =>
             Application.OpenForms.Cast<Form>().LastOrDefault(f => f.TopLevel && f.Visible && !f.IsDisposed);
@@ -88,6 +95,17 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
+            if (lBlnRoteiro && AoAbrir != null)
+            {
+                var aoAbrir = AoAbrir;
+                topo.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { if (!aoAbrir(topo) && nome == "MessageBoxForm") Responder(topo, nome); }
+                    catch (Exception ex) { Anotar("failed to answer " + topo.GetType().Name + ": " + ex); }
+                }));
+                Anotar(nome == "MessageBoxForm" ? "MessageBox: " + (Membro(topo, "msgbox_text") as string ?? topo.Text) : nome);
+                return;
+            }
             if (nome == "MessageBoxForm")
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
@@ -97,6 +115,8 @@ namespace CalraVel.Tests.CalraVel
             else
             {
                 Anotar(nome);
+                // The screens a script opens are its own to answer.
+                if (lBlnRoteiro) return;
                 lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome);
             }
             if (lBlnParado) return;
@@ -211,10 +231,23 @@ namespace CalraVel.Tests.CalraVel
                 foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
                     lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
             }
-            f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+            f.BeginInvoke((MethodInvoker)(() =>
+            {
+                if (Roteiro != null)
+                {
+                    lBlnRoteiro = true;
+                    try { Type.GetType(Roteiro, true).GetMethod("Rodar").Invoke(null, new object[] { this, f }); }
+                    catch (Exception ex) { Anotar("script failed: " + (ex.InnerException ?? ex)); }
+                    lBlnRoteiro = false;
+                }
+                Clicar(Campo<Control>(f, "btnSai"));
+            }));
         }
 
-        private static object Membro(object alvo, string nome)
+        /// <summary>Notes a value the test reads after the program ended.</summary>
+        internal void Ver(string chave, string valor) { lock (lVisto) lVisto[chave] = valor; }
+
+        internal static object Membro(object alvo, string nome)
         {
             for (Type t = alvo.GetType(); t != null; t = t.BaseType)
             {
@@ -227,16 +260,16 @@ namespace CalraVel.Tests.CalraVel
             return null;
         }
 
-        private static T Campo<T>(Form f, string nome) where T : Control =>
+        internal static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
 
         /// <summary>Raises a control's event as Windows would (activation and focus changes need a window manager under Xvfb).</summary>
-        private static void Evento(Control c, string metodo) =>
+        internal static void Evento(Control c, string metodo) =>
             c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
-        private static void Ativar(Form f) => Evento(f, "OnActivated");
+        internal static void Ativar(Form f) => Evento(f, "OnActivated");
 
-        private static void Clicar(Control c)
+        internal static void Clicar(Control c)
         {
             if (c is Button b) b.PerformClick();
             else c.GetType().GetMethod("PerformClick").Invoke(c, null);

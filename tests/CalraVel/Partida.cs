@@ -46,7 +46,7 @@ namespace CalraVel.Tests.CalraVel
         }
 
         /// <summary>Runs Main until its message loop ends; the operator answers the screens.</summary>
-        public Operador Executar(string senhaErrada = null, bool entrar = true)
+        public Operador Executar(string senhaErrada = null, bool entrar = true, string roteiro = null)
         {
             // The program ends itself when another process of its name runs (here: another test host).
             var eu = Process.GetCurrentProcess();
@@ -61,7 +61,7 @@ namespace CalraVel.Tests.CalraVel
             if (File.Exists(exe + ".config")) setup.ConfigurationFile = exe + ".config";
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
-            op.Preparar(Banco, senhaErrada, entrar);
+            op.Preparar(Banco, senhaErrada, entrar, roteiro);
             Exception erro = null;
             var t = new Thread(() =>
             {

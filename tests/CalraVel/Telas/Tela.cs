@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit.Sdk;
+
+namespace CalraVel.Tests.CalraVel.Telas
+{
+    /// <summary>What the scripts of these tests share: waiting while the screens work, and reading the test's database.</summary>
+    internal static class Tela
+    {
+        /// <summary>Lets the message queue run until the condition holds (the screens load their tables on other threads).</summary>
+        public static void Esperar(Func<bool> condicao, string oQue, double segundos = 10)
+        {
+            DateTime fim = DateTime.Now.AddSeconds(segundos);
+            while (!condicao())
+            {
+                if (DateTime.Now > fim) throw new XunitException("Waited in vain for " + oQue);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public static object Escalar(Operador op, string sql)
+        {
+            using (var c = new MySqlConnection("Server=127.0.0.1;Port=3306;User Id=calravel;Password=calravel;SslMode=None;Database=" + op.Banco))
+            {
+                c.Open();
+                return new MySqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        /// <summary>The open form of that type (opened by a click of the main window).</summary>
+        public static Form Aberta(string tipo)
+        {
+            Form f = null;
+            Esperar(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == tipo && x.Visible)) != null, tipo);
+            return f;
+        }
+
+        /// <summary>Assert.Equal that tells what the program's screens showed.</summary>
+        public static void Igual(string esperado, string obtido, string registro)
+        {
+            if (esperado != obtido) throw new XunitException("Expected \"" + esperado + "\", got \"" + obtido + "\". Screens: " + registro);
+        }
+
+        public static T Campo<T>(Form f, string nome) where T : Control => Operador.Campo<T>(f, nome);
+
+        public static void Clicar(Form f, string nome) => Operador.Clicar(Campo<Control>(f, nome));
+    }
+}
