@@ -43,10 +43,9 @@ internal partial class frmConfiguracao
       imp1.txtIpImp.Text = modDeclara.oClsIni.GetString("Config", "IpImp", "127.0.0.1");
       imp1.txtCopias.Text = modDeclara.oClsIni.ReadINI("Config", "Copias", 1.ToString());
       imp1.txtSaltarLinhas.Text = modDeclara.oClsIni.ReadINI("Config", "SaltarLinhas", 66.ToString());
-      // With no "Impressora" key, the first entry of mdlImpressao.impressoras becomes the default.
-      // The printer-2 block reads entry [1], so that list needs at least two entries even when a
-      // key is present.
-      imp1.cmbImpressoras.Text = modDeclara.oClsIni.ReadINI("Config", "Impressora", mdlImpressao.impressoras[0].Printername);
+      // With no "Impressora" key, the first entry of mdlImpressao.impressoras becomes the default
+      // (none before the main window has loaded the printers, as on the first start); printer 2 reads entry [1].
+      imp1.cmbImpressoras.Text = modDeclara.oClsIni.ReadINI("Config", "Impressora", mdlImpressao.impressoras[0]?.Printername ?? "");
 
       chkImpEntrada.Checked = modDeclara.oClsIni.GetBoolean("Config", "impentrada", true);
       chkImpSaida.Checked = modDeclara.oClsIni.GetBoolean("Config", "impsaida", true);
@@ -71,7 +70,7 @@ internal partial class frmConfiguracao
       imp2.txtIpImp.Text = modDeclara.oClsIni.GetString("Config", "IpImp2", "127.0.0.1");
       imp2.txtCopias.Text = modDeclara.oClsIni.ReadINI("Config", "Copias2", 1.ToString());
       imp2.txtSaltarLinhas.Text = modDeclara.oClsIni.ReadINI("Config", "SaltarLinhas2", 66.ToString());
-      imp2.cmbImpressoras.Text = modDeclara.oClsIni.ReadINI("Config", "Impressora2", mdlImpressao.impressoras[1].Printername);
+      imp2.cmbImpressoras.Text = modDeclara.oClsIni.ReadINI("Config", "Impressora2", mdlImpressao.impressoras[1]?.Printername ?? "");
 
       chkImpEntrada2.Checked = modDeclara.oClsIni.GetBoolean("Config", "impentrada2", true);
       chkImpSaida2.Checked = modDeclara.oClsIni.GetBoolean("Config", "impsaida2", true);

@@ -602,12 +602,12 @@ namespace CalraVel
                     proximo = DataAtual.AddDays(1.0);
                     break;
 
-                // Dia is a DayOfWeek number, Sunday 0 to Saturday 6. Example: DataAtual is a
-                // Wednesday (3) and Dia is 1, so 1 - 3 = -2, plus 7 gives 5 days, landing on
-                // Monday.
+                // Dia is the weekday as frmBkpConfig stores it, Sunday 1 to Saturday 7. Example:
+                // DataAtual is a Wednesday (3) and Dia is 2 (Monday), so 1 - 3 = -2, plus 7 gives
+                // 5 days, landing on Monday.
                 case 1:
                     int diaSemana = (int)DataAtual.DayOfWeek;
-                    dias = pBk.Dia - diaSemana;
+                    dias = pBk.Dia - 1 - diaSemana;
                     if (dias <= 0)
                     {
                         // The result is always strictly after DataAtual. When Dia is today's
