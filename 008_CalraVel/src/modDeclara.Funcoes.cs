@@ -419,9 +419,12 @@ namespace CalraVel
         /// <summary>
         /// All fields a weighing report or the automatic export can show: columns of Pesagens and
         /// the Expr* names of QuerysEmGeral.sqlPesagens, with the captions chosen in the
-        /// configuration, a width and a mask.
+        /// configuration, a width and a mask. The report's query (frmRelatorios.Fu_Tabs) selects no
+        /// espessura, largura or valor, so the report's list leaves them out.
         /// </summary>
-        public static clsCamposRel CamposRelReferencia()
+        public static clsCamposRel CamposRelReferencia() => CamposReferencia(true);
+
+        private static clsCamposRel CamposReferencia(bool relatorio)
         {
             var c = new clsCamposRel();
             c.Add("tiquete", Strings.Tiquete, 9, "");
@@ -452,10 +455,13 @@ namespace CalraVel
             c.Add("divergenciaPeso", Strings.Divergencia, 10, pStrMasc);
             c.Add("divergenciaPorcento", Strings.Divergencia + " %", 8, "0.00");
             c.Add("Quantidade", pblNomeQuantidade, 10, "#,##0.00");
-            c.Add("espessura", pblNomeEspessura, 10, "");
-            c.Add("largura", pblNomeLargura, 10, "");
+            if (!relatorio)
+            {
+                c.Add("espessura", pblNomeEspessura, 10, "");
+                c.Add("largura", pblNomeLargura, 10, "");
+            }
             c.Add("densidade", pblNomeDensidade, 10, "");
-            c.Add("valor", Strings.Valor, 10, "#,##0.00");
+            if (!relatorio) c.Add("valor", Strings.Valor, 10, "#,##0.00");
             c.Add("carga", Strings.Carga, 10, "");
             c.Add("obs1", pblNomeObs1, 20, "");
             c.Add("obs2", pblNomeObs2, 20, "");
@@ -469,7 +475,7 @@ namespace CalraVel
             return c;
         }
 
-        public static clsCamposRel CamposAutoExpReferencia() => CamposRelReferencia();
+        public static clsCamposRel CamposAutoExpReferencia() => CamposReferencia(false);
 
         /// <summary>Reads a field list (ConfigRel / ConfigAutoExp rows: campo, nomecampo, tamanho, mascara).</summary>
         public static clsCamposRel ListaCamposRel(string sql)

@@ -203,7 +203,8 @@ namespace CalraVel.Tests.CalraVel
             Campo<CheckBox>(f, "chkPesagem").Checked = true;
             Campo<CheckBox>(f, "chkCadastro").Checked = true;
             Campo<CheckBox>(f, "chkConfiguracao").Checked = true;
-            Campo<CheckBox>(f, "chkRelatorio").Checked = false;
+            // A user made for a script (screens beyond the start) may also open the reports.
+            Campo<CheckBox>(f, "chkRelatorio").Checked = Roteiro != null;
             Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
             Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
             Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";

@@ -30,6 +30,17 @@ namespace CalraVel.Tests.CalraVel.Telas
             }
         }
 
+        /// <summary>The rows the report viewer of an open report window was given.</summary>
+        public static object[] Relatorio(out Form janela)
+        {
+            Form f = Aberta("frmExibeRelatorio2");
+            janela = f;
+            var viewer = (Microsoft.Reporting.WinForms.ReportViewer)Operador.Membro(f, "ReportViewer1");
+            return ((System.Collections.IEnumerable)viewer.LocalReport.DataSources[0].Value).Cast<object>().ToArray();
+        }
+
+        public static string Propriedade(object o, string nome) => Convert.ToString(o.GetType().GetProperty(nome).GetValue(o));
+
         /// <summary>The open form of that type (opened by a click of the main window).</summary>
         public static Form Aberta(string tipo)
         {
