@@ -18,6 +18,8 @@ namespace CalraVel
 		private static readonly string[] idiomas = { "pt", "en", "es" };
 		// Formats of the remote display, in the order FrmPrincipal reads FormatoDisplay (0 to 3).
 		private static readonly string[] protocolosDisplay = { "Display gigante", "WT21", "W12", "W12 com sinais manuais" };
+		// Load opened the Configuracao table (the main window had closed it).
+		private bool lBlnAbriuConfiguracao;
 
 		private void frmConfiguracao_Load(object eventSender, EventArgs eventArgs)
 		{
@@ -65,6 +67,16 @@ namespace CalraVel
 				oFrmConfigPesagens.cmbTipoSubPesagem.Items.AddRange(listaTipoDePesagem.ToArray());
 
 				cls.Acao = "Lendo a configuração";
+				// Once the main window has loaded the settings it closes their table: it is opened again
+				// on this station's row, and closed when the screen closes.
+				if (mdlDados.rscmdConfiguracao.State == 0)
+				{
+					lBlnAbriuConfiguracao = true;
+					mdlDados.rscmdConfiguracao.Open("SELECT * FROM Configuracao ORDER BY identificacao");
+					mdlDados.rscmdConfiguracao.Find("identificacao", modDeclara.pStrIdentificacao);
+					if (mdlDados.rscmdConfiguracao.EOF && mdlDados.rscmdConfiguracao.RecordCount > 0)
+						mdlDados.rscmdConfiguracao.MoveFirst();
+				}
 				// A database without configuration (its first start) gets its first row here; Salvar stores it.
 				if (mdlDados.rscmdConfiguracao.RecordCount <= 0)
 				{
@@ -93,6 +105,8 @@ namespace CalraVel
 			tmrEmailEvento.Enabled = false;
 			oFrmConfigPesagens?.Dispose();
 			oFrmConfigOp.Dispose();
+			if (lBlnAbriuConfiguracao && mdlDados.rscmdConfiguracao.State != 0)
+				mdlDados.rscmdConfiguracao.Close();
 		}
 
 		private void btnSalvar_Click()

@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalraVel.Tests.CalraVel.Telas
+{
+    /// <summary>Main-window job 14: the configuration screen saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    [Collection("CalraVel start")]
+    public class ConfiguracaoTests
+    {
+        public static class Roteiro
+        {
+            public static void Rodar(Operador op, Form principal)
+            {
+                Tela.Clicar(principal, "btnConfiguracao");
+                Form f = Tela.Aberta("frmConfiguracao");
+                // Transit events off (database), free plates on (INI).
+                Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
+                Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
+                op.Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Tela.Clicar(f, "btnSalvar");
+                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+
+                Tela.Clicar(principal, "btnConfiguracao");
+                f = Tela.Aberta("frmConfiguracao");
+                op.Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
+                op.Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Tela.Clicar(f, "btnVoltar");
+                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+
+                // The main window took the new settings: entering the registration screen is no longer logged.
+                object antes = Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos");
+                Tela.Clicar(principal, "btnCadastro");
+                Form c = Tela.Aberta("frmCadastro");
+                Operador.Ativar(c);
+                Tela.Clicar(c, "btnVoltarTransportadora");
+                op.Ver("eventos novos", (Convert.ToInt32(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());
+            }
+        }
+
+        [Fact]
+        public void Salvar_RelerEAplicar()
+        {
+            using (var p = new Partida(comBanco: true))
+            {
+                var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
+                var visto = op.Visto;
+                string registro = string.Join(" | ", op.Registro);
+                Assert.DoesNotContain("script failed", registro);
+                Tela.Igual("0", Convert.ToString(p.Escalar("SELECT EvTransito FROM Configuracao")), registro);
+                Tela.Igual("False", visto["relido transito"], registro);
+                Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
+                Tela.Igual("0", visto["eventos novos"], registro);
+                Assert.DoesNotContain("MessageBox: " + Programa.Texto("ErroAlterandoRegistro"), registro);
+            }
+        }
+    }
+}
