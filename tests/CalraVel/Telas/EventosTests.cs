@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalraVel.Tests.CalraVel.Telas
+{
+    /// <summary>
+    /// Main-window job 15: with alterations to be justified (configuration), a registration leaves an event waiting
+    /// for the user; the reports' Justificar opens the events screen, where the user justifies it.
+    /// </summary>
+    [Collection("CalraVel start")]
+    public class EventosTests
+    {
+        public static class Roteiro
+        {
+            public static void Rodar(Operador op, Form principal)
+            {
+                Tela.Clicar(principal, "btnConfiguracao");
+                Form f = Tela.Aberta("frmConfiguracao");
+                Tela.Campo<CheckBox>(f, "chkAlteracoesObr").Checked = true;
+                Tela.Clicar(f, "btnSalvar");
+                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+
+                Tela.Clicar(principal, "btnCadastro");
+                f = Tela.Aberta("frmCadastro");
+                Operador.Ativar(f);
+                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 3;
+                var grade = Tela.Campo<DataGridView>(f, "dgrdTabelaSetor");
+                Tela.Esperar(() => grade.DataSource != null, "sectors grid");
+                var codigo = Tela.Campo<TextBox>(f, "txtCodigoSetor");
+                codigo.Text = "7";
+                Operador.Evento(codigo, "OnLeave");
+                Tela.Campo<TextBox>(f, "txtNomeSetor").Text = "Setor 7";
+                Tela.Clicar(f, "btnInserirSetor");
+                Tela.Clicar(f, "btnVoltarSetor");
+                op.Ver("pendentes", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos WHERE numjustificativa = 2 AND codusuario = '1'")));
+
+                Tela.Clicar(principal, "btnRelatorio");
+                f = Tela.Aberta("frmRelatorios");
+                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 2;
+                bool justificado = false;
+                op.AoAbrir = tela =>
+                {
+                    if (tela.GetType().Name != "frmEventos") return false;
+                    op.Ver("na tela", Tela.Campo<Label>(tela, "lblNumEventos").Text);
+                    Tela.Campo<TextBox>(tela, "txtJustificativa").Text = "Setor novo da expedição";
+                    Tela.Clicar(tela, "btnJustificar");
+                    justificado = true;
+                    return true;
+                };
+                Tela.Clicar(f, "btnJustificar");
+                Tela.Esperar(() => justificado, "the events screen");
+                Tela.Esperar(() => Application.OpenForms["frmEventos"] == null, "the events screen to close once all are justified");
+                op.AoAbrir = null;
+                Tela.Clicar(f, "_btnVoltar_2");
+            }
+        }
+
+        [Fact]
+        public void AlteracaoAJustificar_JustificadaNaTelaDeEventos()
+        {
+            using (var p = new Partida(comBanco: true))
+            {
+                var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
+                var visto = op.Visto;
+                string registro = string.Join(" | ", op.Registro);
+                Assert.DoesNotContain("script failed", registro);
+                Tela.Igual("1", visto["pendentes"], registro);
+                Tela.Igual("1", visto["na tela"], registro);
+                Tela.Igual("3|Setor novo da expedição", Convert.ToString(p.Escalar(
+                    "SELECT CONCAT(numjustificativa, '|', justificativa) FROM Eventos WHERE acao LIKE '%Setor%'")), registro);
+            }
+        }
+    }
+}
