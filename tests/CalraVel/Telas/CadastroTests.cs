@@ -70,11 +70,8 @@ namespace CalraVel.Tests.CalraVel.Telas
         [Fact]
         public void CadaAba_InsereAlteraLocalizaExclui_EventosGravados()
         {
-            using (var p = new Partida(comBanco: true))
+            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
-                var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
-                var visto = op.Visto;
-                string registro = string.Join(" | ", op.Registro);
                 foreach (string aba in Abas)
                 {
                     Assert.True(visto.ContainsKey(aba + " restantes"), registro);
@@ -83,13 +80,12 @@ namespace CalraVel.Tests.CalraVel.Telas
                     Tela.Igual("1", visto[aba + " localizados"], registro);
                     Tela.Igual("1", visto[aba + " restantes"], registro);
                 }
-                Assert.DoesNotContain("script failed", registro);
                 // Each save and delete is logged as an alteration (numevento 2) naming its tab; entering the screen as transit (1).
                 string eventos = Convert.ToString(p.Escalar("SELECT GROUP_CONCAT(CONCAT(numevento, ':', acao) ORDER BY chave SEPARATOR ' | ') FROM Eventos"));
                 Assert.Contains("1:" + Programa.Texto("EntrouEmCadastro"), eventos);
                 foreach (string aba in Abas)
                     Assert.Contains("2:" + Programa.Texto("EfetuouExclsaoNoCadastroDe") + aba, eventos);
-            }
+            });
         }
     }
 }

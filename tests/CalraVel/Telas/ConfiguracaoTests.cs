@@ -42,18 +42,14 @@ namespace CalraVel.Tests.CalraVel.Telas
         [Fact]
         public void Salvar_RelerEAplicar()
         {
-            using (var p = new Partida(comBanco: true))
+            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
-                var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
-                var visto = op.Visto;
-                string registro = string.Join(" | ", op.Registro);
-                Assert.DoesNotContain("script failed", registro);
                 Tela.Igual("0", Convert.ToString(p.Escalar("SELECT EvTransito FROM Configuracao")), registro);
                 Tela.Igual("False", visto["relido transito"], registro);
                 Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
                 Tela.Igual("0", visto["eventos novos"], registro);
                 Assert.DoesNotContain("MessageBox: " + Programa.Texto("ErroAlterandoRegistro"), registro);
-            }
+            });
         }
     }
 }

@@ -59,17 +59,13 @@ namespace CalraVel.Tests.CalraVel.Telas
         [Fact]
         public void AlteracaoAJustificar_JustificadaNaTelaDeEventos()
         {
-            using (var p = new Partida(comBanco: true))
+            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
-                var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
-                var visto = op.Visto;
-                string registro = string.Join(" | ", op.Registro);
-                Assert.DoesNotContain("script failed", registro);
                 Tela.Igual("1", visto["pendentes"], registro);
                 Tela.Igual("1", visto["na tela"], registro);
                 Tela.Igual("3|Setor novo da expedição", Convert.ToString(p.Escalar(
                     "SELECT CONCAT(numjustificativa, '|', justificativa) FROM Eventos WHERE acao LIKE '%Setor%'")), registro);
-            }
+            });
         }
     }
 }

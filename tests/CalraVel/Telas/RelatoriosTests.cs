@@ -91,35 +91,23 @@ namespace CalraVel.Tests.CalraVel.Telas
         [Fact]
         public void Pesagens_Totais_Eventos_Planilha()
         {
-            using (var p = new Partida(comBanco: true))
+            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
-                try
+                Tela.Igual("AAA1111=10000,BBB2222=10000", visto.TryGetValue("pesagens", out var s) ? s : null, registro);
+                Tela.Igual("Soja=20000", visto.TryGetValue("totais", out s) ? s : null, registro);
+                // The first user's registration is an alteration; the start and the registration screen are transit.
+                Tela.Igual(Programa.Texto("EfetuouAlteracaoNoCadastroDe") + " Usuários", visto["optAlteracoes"], registro);
+                Assert.Contains(Programa.Texto("InicializouSistema"), visto["optTransito"].Split(new[] { " | " }, StringSplitOptions.None));
+                Assert.DoesNotContain("Efetuou", visto["optTransito"]);
+                Assert.NotEqual("0", visto["colunas"]);
+                string arquivo = Directory.GetFiles(Planilhas(p.Banco), "*.xlsx").Single();
+                using (var x = new ExcelPackage(new FileInfo(arquivo)))
                 {
-                    var op = p.Executar(roteiro: typeof(Roteiro).AssemblyQualifiedName);
-                    var visto = op.Visto;
-                    string registro = string.Join(" | ", op.Registro);
-                    Assert.DoesNotContain("script failed", registro);
-                    Tela.Igual("AAA1111=10000,BBB2222=10000", visto.TryGetValue("pesagens", out var s) ? s : null, registro);
-                    Tela.Igual("Soja=20000", visto.TryGetValue("totais", out s) ? s : null, registro);
-                    // The first user's registration is an alteration; the start and the registration screen are transit.
-                    Tela.Igual(Programa.Texto("EfetuouAlteracaoNoCadastroDe") + " Usuários", visto["optAlteracoes"], registro);
-                    Assert.Contains(Programa.Texto("InicializouSistema"), visto["optTransito"].Split(new[] { " | " }, StringSplitOptions.None));
-                    Assert.DoesNotContain("Efetuou", visto["optTransito"]);
-                    Assert.NotEqual("0", visto["colunas"]);
-                    string arquivo = Directory.GetFiles(Planilhas(p.Banco), "*.xlsx").Single();
-                    using (var x = new ExcelPackage(new FileInfo(arquivo)))
-                    {
-                        var ws = x.Workbook.Worksheets.First();
-                        var textos = ws.Cells.Select(c => Convert.ToString(c.Value)).ToList();
-                        Assert.Contains("AAA1111", textos);
-                        Assert.Contains("BBB2222", textos);
-                    }
+                    var textos = x.Workbook.Worksheets.First().Cells.Select(c => Convert.ToString(c.Value)).ToList();
+                    Assert.Contains("AAA1111", textos);
+                    Assert.Contains("BBB2222", textos);
                 }
-                finally
-                {
-                    if (Directory.Exists(Planilhas(p.Banco))) Directory.Delete(Planilhas(p.Banco), true);
-                }
-            }
+            }, Planilhas);
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -47,6 +49,28 @@ namespace CalraVel.Tests.CalraVel.Telas
             Form f = null;
             Esperar(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == tipo && x.Visible)) != null, tipo);
             return f;
+        }
+
+        /// <summary>
+        /// Starts the program (first user, main window), runs the script at the main window, then checks what it saw
+        /// (values noted, screens, the database); the folder pasta names for the test's database is removed after.
+        /// </summary>
+        public static void Executar(Type roteiro, Action<Partida, Dictionary<string, string>, string> verificar, Func<string, string> pasta = null)
+        {
+            using (var p = new Partida(comBanco: true))
+            {
+                try
+                {
+                    var op = p.Executar(roteiro: roteiro.AssemblyQualifiedName);
+                    string registro = string.Join(" | ", op.Registro);
+                    if (registro.Contains("script failed")) throw new XunitException(registro);
+                    verificar(p, op.Visto, registro);
+                }
+                finally
+                {
+                    if (pasta != null && Directory.Exists(pasta(p.Banco))) Directory.Delete(pasta(p.Banco), true);
+                }
+            }
         }
 
         /// <summary>Assert.Equal that tells what the program's screens showed.</summary>
