@@ -5,13 +5,30 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 12: the registration screen saves, finds and deletes records on each tab.</summary>
+    /// <summary>Main-window job 12: the registration screen saves, finds and deletes records on each tab (the users' tab: start008's first user).</summary>
     [Collection("CalraVel start")]
     public class CadastroTests
     {
-        private static readonly string[] Abas = { "Transportadora", "Empresa", "Produto", "Setor" };
-        private static readonly string[] Tabelas = { "Transportadoras", "Empresa", "Produtos", "Setores" };
-        private static readonly string[] Nomes = { "nome", "nome", "descricao", "nome" };
+        // Tab, its controls' suffix, table, code and name columns, the code and name boxes, the codes typed, the search field.
+        private static readonly int[] Indices = { 0, 1, 2, 3, 5, 6 };
+        private static readonly string[] Abas = { "Transportadora", "Empresa", "Produto", "Setor", "Veiculo", "Tara" };
+        private static readonly string[] Tabelas = { "Transportadoras", "Empresa", "Produtos", "Setores", "PlacasRegistradas", "taras" };
+        private static readonly string[] Codigos = { "codigo", "codigo", "codigo", "codigo", "placa", "codigo" };
+        private static readonly string[] Nomes = { "nome", "nome", "descricao", "nome", "motorista", "nome" };
+
+        private static string CaixaCodigo(string aba) => aba == "Veiculo" ? "txtPlaca" : "txtCodigo" + aba;
+        private static string CaixaNome(string aba) => aba == "Veiculo" ? "txtMotorista" : "txtNome" + aba;
+        private static string[] Valores(string aba) => aba == "Veiculo" ? new[] { "AAA7A77", "AAA8A88" } : new[] { "7", "8" };
+
+        /// <summary>Types a code and leaves its box (which looks it up).</summary>
+        private static void Digitar(Form f, string aba, string codigo)
+        {
+            // A vehicle's access code box keeps the last one shown and wins over the plate: it is emptied first.
+            if (aba == "Veiculo") Tela.Campo<TextBox>(f, "txtCodAcesso").Text = "";
+            var caixa = Tela.Campo<TextBox>(f, CaixaCodigo(aba));
+            caixa.Text = codigo;
+            Operador.Evento(caixa, "OnLeave");
+        }
 
         /// <summary>Runs in the program's domain at the main window.</summary>
         public static class Roteiro
@@ -24,46 +41,53 @@ namespace CalraVel.Tests.CalraVel.Telas
                 var tab = Tela.Campo<TabControl>(f, "SSTab1");
                 for (int i = 0; i < Abas.Length; i++)
                 {
-                    string aba = Abas[i], sql = "SELECT " + Nomes[i] + " FROM " + Tabelas[i] + " WHERE codigo = '7'";
-                    tab.SelectedIndex = i;
+                    string aba = Abas[i];
+                    string[] valores = Valores(aba);
+                    string sql = "SELECT " + Nomes[i] + " FROM " + Tabelas[i] + " WHERE " + Codigos[i] + " = '" + valores[0] + "'";
+                    tab.SelectedIndex = Indices[i];
+                    op.Ver("aba " + aba, tab.SelectedTab.Text);
                     var grade = Tela.Campo<DataGridView>(f, "dgrdTabela" + aba);
                     Tela.Esperar(() => grade.DataSource != null, aba + " grid");
-                    foreach (string codigo in new[] { "7", "8" })
+                    for (int n = 0; n < 2; n++)
                     {
-                        var txtCodigo = Tela.Campo<TextBox>(f, "txtCodigo" + aba);
-                        txtCodigo.Text = codigo;
-                        Operador.Evento(txtCodigo, "OnLeave");
-                        Tela.Campo<TextBox>(f, "txtNome" + aba).Text = aba + " " + codigo;
-                        // Carriers and companies need a valid CNPJ.
+                        Digitar(f, aba, valores[n]);
+                        Tela.Campo<TextBox>(f, CaixaNome(aba)).Text = aba + " " + (n + 1);
+                        // Carriers and companies need a valid CNPJ, tares a weight.
                         if (i < 2) Tela.Campo<MaskedTextBox>(f, "txtCgcCpf" + aba).Text = "11222333000181";
+                        if (aba == "Tara") Tela.Campo<TextBox>(f, "txtPesoTara").Text = "500";
                         Tela.Clicar(f, "btnInserir" + aba);
                     }
                     op.Ver(aba + " inserido", Convert.ToString(Tela.Escalar(op, sql)));
-                    var txt = Tela.Campo<TextBox>(f, "txtCodigo" + aba);
-                    txt.Text = "7";
-                    Operador.Evento(txt, "OnLeave");
-                    Tela.Campo<TextBox>(f, "txtNome" + aba).Text = aba + " alterado";
+                    Digitar(f, aba, valores[0]);
+                    Tela.Campo<TextBox>(f, CaixaNome(aba)).Text = aba + " alterado";
                     Tela.Clicar(f, "btnAlterar" + aba);
                     op.Ver(aba + " alterado", Convert.ToString(Tela.Escalar(op, sql)));
                     // Find: the search screen filters the tab's table to the rows that match.
                     op.AoAbrir = tela =>
                     {
                         if (tela.GetType().Name != "frmLocaliza") return false;
-                        Tela.Campo<ComboBox>(tela, "cmbCampo").SelectedIndex = 1;
-                        Tela.Campo<TextBox>(tela, "txtDado").Text = "alterado";
-                        Tela.Clicar(tela, "btnLocalizar");
-                        op.Ver(aba + " localizados", grade.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString());
-                        Tela.Clicar(tela, "btnVoltar");
+                        try
+                        {
+                            // The name field: second of each list; the driver's on the vehicles' tab.
+                            var campo = Tela.Campo<ComboBox>(tela, "cmbCampo");
+                            campo.SelectedIndex = aba == "Veiculo" ? campo.Items.IndexOf("Motorista") : 1;
+                            Tela.Campo<TextBox>(tela, "txtDado").Text = "alterado";
+                            Tela.Clicar(tela, "btnLocalizar");
+                            op.Ver(aba + " localizados", grade.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString());
+                        }
+                        finally
+                        {
+                            Tela.Clicar(tela, "btnVoltar");
+                        }
                         return true;
                     };
                     Tela.Clicar(f, "btnProcurar" + aba);
                     op.AoAbrir = null;
-                    txt.Text = "7";
-                    Operador.Evento(txt, "OnLeave");
+                    Digitar(f, aba, valores[0]);
                     Tela.Clicar(f, "btnExcluir" + aba);
                     op.Ver(aba + " restantes", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM " + Tabelas[i])));
                 }
-                Tela.Clicar(f, "btnVoltarSetor");
+                Tela.Clicar(f, "btnVoltarTara");
             }
         }
 
@@ -75,7 +99,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 foreach (string aba in Abas)
                 {
                     Assert.True(visto.ContainsKey(aba + " restantes"), registro);
-                    Tela.Igual(aba + " 7", visto[aba + " inserido"], registro);
+                    Tela.Igual(aba + " 1", visto[aba + " inserido"], registro);
                     Tela.Igual(aba + " alterado", visto[aba + " alterado"], registro);
                     Tela.Igual("1", visto[aba + " localizados"], registro);
                     Tela.Igual("1", visto[aba + " restantes"], registro);
@@ -84,7 +108,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 string eventos = Convert.ToString(p.Escalar("SELECT GROUP_CONCAT(CONCAT(numevento, ':', acao) ORDER BY chave SEPARATOR ' | ') FROM Eventos"));
                 Assert.Contains("1:" + Programa.Texto("EntrouEmCadastro"), eventos);
                 foreach (string aba in Abas)
-                    Assert.Contains("2:" + Programa.Texto("EfetuouExclsaoNoCadastroDe") + aba, eventos);
+                    Assert.Matches("2:" + Programa.Texto("EfetuouExclsaoNoCadastroDe") + " ?" + System.Text.RegularExpressions.Regex.Escape(visto["aba " + aba]), eventos);
             });
         }
     }
