@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 14: the configuration screen saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    /// <summary>Main-window job 14: the configuration screen (and its automatic-export dialog) saves to the database and the INI, reads it back, and the main window applies it.</summary>
     [Collection("CalraVel start")]
     public class ConfiguracaoTests
     {
@@ -19,6 +19,28 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
                 Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
                 op.Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                // Automatic export: on, to a file, with all the fields chosen.
+                op.AoAbrir = tela =>
+                {
+                    switch (tela.GetType().Name)
+                    {
+                        case "frmExpAuto":
+                            Tela.Campo<CheckBox>(tela, "chkAtivar").Checked = true;
+                            Tela.Campo<TextBox>(tela, "txtArq").Text = "/tmp/pesagens.txt";
+                            Tela.Clicar(tela, "btnSelecionarCampos");
+                            Tela.Clicar(tela, "btnSalvar");
+                            return true;
+                        case "frmConfigAutoExp":
+                            Tela.Clicar(tela, "btnAdicionarTodos");
+                            Tela.Clicar(tela, "btnSalvar");
+                            if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
+                            return true;
+                    }
+                    return false;
+                };
+                Tela.Clicar(f, "btnExpAuto");
+                op.AoAbrir = null;
+                op.Ver("campos exportados", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM ConfigAutoExp")));
                 Tela.Clicar(f, "btnSalvar");
                 Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
 
@@ -49,6 +71,9 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
                 Tela.Igual("0", visto["eventos novos"], registro);
                 Assert.DoesNotContain("MessageBox: " + Programa.Texto("ErroAlterandoRegistro"), registro);
+                Assert.NotEqual("0", visto["campos exportados"]);
+                string ini = File.ReadAllText(Partida.Ini);
+                Assert.Contains("Arquivo=/tmp/pesagens.txt", ini);
             });
         }
     }
