@@ -6,6 +6,12 @@ using System.Windows.Forms;
 
 namespace CalraVel.Tests.CalraVel
 {
+    /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
+    public interface IRoteiro
+    {
+        bool Passo(Form principal, Dictionary<string, string> visto);
+    }
+
     /// <summary>
     /// Plays the person at the screen while the program starts as Main starts it. It lives in the AppDomain that runs
     /// CalraVel.exe (there the program is the entry assembly, so its data folder and title are its own, and its statics
@@ -22,8 +28,14 @@ namespace CalraVel.Tests.CalraVel
         private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
         private bool Entrar = true;
-        /// <summary>A type of the tests with a static Rodar(Operador, Form): run at the main window before it is closed.</summary>
-        private string Roteiro;
+        /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
+        public string Roteiro;
+        private IRoteiro oRoteiro;
+        /// <summary>
+        /// A type of the tests with a static Rodar(Operador, Form), run once at the main window before it is closed; unlike
+        /// Roteiro's steps it runs through the modal screens it opens, answering them with AoAbrir.
+        /// </summary>
+        private string Script;
 
         /// <summary>While a script runs: answers a screen that came on top (true), or leaves it to the defaults.</summary>
         internal Func<Form, bool> AoAbrir;
@@ -36,7 +48,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
-        private volatile bool lBlnRoteiro;
+        private volatile bool lBlnScript;
         private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
@@ -53,9 +65,9 @@ namespace CalraVel.Tests.CalraVel
         /// </summary>
         public bool Parado => lBlnParado;
 
-        public void Preparar(string banco, string senhaErrada, bool entrar, string roteiro = null)
+        public void Preparar(string banco, string senhaErrada, bool entrar, string script = null)
         {
-            Roteiro = roteiro;
+            Script = script;
             Banco = banco;
             SenhaErrada = senhaErrada;
             Entrar = entrar;
@@ -95,7 +107,7 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
-            if (lBlnRoteiro && AoAbrir != null)
+            if (lBlnScript && AoAbrir != null)
             {
                 var aoAbrir = AoAbrir;
                 topo.BeginInvoke((MethodInvoker)(() =>
@@ -117,7 +129,7 @@ namespace CalraVel.Tests.CalraVel
             {
                 Anotar(nome);
                 // The screens a script opens are its own to answer.
-                if (lBlnRoteiro) return;
+                if (lBlnScript) return;
                 lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome);
             }
             if (lBlnParado) return;
@@ -205,7 +217,7 @@ namespace CalraVel.Tests.CalraVel
             Campo<CheckBox>(f, "chkCadastro").Checked = true;
             Campo<CheckBox>(f, "chkConfiguracao").Checked = true;
             // A user made for a script (screens beyond the start) may also open the reports.
-            Campo<CheckBox>(f, "chkRelatorio").Checked = Roteiro != null;
+            Campo<CheckBox>(f, "chkRelatorio").Checked = Script != null;
             Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
             Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
             Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";
@@ -223,6 +235,14 @@ namespace CalraVel.Tests.CalraVel
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
+            if (Roteiro != null)
+            {
+                if (oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
+                bool fim;
+                try { lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
+                catch (Exception ex) { Anotar("roteiro failed: " + ex); fim = true; }
+                if (!fim) return;
+            }
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)
@@ -235,12 +255,12 @@ namespace CalraVel.Tests.CalraVel
             }
             f.BeginInvoke((MethodInvoker)(() =>
             {
-                if (Roteiro != null)
+                if (Script != null)
                 {
-                    lBlnRoteiro = true;
-                    try { Type.GetType(Roteiro, true).GetMethod("Rodar").Invoke(null, new object[] { this, f }); }
+                    lBlnScript = true;
+                    try { Type.GetType(Script, true).GetMethod("Rodar").Invoke(null, new object[] { this, f }); }
                     catch (Exception ex) { Anotar("script failed: " + (ex.InnerException ?? ex)); }
-                    lBlnRoteiro = false;
+                    lBlnScript = false;
                 }
                 Clicar(Campo<Control>(f, "btnSai"));
             }));

@@ -61,7 +61,7 @@ namespace CalraVel.Tests.CalraVel.Telas
             {
                 try
                 {
-                    var op = p.Executar(roteiro: roteiro.AssemblyQualifiedName);
+                    var op = p.Executar(script: roteiro.AssemblyQualifiedName);
                     string registro = string.Join(" | ", op.Registro);
                     if (registro.Contains("script failed")) throw new XunitException(registro);
                     verificar(p, op.Visto, registro);
