@@ -35,8 +35,7 @@ namespace CalraVel.Tests.CalraVel.Telas
         {
             public static void Rodar(Operador op, Form principal)
             {
-                Tela.Clicar(principal, "btnCadastro");
-                Form f = Tela.Aberta("frmCadastro");
+                Form f = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
                 Operador.Ativar(f);
                 var tab = Tela.Campo<TabControl>(f, "SSTab1");
                 for (int i = 0; i < Abas.Length; i++)

@@ -13,8 +13,7 @@ namespace CalraVel.Tests.CalraVel.Telas
         {
             public static void Rodar(Operador op, Form principal)
             {
-                Tela.Clicar(principal, "btnConfiguracao");
-                Form f = Tela.Aberta("frmConfiguracao");
+                Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 // Transit events off (database), free plates on (INI).
                 Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
                 Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
@@ -41,20 +40,16 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Clicar(f, "btnExpAuto");
                 op.AoAbrir = null;
                 op.Ver("campos exportados", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM ConfigAutoExp")));
-                Tela.Clicar(f, "btnSalvar");
-                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+                Tela.Fechar(f, "btnSalvar");
 
-                Tela.Clicar(principal, "btnConfiguracao");
-                f = Tela.Aberta("frmConfiguracao");
+                f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 op.Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
                 op.Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
-                Tela.Clicar(f, "btnVoltar");
-                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+                Tela.Fechar(f, "btnVoltar");
 
                 // The main window took the new settings: entering the registration screen is no longer logged.
                 object antes = Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos");
-                Tela.Clicar(principal, "btnCadastro");
-                Form c = Tela.Aberta("frmCadastro");
+                Form c = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
                 Operador.Ativar(c);
                 Tela.Clicar(c, "btnVoltarTransportadora");
                 op.Ver("eventos novos", (Convert.ToInt32(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());

@@ -15,14 +15,11 @@ namespace CalraVel.Tests.CalraVel.Telas
         {
             public static void Rodar(Operador op, Form principal)
             {
-                Tela.Clicar(principal, "btnConfiguracao");
-                Form f = Tela.Aberta("frmConfiguracao");
+                Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 Tela.Campo<CheckBox>(f, "chkAlteracoesObr").Checked = true;
-                Tela.Clicar(f, "btnSalvar");
-                Tela.Esperar(() => f.IsDisposed || !f.Visible, "the configuration to close");
+                Tela.Fechar(f, "btnSalvar");
 
-                Tela.Clicar(principal, "btnCadastro");
-                f = Tela.Aberta("frmCadastro");
+                f = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
                 Operador.Ativar(f);
                 Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 3;
                 var grade = Tela.Campo<DataGridView>(f, "dgrdTabelaSetor");
@@ -35,8 +32,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Clicar(f, "btnVoltarSetor");
                 op.Ver("pendentes", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos WHERE numjustificativa = 2 AND codusuario = '1'")));
 
-                Tela.Clicar(principal, "btnRelatorio");
-                f = Tela.Aberta("frmRelatorios");
+                f = Tela.Abrir(principal, "btnRelatorio", "frmRelatorios");
                 Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 2;
                 bool justificado = false;
                 op.AoAbrir = tela =>

@@ -22,8 +22,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 foreach (string placa in new[] { "AAA1111", "BBB2222" })
                     Tela.Escalar(op, "INSERT INTO Pesagens (status, placa, codproduto, pesobrutoe, pesobrutos, totalliq, pesocorrigido, codusuarioi, codusuariof, data, dataf, ativo) " +
                                      "VALUES ('1', '" + placa + "', '5', 15000, 5000, 10000, 10000, '1', '1', NOW(), NOW(), 1)");
-                Tela.Clicar(principal, "btnRelatorio");
-                Form f = Tela.Aberta("frmRelatorios");
+                Form f = Tela.Abrir(principal, "btnRelatorio", "frmRelatorios");
                 var tab = Tela.Campo<TabControl>(f, "SSTab1");
 
                 // Weighings (tab 0, first layout).

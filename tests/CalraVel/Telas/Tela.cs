@@ -82,5 +82,19 @@ namespace CalraVel.Tests.CalraVel.Telas
         public static T Campo<T>(Form f, string nome) where T : Control => Operador.Campo<T>(f, nome);
 
         public static void Clicar(Form f, string nome) => Operador.Clicar(Campo<Control>(f, nome));
+
+        /// <summary>Clicks a button of the main window and returns the screen it opens.</summary>
+        public static Form Abrir(Form principal, string botao, string tipo)
+        {
+            Clicar(principal, botao);
+            return Aberta(tipo);
+        }
+
+        /// <summary>Clicks a button that closes its screen, and waits for it to close.</summary>
+        public static void Fechar(Form f, string botao)
+        {
+            Clicar(f, botao);
+            Esperar(() => f.IsDisposed || !f.Visible, f.Name + " to close");
+        }
     }
 }
