@@ -63,6 +63,7 @@ namespace CalraVel.Tests.CalraVel
             string exe = Path.Combine(dir, "CalraVel.exe");
             var setup = new AppDomainSetup { ApplicationBase = dir };
             if (File.Exists(exe + ".config")) setup.ConfigurationFile = exe + ".config";
+            Descarregar();
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
             op.Preparar(Banco, senhaErrada, entrar, script);
@@ -95,7 +96,8 @@ namespace CalraVel.Tests.CalraVel
             }
         }
 
-        public void Dispose()
+        /// <summary>The last run's domain is let go (a second run of one Partida starts a new one).</summary>
+        private void Descarregar()
         {
             if (oDominio != null)
             {
@@ -106,6 +108,12 @@ namespace CalraVel.Tests.CalraVel
                 t.Start();
                 t.Join(TimeSpan.FromSeconds(10));
             }
+            oDominio = null;
+        }
+
+        public void Dispose()
+        {
+            Descarregar();
             oIndicador.Parar();
             if (lIniAntes != null) File.WriteAllBytes(Ini, lIniAntes);
             else File.Delete(Ini);
