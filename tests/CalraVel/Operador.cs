@@ -29,8 +29,8 @@ namespace CalraVel.Tests.CalraVel
     {
         /// <summary>The user the registration screen creates and the login takes.</summary>
         public const string Codigo = "1", Nome = "Operador", Senha = "4321";
-        /// <summary>The database typed on the data-store screen.</summary>
-        private string Banco = "";
+        /// <summary>The database typed on the data-store screen (the screens' scripts read it too).</summary>
+        internal string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
         private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
@@ -38,6 +38,14 @@ namespace CalraVel.Tests.CalraVel
         /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
         public string Roteiro;
         private IRoteiro oRoteiro;
+        /// <summary>
+        /// A type of the tests with a static Rodar(Operador, Form), run once at the main window before it is closed; unlike
+        /// Roteiro's steps it runs through the modal screens it opens, answering them with AoAbrir.
+        /// </summary>
+        private string Script;
+
+        /// <summary>While a script runs: answers a screen that came on top (true), or leaves it to the defaults.</summary>
+        internal Func<Form, bool> AoAbrir;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -47,6 +55,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
+        private volatile bool lBlnScript;
         private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
@@ -63,8 +72,9 @@ namespace CalraVel.Tests.CalraVel
         /// </summary>
         public bool Parado => lBlnParado;
 
-        public void Preparar(string banco, string senhaErrada, bool entrar)
+        public void Preparar(string banco, string senhaErrada, bool entrar, string script = null)
         {
+            Script = script;
             Banco = banco;
             SenhaErrada = senhaErrada;
             Entrar = entrar;
@@ -85,7 +95,7 @@ namespace CalraVel.Tests.CalraVel
             oTimer.Start();
         }
 
-        private void Anotar(string linha) { lock (lRegistro) lRegistro.Add(linha); }
+        internal void Anotar(string linha) { lock (lRegistro) lRegistro.Add(linha); }
 
         private static Form Topo() =>
             Application.OpenForms.Cast<Form>().LastOrDefault(f => f.TopLevel && f.Visible && !f.IsDisposed);
@@ -104,8 +114,17 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
-            // The screens the steps open are theirs to answer (message boxes are answered as always).
-            if (oRoteiro != null && !lBlnPrincipalVisto && nome != "MessageBoxForm") { Anotar(nome); return; }
+            if (lBlnScript && AoAbrir != null)
+            {
+                var aoAbrir = AoAbrir;
+                topo.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { if (!aoAbrir(topo) && nome == "MessageBoxForm") Responder(topo, nome); }
+                    catch (Exception ex) { Anotar("failed to answer " + topo.GetType().Name + ": " + ex); }
+                }));
+                Anotar(nome == "MessageBoxForm" ? "MessageBox: " + (Membro(topo, "msgbox_text") as string ?? topo.Text) : nome);
+                return;
+            }
             if (nome == "MessageBoxForm")
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
@@ -116,6 +135,8 @@ namespace CalraVel.Tests.CalraVel
             else
             {
                 Anotar(nome);
+                // The screens a script opens are its own to answer.
+                if (lBlnScript) return;
                 lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome) &&
                              !(oRoteiro is IRespondeTelas r && r.Responder(topo));
             }
@@ -203,7 +224,8 @@ namespace CalraVel.Tests.CalraVel
             Campo<CheckBox>(f, "chkPesagem").Checked = true;
             Campo<CheckBox>(f, "chkCadastro").Checked = true;
             Campo<CheckBox>(f, "chkConfiguracao").Checked = true;
-            Campo<CheckBox>(f, "chkRelatorio").Checked = false;
+            // A user made for a script (screens beyond the start) may also open the reports.
+            Campo<CheckBox>(f, "chkRelatorio").Checked = Script != null;
             Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
             Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
             Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";
@@ -239,10 +261,23 @@ namespace CalraVel.Tests.CalraVel
                 foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
                     lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
             }
-            f.BeginInvoke((MethodInvoker)(() => Clicar(Campo<Control>(f, "btnSai"))));
+            f.BeginInvoke((MethodInvoker)(() =>
+            {
+                if (Script != null)
+                {
+                    lBlnScript = true;
+                    try { Type.GetType(Script, true).GetMethod("Rodar").Invoke(null, new object[] { this, f }); }
+                    catch (Exception ex) { Anotar("script failed: " + (ex.InnerException ?? ex)); }
+                    lBlnScript = false;
+                }
+                Clicar(Campo<Control>(f, "btnSai"));
+            }));
         }
 
-        private static object Membro(object alvo, string nome)
+        /// <summary>Notes a value the test reads after the program ended.</summary>
+        internal void Ver(string chave, string valor) { lock (lVisto) lVisto[chave] = valor; }
+
+        internal static object Membro(object alvo, string nome)
         {
             for (Type t = alvo.GetType(); t != null; t = t.BaseType)
             {
@@ -258,16 +293,16 @@ namespace CalraVel.Tests.CalraVel
         private static string Texto(string nome) =>
             (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
-        private static T Campo<T>(Form f, string nome) where T : Control =>
+        internal static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
 
         /// <summary>Raises a control's event as Windows would (activation and focus changes need a window manager under Xvfb).</summary>
-        private static void Evento(Control c, string metodo) =>
+        internal static void Evento(Control c, string metodo) =>
             c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
-        private static void Ativar(Form f) => Evento(f, "OnActivated");
+        internal static void Ativar(Form f) => Evento(f, "OnActivated");
 
-        private static void Clicar(Control c)
+        internal static void Clicar(Control c)
         {
             if (c is Button b) b.PerformClick();
             else c.GetType().GetMethod("PerformClick").Invoke(c, null);

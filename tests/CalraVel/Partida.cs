@@ -50,7 +50,7 @@ namespace CalraVel.Tests.CalraVel
         }
 
         /// <summary>Runs Main until its message loop ends; the operator answers the screens.</summary>
-        public Operador Executar(string senhaErrada = null, bool entrar = true)
+        public Operador Executar(string senhaErrada = null, bool entrar = true, string script = null)
         {
             // The program ends itself when another process of its name runs (here: another test host).
             var eu = Process.GetCurrentProcess();
@@ -66,7 +66,7 @@ namespace CalraVel.Tests.CalraVel
             Descarregar();
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
-            op.Preparar(Banco, senhaErrada, entrar);
+            op.Preparar(Banco, senhaErrada, entrar, script);
             op.Roteiro = Roteiro;
             Exception erro = null;
             var t = new Thread(() =>

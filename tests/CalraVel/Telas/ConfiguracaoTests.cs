@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalraVel.Tests.CalraVel.Telas
+{
+    /// <summary>Main-window job 14: the configuration screen (and its automatic-export dialog) saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    [Collection("CalraVel start")]
+    public class ConfiguracaoTests
+    {
+        public static class Roteiro
+        {
+            public static void Rodar(Operador op, Form principal)
+            {
+                Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
+                // Transit events off (database), free plates on (INI).
+                Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
+                Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
+                op.Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                // Automatic export: on, to a file, with all the fields chosen.
+                op.AoAbrir = tela =>
+                {
+                    switch (tela.GetType().Name)
+                    {
+                        case "frmExpAuto":
+                            Tela.Campo<CheckBox>(tela, "chkAtivar").Checked = true;
+                            Tela.Campo<TextBox>(tela, "txtArq").Text = "/tmp/pesagens.txt";
+                            Tela.Clicar(tela, "btnSelecionarCampos");
+                            Tela.Clicar(tela, "btnSalvar");
+                            return true;
+                        case "frmConfigAutoExp":
+                            Tela.Clicar(tela, "btnAdicionarTodos");
+                            Tela.Clicar(tela, "btnSalvar");
+                            if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
+                            return true;
+                    }
+                    return false;
+                };
+                Tela.Clicar(f, "btnExpAuto");
+                op.AoAbrir = null;
+                op.Ver("campos exportados", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM ConfigAutoExp")));
+                Tela.Fechar(f, "btnSalvar");
+
+                f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
+                op.Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
+                op.Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Tela.Fechar(f, "btnVoltar");
+
+                // The main window took the new settings: entering the registration screen is no longer logged.
+                object antes = Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos");
+                Form c = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
+                Operador.Ativar(c);
+                Tela.Clicar(c, "btnVoltarTransportadora");
+                op.Ver("eventos novos", (Convert.ToInt32(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());
+            }
+        }
+
+        [Fact]
+        public void Salvar_RelerEAplicar()
+        {
+            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
+            {
+                Tela.Igual("0", Convert.ToString(p.Escalar("SELECT EvTransito FROM Configuracao")), registro);
+                Tela.Igual("False", visto["relido transito"], registro);
+                Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
+                Tela.Igual("0", visto["eventos novos"], registro);
+                Assert.DoesNotContain("MessageBox: " + Programa.Texto("ErroAlterandoRegistro"), registro);
+                Assert.NotEqual("0", visto["campos exportados"]);
+                string ini = File.ReadAllText(Partida.Ini);
+                Assert.Contains("Arquivo=/tmp/pesagens.txt", ini);
+            });
+        }
+    }
+}
