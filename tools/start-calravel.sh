@@ -32,5 +32,6 @@ export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
   mono 008_CalraVel/bin/Debug/net48/CalraVel.exe
 else
-  xvfb-run -a -s "-screen 0 1280x1024x24" mono 008_CalraVel/bin/Debug/net48/CalraVel.exe
+  # A window manager activates the dialogs (Mono raises Activated only through one).
+  xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'openbox & exec mono 008_CalraVel/bin/Debug/net48/CalraVel.exe'
 fi
