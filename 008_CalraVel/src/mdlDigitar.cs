@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace CalraVel
 {
     /// <summary>
-    /// Text helpers for tickets and input boxes; static port of BBase.Digitar (005) with the
-    /// signatures this program calls.
+    /// Text helpers for tickets and input boxes: BBase.Digitar (005) with the signatures this
+    /// program calls.
     /// </summary>
     internal static class mdlDigitar
     {
@@ -17,9 +17,8 @@ namespace CalraVel
         }
 
         /// <summary>
-        /// Pads the text to the width with the fill character. Longer text is cut when cortar is
-        /// set; right alignment keeps the rightmost characters. Odd centre padding goes right.
-        /// A numeric text is first written with formato (e.g. "#,##0.00") when one is given.
+        /// Pads the text to the width with the fill character through BBase.Digitar.FormatS. A numeric
+        /// text is first written with formato (e.g. "#,##0.00") when one is given.
         /// </summary>
         public static string FormatS(string texto, int tamanho, char caract = ' ', AlinhaMento alinhamento = AlinhaMento.Direita, bool cortar = true, string formato = "")
         {
@@ -28,28 +27,10 @@ namespace CalraVel
             {
                 s = numero.ToString(formato);
             }
-            if (tamanho < 0) tamanho = 0;
-            if (s.Length > tamanho && cortar)
-            {
-                s = alinhamento == AlinhaMento.Direita ? s.Substring(s.Length - tamanho) : s.Substring(0, tamanho);
-            }
-            else if (s.Length < tamanho)
-            {
-                int falta = tamanho - s.Length;
-                switch (alinhamento)
-                {
-                    case AlinhaMento.Esquerda:
-                        s += new string(caract, falta);
-                        break;
-                    case AlinhaMento.Direita:
-                        s = new string(caract, falta) + s;
-                        break;
-                    case AlinhaMento.Centro:
-                        s = new string(caract, falta / 2) + s + new string(caract, falta / 2 + falta % 2);
-                        break;
-                }
-            }
-            return s;
+            // The padding and cutting rules are BBase.Digitar's (alignment 0/1/2 as AlinhaMento).
+            string caractere = caract.ToString();
+            short alinha = (short)alinhamento;
+            return new BBase.Digitar().FormatS(s, (short)System.Math.Max(tamanho, 0), ref caractere, ref alinha, ref cortar) ?? "";
         }
 
         /// <summary>Pads the text by a printed field's rule.</summary>
