@@ -172,8 +172,16 @@ namespace PesoNet
 		private void btnArquivoTexto_Click(object sender, EventArgs e)
 		{
 			// lFrmArquivoTexto is created in Load. Clicking before Load has run would find it
-			// null.
-			this.lFrmArquivoTexto.ShowDialog();
+			// null. Cancel puts back the values it had, so saving the settings keeps them.
+			bool lBlnCriar = this.lFrmArquivoTexto.chkCriarArquivoTexto.Checked;
+			int lIntForma = this.lFrmArquivoTexto.cmbFormaDeAtualizacao.SelectedIndex;
+			string lStrArquivo = this.lFrmArquivoTexto.txtArquivo.Text;
+			if (this.lFrmArquivoTexto.ShowDialog() != DialogResult.OK)
+			{
+				this.lFrmArquivoTexto.chkCriarArquivoTexto.Checked = lBlnCriar;
+				this.lFrmArquivoTexto.cmbFormaDeAtualizacao.SelectedIndex = lIntForma;
+				this.lFrmArquivoTexto.txtArquivo.Text = lStrArquivo;
+			}
 		}
 
 		private void btnIndicadores_Click(object sender, EventArgs e)

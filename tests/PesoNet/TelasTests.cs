@@ -78,6 +78,31 @@ namespace CalraVel.Tests.PesoNet
         }
 
         [Fact]
+        public void TextFileCancelLeavesItsSavedSettings()
+        {
+            Ui.ComUmaBalanca((bal, ind, t) =>
+                {
+                    Ui.QuandoAbrir<frmConfiguracao>(f =>
+                    {
+                        Ui.QuandoAbrir<frmArquivoTexto>(a =>
+                        {
+                            a.chkCriarArquivoTexto.Checked = true;
+                            a.txtArquivo.Text = Path.Combine(Path.GetTempPath(), "cancelado.txt");
+                            a.btnCancelar.PerformClick();
+                        });
+                        f.btnArquivoTexto.PerformClick();
+                        f.btnSalvar.PerformClick();
+                    });
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.C);
+                    var dao = new ConfiguracoesDao(t.DataConnection, TiposDeBanco.Sqlite);
+                    dao.Open("SELECT * FROM configuracoes WHERE codigo = 0");
+                    Assert.False(dao.GetBoolean("criar_arquivo_texto", false));
+                    Assert.NotEqual(Path.Combine(Path.GetTempPath(), "cancelado.txt"), dao.GetString("local_arquivo_texto", ""));
+                    dao.Close();
+                });
+        }
+
+        [Fact]
         public void ScaleListEditorAddsAScaleAndReopensOneWindowPerScale()
         {
             using (var bal = new BalancaDeTeste())
