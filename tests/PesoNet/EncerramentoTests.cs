@@ -21,6 +21,12 @@ namespace CalraVel.Tests.PesoNet
             }
         }
 
+        private static int[] Tamanho(string aStrJanela)
+        {
+            string[] g = Xdotool("getwindowgeometry --shell " + aStrJanela).Split('\n');
+            return new[] { "WIDTH=", "HEIGHT=" }.Select(n => g.Where(l => l.StartsWith(n)).Select(l => int.Parse(l.Substring(n.Length))).FirstOrDefault()).ToArray();
+        }
+
         /// <summary>
         /// Runs PesoNet.exe on the test's display with a home of its own (its saved window places), clicks the
         /// scale window's power button and answers Yes: the program saves each window's place and the scale's
@@ -41,22 +47,25 @@ namespace CalraVel.Tests.PesoNet
                     using (Process p = Process.Start(si))
                         try
                         {
-                            // The scale window opens at 0,0 (no saved place, no window manager), scaled from its
-                            // designed 856 × 432 client area; btnPower's centre there is (773, 314).
-                            bool pediu = false;
-                            for (DateTime fim = DateTime.Now.AddSeconds(60); !pediu && !p.HasExited && DateTime.Now < fim; Thread.Sleep(1000))
+                            // The scale window (raised over other tests' windows) is drawn from its designed 856 × 432
+                            // client area; btnPower's centre there is (773, 314). Its question is a new window of the same name.
+                            string tela = null, pergunta = null;
+                            var vistas = new string[0];
+                            for (DateTime fim = DateTime.Now.AddSeconds(60); pergunta == null && !p.HasExited && DateTime.Now < fim; Thread.Sleep(1000))
                             {
-                                string[] tamanho = Xdotool("search --name ^PesoNet$ getwindowgeometry --shell").Split('\n');
-                                int w = tamanho.Where(l => l.StartsWith("WIDTH=")).Select(l => int.Parse(l.Substring(6))).DefaultIfEmpty(0).Max();
-                                int h = tamanho.Where(l => l.StartsWith("HEIGHT=")).Select(l => int.Parse(l.Substring(7))).DefaultIfEmpty(0).Max();
-                                if (w < 856)
-                                    continue;
-                                Xdotool("mousemove " + 773 * w / 856 + " " + 314 * h / 432 + " click 1");
-                                Thread.Sleep(1000);
-                                pediu = Xdotool("search --name ^Yes$") != "";
+                                string[] janelas = Xdotool("search --name ^PesoNet$").Split('\n').Where(j => j != "").ToArray();
+                                if (tela != null)
+                                    pergunta = janelas.Except(vistas).FirstOrDefault();
+                                else if ((tela = janelas.FirstOrDefault(j => Tamanho(j)[0] >= 856)) != null)
+                                    vistas = janelas;
+                                if (tela != null && pergunta == null)
+                                {
+                                    int[] t = Tamanho(tela);
+                                    Xdotool("windowraise " + tela + " mousemove --window " + tela + " " + 773 * t[0] / 856 + " " + 314 * t[1] / 432 + " click 1");
+                                }
                             }
-                            Assert.True(pediu, "no confirmation asked");
-                            Xdotool("key Return");
+                            Assert.True(pergunta != null, "no question asked");
+                            Xdotool("key --window " + pergunta + " Return");
                             Assert.True(p.WaitForExit(20000));
                             Assert.Equal(1, p.ExitCode);
                         }
