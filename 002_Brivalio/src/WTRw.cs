@@ -1031,6 +1031,7 @@ namespace Brivalio
             if (lBlnEstimarPe)
             {
                 oEpe = new EPE();
+                oEpe.PlatCaminhaoInteiro = lBlnPlatCaminhaoInteiro;
                 oEpe.NovoEixoCalculado += oEpe_NovoEixoCalculado;
             }
 

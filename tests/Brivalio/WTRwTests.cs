@@ -187,11 +187,13 @@ namespace CalraVel.Tests.Brivalio
             }
         }
 
+        // Fault mended: the listener's estimator was made without PlatCaminhaoInteiro, so a whole
+        // truck gave only its last step, when the platform emptied.
         [Fact]
         public void Modo_escuta_tcp_aceita_o_indicador_que_disca()
         {
             int porta = Espera.PortaLivre();
-            var bal = new WTRw();
+            var bal = new WTRw { EstimarPesoPorEixo = true, PlatCaminhaoInteiro = true };
             var sim = new Simulador(M.WT21) { Peso = 640, Intervalo = 50 };
             try
             {
@@ -201,6 +203,10 @@ namespace CalraVel.Tests.Brivalio
                 sim.Derrubar();
                 sim.Peso = 720;
                 Assert.True(Espera.Le(bal, b => b.Peso(720)));
+                sim.Sequencia = new double[] { 0, 3000, 3000, 3000, 3000, 7000, 7000, 7000, 7000, 300, 0 }.AsEnumerable().GetEnumerator();
+                var eixos = new System.Collections.Generic.List<double>();
+                Espera.Ate(() => { while (bal.TemEixoEstimado) eixos.Add(bal.RemoveEixo()); return eixos.Count >= 2; }, 3000);
+                Assert.Equal(new double[] { 3000, 7000 }, eixos);
             }
             finally
             {
