@@ -74,6 +74,7 @@ namespace Brivalio
         bool lBlnEstimarPe;
         bool lBlnModoDemanda;
         bool lBlnPegandoResposta;
+        string lStrResposta = "";
 
         System.Timers.Timer tmrEnvioAssincrono = new System.Timers.Timer();
         int tmrConfirma_Tick_intTm = 0;
@@ -707,10 +708,6 @@ namespace Brivalio
             }
         }
 
-        /// <summary>
-        /// Synchronous request/response exists only for serial links. On TCP it always returns an
-        /// empty string.
-        /// </summary>
         public string pegaResposta(string dado, string terminador, int readTimeOut)
         {
             if (Conec == TipoDeConexao.wtbalSerial)
@@ -719,8 +716,28 @@ namespace Brivalio
             }
             else
             {
-                return "";
+                return pegaRespostaTcp(dado, terminador, readTimeOut);
             }
+        }
+
+        /// <summary>
+        /// The TCP form of pegaRespostaSerial: sends dado and returns the first reply up to the
+        /// terminator, without it, or null when none comes within readTimeOut ms. While it waits,
+        /// PegaTcp keeps the received text here instead of assembling frames.
+        /// </summary>
+        string pegaRespostaTcp(string dado, string terminador, int readTimeOut)
+        {
+            lStrResposta = "";
+            lBlnPegandoResposta = true;
+            Winsock1.Send(dado);
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!lStrResposta.Contains(terminador) && sw.ElapsedMilliseconds < readTimeOut)
+            {
+                System.Threading.Thread.Sleep(5);
+            }
+            lBlnPegandoResposta = false;
+            int fim = lStrResposta.IndexOf(terminador);
+            return fim < 0 ? null : lStrResposta.Substring(0, fim);
         }
 
         /// <summary>
@@ -2911,6 +2928,11 @@ namespace Brivalio
         void PegaTcp()
         {
             bool novoPacote = false;
+            if (lBlnPegandoResposta)
+            {
+                lStrResposta += Winsock1.Dado;
+                return;
+            }
             if (Winsock1.isConectado)
             {
                 lStrDado = Winsock1.Dado;

@@ -277,6 +277,34 @@ namespace CalraVel.Tests.Brivalio
             Assert.True(bal.Peso(10.5) && bal.GetTara() == 2);
         }
 
+        // Fault mended: over TCP the request/reply (the counting scale's) gave "" without sending.
+        [Fact]
+        public void Pedido_e_resposta_pela_tcp()
+        {
+            var escuta = new TcpListener(IPAddress.Loopback, 0);
+            escuta.Start();
+            new Thread(() =>
+            {
+                using (var c = escuta.AcceptTcpClient())
+                {
+                    var r = new System.IO.StreamReader(c.GetStream());
+                    for (string l; (l = r.ReadLine()) != null;)
+                        if (l == "RQ") c.GetStream().Write(new byte[] { 48, 49, 50, 13, 10 }, 0, 5);
+                }
+            }) { IsBackground = true }.Start();
+            var bal = new WTRw();
+            try
+            {
+                bal.ComunicarTcp((int)M.BAL_CONTADORA, "127.0.0.1", ((IPEndPoint)escuta.LocalEndpoint).Port);
+                Assert.True(Espera.Ate(() => bal.pegaResposta("RQ\r\n", "\r\n", 300) == "012", 3000));
+            }
+            finally
+            {
+                bal.Desconectar();
+                escuta.Stop();
+            }
+        }
+
         // Faults mended: Comunicar() returned false; TransmiteBge never sent and closed the link after
         // 2 s; a model with no frame layout crashed the process on the first byte.
         [Fact]
