@@ -142,6 +142,7 @@ namespace Brivalio
 						{
 							if (oFiltroTorverel.TemEixoCalculado)
 							{
+								oFiltroTorverel.TemEixoCalculado = false;
 								InformaNovoEixo(oFiltroTorverel.Estimativa);
 							}
 						}

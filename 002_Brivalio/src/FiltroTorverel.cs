@@ -147,13 +147,13 @@ namespace Brivalio
                     {
                         lBlnCalculoOk = true;
                         mediaPronta = dMed / count;
-                        if (lBlnPlatCaminhaoInteiro && mediaFinal > 0 && mediaPronta - mediaFinal > lDblDifEixos)
+                        if (lBlnPlatCaminhaoInteiro && mediaFinal > 0 && mediaPronta - media > lDblDifEixos)
                         {
                             // This keeps the estimate from before the jump.
                             eixoCalculado = media;
                             lBlnTemEixoCalculado = true;
 
-                            mediaFinal = mediaPronta;
+                            mediaFinal = 0;
                             countFinal = 0;
                         }
                         mediaFinal += mediaPronta;

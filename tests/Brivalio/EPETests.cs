@@ -67,5 +67,18 @@ namespace CalraVel.Tests.Brivalio
             double[] balanco = { 0, 4250, 5750, 4250, 5750, 4250, 5750, 4250, 5750, 4250, 0 };
             Assert.InRange(Passagens(filtro, balanco, 2)[1], 5200, 5300);
         }
+
+        // Faults mended: in whole-truck mode the oscillation filter compared a window's mean with
+        // the sum of the means (a step after two windows went unseen), restarted from twice the new
+        // mean, and its axle was announced again at every later reading.
+        [Fact]
+        public void Caminhao_inteiro_oscilando_da_um_eixo_por_degrau()
+        {
+            var degraus = new[] { 0d }.Concat(Enumerable.Repeat(new[] { 3700d, 4300d }, 6).SelectMany(x => x))
+                .Concat(Enumerable.Repeat(new[] { 7700d, 8300d }, 6).SelectMany(x => x)).Concat(new[] { 0d, 0d }).ToArray();
+            var eixos = Passagens(new EPE { PlatCaminhaoInteiro = true }, degraus, 2);
+            Assert.Equal(2, eixos.Length);
+            Assert.All(eixos, e => Assert.InRange(e, 7700, 8300));
+        }
     }
 }
