@@ -566,6 +566,8 @@ namespace CalraVel
 
         private void concluirPesagemErp()
         {
+            // The weighing is still open on the ERP's query (pesagens only): closed, the ticket reads it with its own.
+            if (mdlDados.rscmdPesagens.State != 0) mdlDados.rscmdPesagens.Close();
             ConcluirPesagem(pesoErp);
             finalizarPosPesagem();
         }
