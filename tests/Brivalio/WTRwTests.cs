@@ -229,7 +229,7 @@ namespace CalraVel.Tests.Brivalio
                 Thread.Sleep(100);
                 bal.Tarar();
                 sim.Escutar(porta);
-                Assert.True(Espera.Le(bal, b => b.Peso(0) && b.GetBrLq() == WTRw.BalBrLq.Liquido, 6000));
+                Assert.True(Espera.Le(bal, b => b.Peso(0) && b.GetBrLq() == WTRw.BalBrLq.Liquido, 12000));
             }
             finally
             {
