@@ -15,7 +15,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
 {
     /// <summary>The weighing at the main window, as the program runs it: plate typed, Pesar clicked, demo weight.</summary>
     [Collection("CalraVel start")]
-    public class PesagemTests
+    public partial class PesagemTests
     {
         [Fact]
         public void PlacaDigitadaNaEntrada_EscolhidaNaListaNaSaida_RegistramAPesagemEImprimemOTiqueteNaImpressoraTcp()
@@ -139,7 +139,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
 
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
-        /// format) for every weighing, printer 2 for none, with the INI keys (or UPDATEs of the configuration) given; the
+        /// format) for every weighing, printer 2 for none, with the INI keys (or SQL: UPDATEs of the configuration, INSERTs of registrations) given; the
         /// templates are in the data folder.
         /// The day's run then goes through the steps; after the greeting its only message is the question asked (Yes):
         /// no refusal, no error box.
@@ -147,8 +147,8 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         private static Operador Pesar(Partida p, Impressora impressora, Type roteiro, string pergunta = null, params string[] chaves)
         {
             p.Executar();
-            foreach (string sql in chaves.Where(c => c.StartsWith("UPDATE "))) p.Escalar(sql);
-            Configurar(chaves.Where(c => !c.StartsWith("UPDATE ")).ToArray());
+            foreach (string sql in chaves.Where(c => c.Contains(" "))) p.Escalar(sql);
+            Configurar(chaves.Where(c => !c.Contains(" ")).ToArray());
             Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
                        "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
