@@ -22,6 +22,20 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        /// <summary>Scale system by axle: the pre-registration asks the truck type (2 axles, the second truck: code 2) and keeps it.</summary>
+        [Fact]
+        public void PreCadastroComEstimativaPorEixo_CaminhaoEscolhidoNaTela_GravadoNoPreCadastro()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                var op = Pesar(p, impressora, typeof(PreCadastroComCaminhao), null, "TipoSubPesagem=7");
+
+                Assert.Contains("frmEscolheCaminhao", op.Registro);
+                Assert.Equal("2", Convert.ToString(p.Escalar("SELECT CodTipoCaminhaoE FROM Pesagens WHERE placa = 'CAM1234'")));
+            }
+        }
+
         /// <summary>
         /// Weight per axle: the truck chooser opens first (2 axles, the first truck), then the axle screen. Without the
         /// hardkey the scale counts as failed (demo weights), and the screen confirms no axle: cancelled, nothing weighed.
@@ -92,6 +106,13 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             f.BeginInvoke((MethodInvoker)(() => Operador.Evento(c, evento)));
             return true;
         };
+
+        /// <summary>The truck chooser: 2 axles, then the truck at that place.</summary>
+        protected static Func<Form, bool>[] Caminhao(int botao) => new[]
+        {
+            f => { ((ComboBox)Campo(f, "cmbEixos")).SelectedIndex = 0; return true; },
+            Evento("cmbEixos", "OnSelectionChangeCommitted"), f => Campo(f, "_btnCaminhao_" + botao).Enabled, Clicar("_btnCaminhao_" + botao)
+        };
     }
 
     /// <summary>The tare box clicked at entry opens the registered tares; code 7 typed and inserted.</summary>
@@ -108,6 +129,16 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         };
     }
 
+    public sealed class PreCadastroComCaminhao : RoteiroComTelas
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Marcar("chkPreCadastro", true), Placa("CAM1234"), Clicar("btnPesar"), Limpa
+        };
+
+        protected override Func<Form, bool>[] Na(string tela) => tela != "frmEscolheCaminhao" ? null : Caminhao(1);
+    }
+
     /// <summary>The truck chooser: 2 axles, the first truck; the axle screen for it shows the scale failed, Ok off; cancelled.</summary>
     public sealed class PesoPorEixoCancelado : RoteiroComTelas
     {
@@ -121,11 +152,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             switch (tela)
             {
                 case "frmEscolheCaminhao":
-                    return new[]
-                    {
-                        f => { ((ComboBox)Campo(f, "cmbEixos")).SelectedIndex = 0; return true; },
-                        Evento("cmbEixos", "OnSelectionChangeCommitted"), f => Campo(f, "_btnCaminhao_0").Enabled, Clicar("_btnCaminhao_0")
-                    };
+                    return Caminhao(0);
                 case "frmPesoPorEixo":
                     return new[]
                     {
