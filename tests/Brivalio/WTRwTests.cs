@@ -187,11 +187,13 @@ namespace CalraVel.Tests.Brivalio
             }
         }
 
+        // Fault mended: the listener's estimator was made without PlatCaminhaoInteiro, so a whole
+        // truck gave only its last step, when the platform emptied.
         [Fact]
         public void Modo_escuta_tcp_aceita_o_indicador_que_disca()
         {
             int porta = Espera.PortaLivre();
-            var bal = new WTRw();
+            var bal = new WTRw { EstimarPesoPorEixo = true, PlatCaminhaoInteiro = true };
             var sim = new Simulador(M.WT21) { Peso = 640, Intervalo = 50 };
             try
             {
@@ -201,6 +203,10 @@ namespace CalraVel.Tests.Brivalio
                 sim.Derrubar();
                 sim.Peso = 720;
                 Assert.True(Espera.Le(bal, b => b.Peso(720)));
+                sim.Sequencia = new double[] { 0, 3000, 3000, 3000, 3000, 7000, 7000, 7000, 7000, 300, 0 }.AsEnumerable().GetEnumerator();
+                var eixos = new System.Collections.Generic.List<double>();
+                Espera.Ate(() => { while (bal.TemEixoEstimado) eixos.Add(bal.RemoveEixo()); return eixos.Count >= 2; }, 3000);
+                Assert.Equal(new double[] { 3000, 7000 }, eixos);
             }
             finally
             {
@@ -269,6 +275,34 @@ namespace CalraVel.Tests.Brivalio
             var bal = new WTRw { SetIndicador = M.BAL_CONTADORA };
             bal.LerPeso(new Simulador(M.CONTADORA_520) { Peso = 12.5, Tara = 2 }.Quadro());
             Assert.True(bal.Peso(10.5) && bal.GetTara() == 2);
+        }
+
+        // Fault mended: over TCP the request/reply (the counting scale's) gave "" without sending.
+        [Fact]
+        public void Pedido_e_resposta_pela_tcp()
+        {
+            var escuta = new TcpListener(IPAddress.Loopback, 0);
+            escuta.Start();
+            new Thread(() =>
+            {
+                using (var c = escuta.AcceptTcpClient())
+                {
+                    var r = new System.IO.StreamReader(c.GetStream());
+                    for (string l; (l = r.ReadLine()) != null;)
+                        if (l == "RQ") c.GetStream().Write(new byte[] { 48, 49, 50, 13, 10 }, 0, 5);
+                }
+            }) { IsBackground = true }.Start();
+            var bal = new WTRw();
+            try
+            {
+                bal.ComunicarTcp((int)M.BAL_CONTADORA, "127.0.0.1", ((IPEndPoint)escuta.LocalEndpoint).Port);
+                Assert.True(Espera.Ate(() => bal.pegaResposta("RQ\r\n", "\r\n", 300) == "012", 3000));
+            }
+            finally
+            {
+                bal.Desconectar();
+                escuta.Stop();
+            }
         }
 
         // Faults mended: Comunicar() returned false; TransmiteBge never sent and closed the link after
