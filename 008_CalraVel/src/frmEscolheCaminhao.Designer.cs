@@ -243,7 +243,7 @@ namespace CalraVel
 				this.btnCaminhao[lClsListaDeCaminhoes.Count - 1].DownPicture = modDeclara.pClsListaDeCaminhoes.Caminhao(i).OverPicture;
 			}
 			i = Conversions.ToShort(lClsListaDeCaminhoes.Count);
-			short num = (short)(checked((short)btnCaminhao.Length) - 2);
+			short num = (short)(checked((short)btnCaminhao.Length) - 1);
 			for (_i = i; _i <= num; _i = (short)(_i + 1))
 			{
 				btnCaminhao[_i].Enabled = false;

@@ -107,11 +107,12 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             return true;
         };
 
-        /// <summary>The truck chooser: 2 axles, then the truck at that place.</summary>
+        /// <summary>The truck chooser: 2 axles (fewer than its 8 buttons: the last one is off), then the truck at that place.</summary>
         protected static Func<Form, bool>[] Caminhao(int botao) => new[]
         {
             f => { ((ComboBox)Campo(f, "cmbEixos")).SelectedIndex = 0; return true; },
-            Evento("cmbEixos", "OnSelectionChangeCommitted"), f => Campo(f, "_btnCaminhao_" + botao).Enabled, Clicar("_btnCaminhao_" + botao)
+            Evento("cmbEixos", "OnSelectionChangeCommitted"),
+            f => Campo(f, "_btnCaminhao_" + botao).Enabled && !Campo(f, "_btnCaminhao_7").Enabled, Clicar("_btnCaminhao_" + botao)
         };
     }
 
