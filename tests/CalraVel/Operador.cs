@@ -6,7 +6,10 @@ using System.Windows.Forms;
 
 namespace CalraVel.Tests.CalraVel
 {
-    /// <summary>Steps a test takes in the running program's main window; called every 100 ms until it returns true.</summary>
+    /// <summary>
+    /// Steps a test takes in the running program's main window; called every 100 ms until it returns true, from the
+    /// message queue (a step may open screens and wait for them).
+    /// </summary>
     public interface IRoteiro
     {
         bool Passo(Form principal, Dictionary<string, string> visto);
@@ -29,8 +32,8 @@ namespace CalraVel.Tests.CalraVel
     {
         /// <summary>The user the registration screen creates and the login takes.</summary>
         public const string Codigo = "1", Nome = "Operador", Senha = "4321";
-        /// <summary>The database typed on the data-store screen (the screens' scripts read it too).</summary>
-        internal string Banco = "";
+        /// <summary>The database typed on the data-store screen.</summary>
+        private string Banco = "";
         /// <summary>Typed at the first login attempt, before Senha.</summary>
         private string SenhaErrada;
         /// <summary>False: the first login is left with Sair.</summary>
@@ -38,14 +41,6 @@ namespace CalraVel.Tests.CalraVel
         /// <summary>A type (assembly-qualified name) whose Passo drives the main window before it is closed.</summary>
         public string Roteiro;
         private IRoteiro oRoteiro;
-        /// <summary>
-        /// A type of the tests with a static Rodar(Operador, Form), run once at the main window before it is closed; unlike
-        /// Roteiro's steps it runs through the modal screens it opens, answering them with AoAbrir.
-        /// </summary>
-        private string Script;
-
-        /// <summary>While a script runs: answers a screen that came on top (true), or leaves it to the defaults.</summary>
-        internal Func<Form, bool> AoAbrir;
 
         private readonly List<string> lRegistro = new List<string>();
         private readonly Dictionary<string, string> lVisto = new Dictionary<string, string>();
@@ -55,7 +50,7 @@ namespace CalraVel.Tests.CalraVel
         private bool lBlnPrincipalVisto;
         private DateTime lDtPrincipal;
         private volatile bool lBlnParado;
-        private volatile bool lBlnScript;
+        private bool lBlnNoPasso;
         private bool lBlnRecusada;
 
         public override object InitializeLifetimeService() => null;
@@ -72,9 +67,8 @@ namespace CalraVel.Tests.CalraVel
         /// </summary>
         public bool Parado => lBlnParado;
 
-        public void Preparar(string banco, string senhaErrada, bool entrar, string script = null)
+        public void Preparar(string banco, string senhaErrada, bool entrar)
         {
-            Script = script;
             Banco = banco;
             SenhaErrada = senhaErrada;
             Entrar = entrar;
@@ -114,37 +108,26 @@ namespace CalraVel.Tests.CalraVel
             if (topo == lTopo) return;
             lTopo = topo;
             if (lBlnParado) return;
-            if (lBlnScript && AoAbrir != null)
-            {
-                var aoAbrir = AoAbrir;
-                topo.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try { if (!aoAbrir(topo) && nome == "MessageBoxForm") Responder(topo, nome); }
-                    catch (Exception ex) { Anotar("failed to answer " + topo.GetType().Name + ": " + ex); }
-                }));
-                Anotar(nome == "MessageBoxForm" ? "MessageBox: " + (Membro(topo, "msgbox_text") as string ?? topo.Text) : nome);
-                return;
-            }
-            if (nome == "MessageBoxForm")
+            bool caixa = nome == "MessageBoxForm";
+            if (caixa)
             {
                 string texto = Membro(topo, "msgbox_text") as string ?? topo.Text;
                 Anotar("MessageBox: " + texto);
-                lBlnParado = texto == Texto("OProgramaSeraFinalizado");
-                lBlnRecusada |= texto == Texto("SenhaInvalida");
+                lBlnParado = texto == Programa.Texto("OProgramaSeraFinalizado");
+                lBlnRecusada |= texto == Programa.Texto("SenhaInvalida");
+                if (lBlnParado) return;
             }
-            else
-            {
-                Anotar(nome);
-                // The screens a script opens are its own to answer.
-                if (lBlnScript) return;
-                lBlnParado = !new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome) &&
-                             !(oRoteiro is IRespondeTelas r && r.Responder(topo));
-            }
-            if (lBlnParado) return;
+            else Anotar(nome);
             // Answered from the message queue, so a dialog the answer opens runs its own loop while this timer goes on.
             topo.BeginInvoke((MethodInvoker)(() =>
             {
-                try { Responder(topo, nome); }
+                try
+                {
+                    // The screens the Roteiro's steps open are its own to answer; the start's are the operator's.
+                    if (!caixa && oRoteiro is IRespondeTelas r && r.Responder(topo)) return;
+                    if (caixa || new[] { "frmSplash", "frmArmazenamento", "frmConfiguracao", "frmLogin", "frmCadastro" }.Contains(nome)) Responder(topo, nome);
+                    else lBlnParado = true;
+                }
                 catch (Exception ex) { Anotar("failed to answer " + nome + ": " + ex); }
             }));
         }
@@ -224,8 +207,8 @@ namespace CalraVel.Tests.CalraVel
             Campo<CheckBox>(f, "chkPesagem").Checked = true;
             Campo<CheckBox>(f, "chkCadastro").Checked = true;
             Campo<CheckBox>(f, "chkConfiguracao").Checked = true;
-            // A user made for a script (screens beyond the start) may also open the reports.
-            Campo<CheckBox>(f, "chkRelatorio").Checked = Script != null;
+            // A user made for a Roteiro (screens beyond the start) may also open the reports.
+            Campo<CheckBox>(f, "chkRelatorio").Checked = Roteiro != null;
             Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
             Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
             Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";
@@ -235,22 +218,29 @@ namespace CalraVel.Tests.CalraVel
             Clicar(Campo<Control>(f, "btnVoltarUsuario"));
         }
 
-        /// <summary>Waits for the demo weight, notes what the window shows, then closes it with the exit button.</summary>
+        /// <summary>Waits for the demo weight, runs the Roteiro's steps, notes what the window shows, then closes it with the exit button.</summary>
         private void Principal(Form f)
         {
+            if (lBlnNoPasso) return;
             if (lDtPrincipal == default(DateTime)) lDtPrincipal = DateTime.Now;
             var demo = Campo<Label>(f, "lblDemo0");
             var peso = Campo<Label>(f, "lblPeso0");
             // The demo caption carries the hardkey note once the first demo weight is shown.
             if (!(demo.Visible && demo.Text.Contains(" - ")) && DateTime.Now - lDtPrincipal < TimeSpan.FromSeconds(20)) return;
-            if (Roteiro != null)
+            if (Roteiro != null && oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
+            lBlnNoPasso = true;
+            f.BeginInvoke((MethodInvoker)(() =>
             {
-                if (oRoteiro == null) oRoteiro = (IRoteiro)Activator.CreateInstance(Type.GetType(Roteiro, true));
-                bool fim;
-                try { lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
-                catch (Exception ex) { Anotar("roteiro failed: " + ex); fim = true; }
-                if (!fim) return;
-            }
+                bool fim = true;
+                try { if (oRoteiro != null) lock (lVisto) fim = oRoteiro.Passo(f, lVisto); }
+                catch (Exception ex) { Anotar("roteiro failed: " + ex); }
+                if (fim) Fechar(f, demo, peso);
+                else lBlnNoPasso = false;
+            }));
+        }
+
+        private void Fechar(Form f, Label demo, Label peso)
+        {
             lBlnPrincipalVisto = true;
             Anotar("FrmPrincipal");
             lock (lVisto)
@@ -261,21 +251,8 @@ namespace CalraVel.Tests.CalraVel
                 foreach (string c in new[] { "btnCadastro", "btnConfiguracao", "btnRelatorio", "dcmbPlaca" })
                     lVisto[c] = Campo<Control>(f, c).Enabled.ToString();
             }
-            f.BeginInvoke((MethodInvoker)(() =>
-            {
-                if (Script != null)
-                {
-                    lBlnScript = true;
-                    try { Type.GetType(Script, true).GetMethod("Rodar").Invoke(null, new object[] { this, f }); }
-                    catch (Exception ex) { Anotar("script failed: " + (ex.InnerException ?? ex)); }
-                    lBlnScript = false;
-                }
-                Clicar(Campo<Control>(f, "btnSai"));
-            }));
+            Clicar(Campo<Control>(f, "btnSai"));
         }
-
-        /// <summary>Notes a value the test reads after the program ended.</summary>
-        internal void Ver(string chave, string valor) { lock (lVisto) lVisto[chave] = valor; }
 
         internal static object Membro(object alvo, string nome)
         {
@@ -290,15 +267,15 @@ namespace CalraVel.Tests.CalraVel
             return null;
         }
 
-        private static string Texto(string nome) =>
-            (string)Type.GetType("CalraVel.Strings, CalraVel").GetProperty(nome, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-
         internal static T Campo<T>(Form f, string nome) where T : Control =>
             (Membro(f, nome) as T) ?? f.Controls.Find(nome, true).OfType<T>().First();
 
         /// <summary>Raises a control's event as Windows would (activation and focus changes need a window manager under Xvfb).</summary>
-        internal static void Evento(Control c, string metodo) =>
-            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+        internal static void Evento(object c, string metodo, EventArgs e = null)
+        {
+            e = e ?? EventArgs.Empty;
+            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
 
         internal static void Ativar(Form f) => Evento(f, "OnActivated");
 

@@ -50,7 +50,7 @@ namespace CalraVel.Tests.CalraVel
         }
 
         /// <summary>Runs Main until its message loop ends; the operator answers the screens.</summary>
-        public Operador Executar(string senhaErrada = null, bool entrar = true, string script = null)
+        public Operador Executar(string senhaErrada = null, bool entrar = true)
         {
             // The program ends itself when another process of its name runs (here: another test host).
             var eu = Process.GetCurrentProcess();
@@ -66,7 +66,7 @@ namespace CalraVel.Tests.CalraVel
             Descarregar();
             oDominio = AppDomain.CreateDomain("CalraVel " + Banco, null, setup);
             var op = (Operador)oDominio.CreateInstanceAndUnwrap(typeof(Operador).Assembly.FullName, typeof(Operador).FullName);
-            op.Preparar(Banco, senhaErrada, entrar, script);
+            op.Preparar(Banco, senhaErrada, entrar);
             op.Roteiro = Roteiro;
             Exception erro = null;
             var t = new Thread(() =>
@@ -87,9 +87,12 @@ namespace CalraVel.Tests.CalraVel
             return op;
         }
 
-        public object Escalar(string sql)
+        public object Escalar(string sql) => Escalar(Banco, sql);
+
+        /// <summary>Also from the program's domain (a Roteiro), where the database is the one modDeclara names.</summary>
+        public static object Escalar(string banco, string sql)
         {
-            using (var c = new MySqlConnection(Servidor + "Database=" + Banco))
+            using (var c = new MySqlConnection(Servidor + "Database=" + banco))
             {
                 c.Open();
                 return new MySqlCommand(sql, c).ExecuteScalar();

@@ -17,11 +17,11 @@ namespace CalraVel.Tests.CalraVel.Telas
     {
         private static string Pasta(string banco) => Path.Combine(Path.GetTempPath(), banco + "-bk") + "/";
 
-        public static class Roteiro
+        public sealed class Roteiro : RoteiroDeTela
         {
-            public static void Rodar(Operador op, Form principal)
+            protected override void Rodar(Form principal)
             {
-                string pasta = Pasta(op.Banco);
+                string pasta = Pasta(Banco);
                 Directory.CreateDirectory(pasta);
                 string tiquete = Path.Combine(pasta, "TiqueteE.txt");
                 File.WriteAllText(tiquete, "Tíquete de entrada");
@@ -32,7 +32,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 foreach (string arquivo in new[] { ini, tiquete })
                     tipo.GetMethod("AdicionarArquivo").Invoke(bk, new object[] { arquivo });
 
-                op.AoAbrir = tela =>
+                AoAbrir = tela =>
                 {
                     switch (tela.GetType().Name)
                     {
@@ -49,20 +49,19 @@ namespace CalraVel.Tests.CalraVel.Telas
                             {
                                 Tela.Clicar(tela, "btnVoltar");
                             }
-                            return true;
+                            return;
                         case "frmBkp":
                             // The work starts when the window is activated (no window manager here to do it).
                             Operador.Ativar(tela);
-                            return true;
+                            return;
                     }
-                    return false;
                 };
                 tipo.GetMethod("exibeConfiguracao").Invoke(bk, new object[] { pasta, "CalraVel" });
-                op.AoAbrir = null;
+                AoAbrir = null;
                 object oIni = asm.GetType("CalraVel.modDeclara").GetField("oClsIni").GetValue(null);
-                op.Ver("proximo", (string)oIni.GetType().GetMethod("ReadINI", new[] { typeof(string), typeof(string), typeof(string) })
+                Ver("proximo", (string)oIni.GetType().GetMethod("ReadINI", new[] { typeof(string), typeof(string), typeof(string) })
                     .Invoke(oIni, new object[] { "Backup", "ProximoBackup", "" }));
-                op.Ver("ini", Path.GetFileName(ini.Replace('\\', '/')));
+                Ver("ini", Path.GetFileName(ini.Replace('\\', '/')));
             }
         }
 

@@ -31,9 +31,9 @@ namespace CalraVel.Tests.CalraVel.Telas
         }
 
         /// <summary>Runs in the program's domain at the main window.</summary>
-        public static class Roteiro
+        public sealed class Roteiro : RoteiroDeTela
         {
-            public static void Rodar(Operador op, Form principal)
+            protected override void Rodar(Form principal)
             {
                 Form f = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
                 Operador.Ativar(f);
@@ -44,7 +44,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                     string[] valores = Valores(aba);
                     string sql = "SELECT " + Nomes[i] + " FROM " + Tabelas[i] + " WHERE " + Codigos[i] + " = '" + valores[0] + "'";
                     tab.SelectedIndex = Indices[i];
-                    op.Ver("aba " + aba, tab.SelectedTab.Text);
+                    Ver("aba " + aba, tab.SelectedTab.Text);
                     var grade = Tela.Campo<DataGridView>(f, "dgrdTabela" + aba);
                     Tela.Esperar(() => grade.DataSource != null, aba + " grid");
                     for (int n = 0; n < 2; n++)
@@ -56,15 +56,15 @@ namespace CalraVel.Tests.CalraVel.Telas
                         if (aba == "Tara") Tela.Campo<TextBox>(f, "txtPesoTara").Text = "500";
                         Tela.Clicar(f, "btnInserir" + aba);
                     }
-                    op.Ver(aba + " inserido", Convert.ToString(Tela.Escalar(op, sql)));
+                    Ver(aba + " inserido", Convert.ToString(Escalar(sql)));
                     Digitar(f, aba, valores[0]);
                     Tela.Campo<TextBox>(f, CaixaNome(aba)).Text = aba + " alterado";
                     Tela.Clicar(f, "btnAlterar" + aba);
-                    op.Ver(aba + " alterado", Convert.ToString(Tela.Escalar(op, sql)));
+                    Ver(aba + " alterado", Convert.ToString(Escalar(sql)));
                     // Find: the search screen filters the tab's table to the rows that match.
-                    op.AoAbrir = tela =>
+                    AoAbrir = tela =>
                     {
-                        if (tela.GetType().Name != "frmLocaliza") return false;
+                        if (tela.GetType().Name != "frmLocaliza") return;
                         try
                         {
                             // The name field: second of each list; the driver's on the vehicles' tab.
@@ -72,19 +72,18 @@ namespace CalraVel.Tests.CalraVel.Telas
                             campo.SelectedIndex = aba == "Veiculo" ? campo.Items.IndexOf("Motorista") : 1;
                             Tela.Campo<TextBox>(tela, "txtDado").Text = "alterado";
                             Tela.Clicar(tela, "btnLocalizar");
-                            op.Ver(aba + " localizados", grade.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString());
+                            Ver(aba + " localizados", grade.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString());
                         }
                         finally
                         {
                             Tela.Clicar(tela, "btnVoltar");
                         }
-                        return true;
                     };
                     Tela.Clicar(f, "btnProcurar" + aba);
-                    op.AoAbrir = null;
+                    AoAbrir = null;
                     Digitar(f, aba, valores[0]);
                     Tela.Clicar(f, "btnExcluir" + aba);
-                    op.Ver(aba + " restantes", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM " + Tabelas[i])));
+                    Ver(aba + " restantes", Convert.ToString(Escalar("SELECT COUNT(*) FROM " + Tabelas[i])));
                 }
                 Tela.Clicar(f, "btnVoltarTara");
             }

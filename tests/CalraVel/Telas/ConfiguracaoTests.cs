@@ -9,17 +9,17 @@ namespace CalraVel.Tests.CalraVel.Telas
     [Collection("CalraVel start")]
     public class ConfiguracaoTests
     {
-        public static class Roteiro
+        public sealed class Roteiro : RoteiroDeTela
         {
-            public static void Rodar(Operador op, Form principal)
+            protected override void Rodar(Form principal)
             {
                 Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 // Transit events off (database), free plates on (INI).
                 Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
                 Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
-                op.Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
                 // Automatic export: on, to a file, with all the fields chosen.
-                op.AoAbrir = tela =>
+                AoAbrir = tela =>
                 {
                     switch (tela.GetType().Name)
                     {
@@ -28,31 +28,30 @@ namespace CalraVel.Tests.CalraVel.Telas
                             Tela.Campo<TextBox>(tela, "txtArq").Text = "/tmp/pesagens.txt";
                             Tela.Clicar(tela, "btnSelecionarCampos");
                             Tela.Clicar(tela, "btnSalvar");
-                            return true;
+                            return;
                         case "frmConfigAutoExp":
                             Tela.Clicar(tela, "btnAdicionarTodos");
                             Tela.Clicar(tela, "btnSalvar");
                             if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
-                            return true;
+                            return;
                     }
-                    return false;
                 };
                 Tela.Clicar(f, "btnExpAuto");
-                op.AoAbrir = null;
-                op.Ver("campos exportados", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM ConfigAutoExp")));
+                AoAbrir = null;
+                Ver("campos exportados", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigAutoExp")));
                 Tela.Fechar(f, "btnSalvar");
 
                 f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
-                op.Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
-                op.Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
+                Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
                 Tela.Fechar(f, "btnVoltar");
 
                 // The main window took the new settings: entering the registration screen is no longer logged.
-                object antes = Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos");
+                object antes = Escalar("SELECT COUNT(*) FROM Eventos");
                 Form c = Tela.Abrir(principal, "btnCadastro", "frmCadastro");
                 Operador.Ativar(c);
                 Tela.Clicar(c, "btnVoltarTransportadora");
-                op.Ver("eventos novos", (Convert.ToInt32(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());
+                Ver("eventos novos", (Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());
             }
         }
 

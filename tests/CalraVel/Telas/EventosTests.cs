@@ -11,9 +11,9 @@ namespace CalraVel.Tests.CalraVel.Telas
     [Collection("CalraVel start")]
     public class EventosTests
     {
-        public static class Roteiro
+        public sealed class Roteiro : RoteiroDeTela
         {
-            public static void Rodar(Operador op, Form principal)
+            protected override void Rodar(Form principal)
             {
                 Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 Tela.Campo<CheckBox>(f, "chkAlteracoesObr").Checked = true;
@@ -30,24 +30,23 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Campo<TextBox>(f, "txtNomeSetor").Text = "Setor 7";
                 Tela.Clicar(f, "btnInserirSetor");
                 Tela.Clicar(f, "btnVoltarSetor");
-                op.Ver("pendentes", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM Eventos WHERE numjustificativa = 2 AND codusuario = '1'")));
+                Ver("pendentes", Convert.ToString(Escalar("SELECT COUNT(*) FROM Eventos WHERE numjustificativa = 2 AND codusuario = '1'")));
 
                 f = Tela.Abrir(principal, "btnRelatorio", "frmRelatorios");
                 Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 2;
                 bool justificado = false;
-                op.AoAbrir = tela =>
+                AoAbrir = tela =>
                 {
-                    if (tela.GetType().Name != "frmEventos") return false;
-                    op.Ver("na tela", Tela.Campo<Label>(tela, "lblNumEventos").Text);
+                    if (tela.GetType().Name != "frmEventos") return;
+                    Ver("na tela", Tela.Campo<Label>(tela, "lblNumEventos").Text);
                     Tela.Campo<TextBox>(tela, "txtJustificativa").Text = "Setor novo da expedição";
                     Tela.Clicar(tela, "btnJustificar");
                     justificado = true;
-                    return true;
                 };
                 Tela.Clicar(f, "btnJustificar");
                 Tela.Esperar(() => justificado, "the events screen");
                 Tela.Esperar(() => Application.OpenForms["frmEventos"] == null, "the events screen to close once all are justified");
-                op.AoAbrir = null;
+                AoAbrir = null;
                 Tela.Clicar(f, "_btnVoltar_2");
             }
         }

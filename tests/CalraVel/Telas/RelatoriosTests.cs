@@ -14,14 +14,14 @@ namespace CalraVel.Tests.CalraVel.Telas
         /// <summary>Where the spreadsheet goes: one folder per test database (the script runs in the program's domain).</summary>
         private static string Planilhas(string banco) => Path.Combine(Path.GetTempPath(), banco + "-planilhas");
 
-        public static class Roteiro
+        public sealed class Roteiro : RoteiroDeTela
         {
-            public static void Rodar(Operador op, Form principal)
+            protected override void Rodar(Form principal)
             {
-                Tela.Escalar(op, "INSERT INTO Produtos (codigo, descricao, ativo) VALUES ('5', 'Soja', 1)");
+                Escalar("INSERT INTO Produtos (codigo, descricao, ativo) VALUES ('5', 'Soja', 1)");
                 foreach (string placa in new[] { "AAA1111", "BBB2222" })
-                    Tela.Escalar(op, "INSERT INTO Pesagens (status, placa, codproduto, pesobrutoe, pesobrutos, totalliq, pesocorrigido, codusuarioi, codusuariof, data, dataf, ativo) " +
-                                     "VALUES ('1', '" + placa + "', '5', 15000, 5000, 10000, 10000, '1', '1', NOW(), NOW(), 1)");
+                    Escalar("INSERT INTO Pesagens (status, placa, codproduto, pesobrutoe, pesobrutos, totalliq, pesocorrigido, codusuarioi, codusuariof, data, dataf, ativo) " +
+                            "VALUES ('1', '" + placa + "', '5', 15000, 5000, 10000, 10000, '1', '1', NOW(), NOW(), 1)");
                 Form f = Tela.Abrir(principal, "btnRelatorio", "frmRelatorios");
                 var tab = Tela.Campo<TabControl>(f, "SSTab1");
 
@@ -29,39 +29,37 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Campo<ComboBox>(f, "cmbTipoRelatorio").SelectedIndex = 0;
                 Tela.Clicar(f, "_btnRelatorio_0");
                 object[] linhas = Tela.Relatorio(out Form janela);
-                op.Ver("pesagens", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "Placa") + "=" + Tela.Propriedade(l, "TotalLiq"))));
+                Ver("pesagens", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "Placa") + "=" + Tela.Propriedade(l, "TotalLiq"))));
                 janela.Close();
 
                 // Spreadsheet: the columns are chosen first (all of them, saved), then the save dialog is answered in
                 // the folder the settings name.
-                op.AoAbrir = tela =>
+                AoAbrir = tela =>
                 {
-                    if (tela.GetType().Name != "frmConfigRel") return false;
+                    if (tela.GetType().Name != "frmConfigRel") return;
                     Tela.Clicar(tela, "btnAdicionarTodos");
                     Tela.Clicar(tela, "btnSalvar");
                     if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
-                    return true;
                 };
                 Tela.Clicar(f, "btnConfigRel");
-                op.Ver("colunas", Convert.ToString(Tela.Escalar(op, "SELECT COUNT(*) FROM ConfigRel")));
-                Directory.CreateDirectory(Planilhas(op.Banco));
-                CalraVelIni(op, Planilhas(op.Banco));
-                op.AoAbrir = tela =>
+                Ver("colunas", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigRel")));
+                Directory.CreateDirectory(Planilhas(Banco));
+                CalraVelIni(Planilhas(Banco));
+                AoAbrir = tela =>
                 {
-                    if (tela.GetType().Name != "DialogForm") return false;
+                    if (tela.GetType().Name != "DialogForm") return;
                     // Mono's file dialog: the button that is neither cancel nor help saves.
                     Todos(tela).OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel && b.Visible && b.Text.Length > 0 && !b.Text.Contains("Help")).PerformClick();
-                    return true;
                 };
                 Tela.Clicar(f, "btnExcell");
-                op.AoAbrir = null;
+                AoAbrir = null;
 
                 // Totals (tab 1).
                 tab.SelectedIndex = 1;
                 Tela.Campo<RadioButton>(f, "optProduto1").Checked = true;
                 Tela.Clicar(f, "_btnRelatorio_1");
                 linhas = Tela.Relatorio(out janela);
-                op.Ver("totais", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "NomePri") + "=" + Tela.Propriedade(l, "SomaPesoLiquido"))));
+                Ver("totais", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "NomePri") + "=" + Tela.Propriedade(l, "SomaPesoLiquido"))));
                 janela.Close();
 
                 // Events (tab 2): alterations only, then transit only.
@@ -71,7 +69,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                     Tela.Campo<RadioButton>(f, filtro).Checked = true;
                     Tela.Clicar(f, "_btnRelatorio_2");
                     linhas = Tela.Relatorio(out janela);
-                    op.Ver(filtro, string.Join(" | ", linhas.Select(l => Tela.Propriedade(l, "Evento")).Distinct()));
+                    Ver(filtro, string.Join(" | ", linhas.Select(l => Tela.Propriedade(l, "Evento")).Distinct()));
                     janela.Close();
                 }
                 Tela.Clicar(f, "_btnVoltar_2");
@@ -80,7 +78,7 @@ namespace CalraVel.Tests.CalraVel.Telas
             private static System.Collections.Generic.IEnumerable<Control> Todos(Control c) =>
                 c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
 
-            private static void CalraVelIni(Operador op, string pasta)
+            private static void CalraVelIni(string pasta)
             {
                 var ini = Type.GetType("CalraVel.modDeclara, CalraVel").GetField("oClsIni").GetValue(null);
                 ini.GetType().GetMethod("SetString", new[] { typeof(string), typeof(string), typeof(string) }).Invoke(ini, new object[] { "config", "PastaPlanilhas", pasta });

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit.Sdk;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>What the scripts of these tests share: waiting while the screens work, and reading the test's database.</summary>
+    /// <summary>What the scripts of these tests share: waiting while the screens work, finding and clicking their controls.</summary>
     internal static class Tela
     {
         /// <summary>Lets the message queue run until the condition holds (the screens load their tables on other threads).</summary>
@@ -20,15 +19,6 @@ namespace CalraVel.Tests.CalraVel.Telas
                 if (DateTime.Now > fim) throw new XunitException("Waited in vain for " + oQue);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        public static object Escalar(Operador op, string sql)
-        {
-            using (var c = new MySqlConnection("Server=127.0.0.1;Port=3306;User Id=calravel;Password=calravel;SslMode=None;Database=" + op.Banco))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
             }
         }
 
@@ -57,13 +47,13 @@ namespace CalraVel.Tests.CalraVel.Telas
         /// </summary>
         public static void Executar(Type roteiro, Action<Partida, Dictionary<string, string>, string> verificar, Func<string, string> pasta = null)
         {
-            using (var p = new Partida(comBanco: true))
+            using (var p = new Partida(comBanco: true) { Roteiro = roteiro.AssemblyQualifiedName })
             {
                 try
                 {
-                    var op = p.Executar(script: roteiro.AssemblyQualifiedName);
+                    var op = p.Executar();
                     string registro = string.Join(" | ", op.Registro);
-                    if (registro.Contains("script failed")) throw new XunitException(registro);
+                    if (registro.Contains("roteiro failed")) throw new XunitException(registro);
                     verificar(p, op.Visto, registro);
                 }
                 finally
@@ -96,5 +86,43 @@ namespace CalraVel.Tests.CalraVel.Telas
             Clicar(f, botao);
             Esperar(() => f.IsDisposed || !f.Visible, f.Name + " to close");
         }
+    }
+
+    /// <summary>
+    /// A script of these tests: the one step of its Roteiro, run through the screens it opens; those that come while it
+    /// runs are its own, answered by AoAbrir (or left to the script).
+    /// </summary>
+    public abstract class RoteiroDeTela : IRoteiro, IRespondeTelas
+    {
+        private Dictionary<string, string> lVisto;
+        private bool lBlnRodando;
+        /// <summary>While the script runs: answers a screen that came on top.</summary>
+        protected Action<Form> AoAbrir;
+
+        protected abstract void Rodar(Form principal);
+
+        public bool Passo(Form principal, Dictionary<string, string> visto)
+        {
+            lVisto = visto;
+            lBlnRodando = true;
+            try { Rodar(principal); }
+            finally { lBlnRodando = false; }
+            return true;
+        }
+
+        public bool Responder(Form tela)
+        {
+            if (!lBlnRodando) return false;
+            AoAbrir?.Invoke(tela);
+            return true;
+        }
+
+        /// <summary>Notes a value the test reads after the program ended.</summary>
+        protected void Ver(string chave, string valor) => lVisto[chave] = valor;
+
+        /// <summary>The test's database, as the program took it from the INI.</summary>
+        protected static string Banco => (string)Programa.Assembly.GetType("CalraVel.modDeclara", true).GetField("pStrNomeBancoMySql").GetValue(null);
+
+        protected static object Escalar(string sql) => Partida.Escalar(Banco, sql);
     }
 }
