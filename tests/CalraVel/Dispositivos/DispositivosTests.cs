@@ -49,12 +49,12 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             public bool Passo(Form f, Dictionary<string, string> visto)
             {
                 if (visto.ContainsKey("F2")) return Esperou(visto, 1000);
-                Protegido(f, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                Operador.Evento(f, "OnKeyDown", new KeyEventArgs(Keys.F2));
                 visto["F2"] = Declara("bal").ToString();
-                Protegido(Membro(f, "lblPeso0"), "OnClick", EventArgs.Empty);
+                Operador.Evento(Operador.Membro(f, "lblPeso0"), "OnClick");
                 visto["clique"] = Declara("bal").ToString();
-                ((ToolStripItem[])Membro(f, "zerarToolStripMenuItem"))[1].PerformClick();
-                ((ToolStripItem[])Membro(f, "tararToolStripMenuItem"))[0].PerformClick();
+                ((ToolStripItem[])Operador.Membro(f, "zerarToolStripMenuItem"))[1].PerformClick();
+                ((ToolStripItem[])Operador.Membro(f, "tararToolStripMenuItem"))[0].PerformClick();
                 return false;
             }
         }
@@ -81,19 +81,19 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         {
             public bool Passo(Form f, Dictionary<string, string> visto)
             {
-                var chk = Membro(f, "chkExibirSomaBal");
+                var chk = Operador.Membro(f, "chkExibirSomaBal");
                 if (!visto.ContainsKey("marcou"))
                 {
                     visto["marcou"] = "";
-                    Protegido(chk, "OnClick", EventArgs.Empty);
+                    Operador.Evento(chk, "OnClick");
                     return false;
                 }
                 // The sum shown is read from both indicators by the timer; a second lets both frames arrive.
                 if (!Esperou(visto, 1000)) return false;
-                var pRdBal = Membro(f, "pRdBal");
+                var pRdBal = Operador.Membro(f, "pRdBal");
                 var soma = pRdBal.GetType().GetProperty("Item").GetValue(pRdBal, new object[] { 2 });
                 visto["soma"] = Declara("bal") + " " + soma.GetType().GetMethod("GetPeso").Invoke(soma, null);
-                Protegido(chk, "OnClick", EventArgs.Empty);
+                Operador.Evento(chk, "OnClick");
                 visto["volta"] = Declara("bal").ToString();
                 return true;
             }
@@ -215,12 +215,12 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             {
                 if (!visto.ContainsKey("entrada"))
                 {
-                    string texto = ((Label)Membro(f, "lblChkCancela2")).Text;
+                    string texto = ((Label)Operador.Membro(f, "lblChkCancela2")).Text;
                     if (texto != Programa.Texto("Cancela1Aberta") && !Esperou(visto, 10000)) return false;
                     visto["entrada"] = texto;
                     visto.Remove("desde");
                     // A click, as the operator ticks it (Mono raises CheckStateChanged for a click, not for Checked set in code).
-                    Protegido(Membro(f, "chkCancela1"), "OnClick", EventArgs.Empty);
+                    Operador.Evento(Operador.Membro(f, "chkCancela1"), "OnClick");
                 }
                 return Esperou(visto, 2000);
             }
@@ -250,7 +250,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             public bool Passo(Form f, Dictionary<string, string> visto)
             {
                 // The manual signals: picture 2 is Pare.
-                Protegido(Membro(f, "pctSinalDisplay2"), "OnClick", EventArgs.Empty);
+                Operador.Evento(Operador.Membro(f, "pctSinalDisplay2"), "OnClick");
                 foreach (string formato in new[] { "formatoW12", "formatoWT21", "formatoDisplayGigante" })
                 {
                     visto[formato] = (string)f.GetType()
@@ -307,20 +307,6 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         private static object Declara(string campo) =>
             Type.GetType("CalraVel.modDeclara, CalraVel", true).GetField(campo).GetValue(null);
 
-        private static object Membro(object o, string nome)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var fi = t.GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fi != null) return fi.GetValue(o);
-                var pi = t.GetProperty(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (pi != null) return pi.GetValue(o);
-            }
-            return null;
-        }
-
-        private static void Protegido(object o, string metodo, EventArgs e) =>
-            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(o, new object[] { e });
 
         /// <summary>A device on 127.0.0.1 that the program dials: keeps what it gets, answers each LF-ended line.</summary>
         private sealed class Par : IDisposable

@@ -275,17 +275,14 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 var lista = (ComboBox)Campo(f, "dcmbPlaca");
                 if (!escolhida)
                 {
-                    Evento(lista, "OnDropDown");
+                    Operador.Evento(lista, "OnDropDown");
                     lista.SelectedIndex = lista.FindStringExact(placa);
-                    Evento(lista, "OnSelectionChangeCommitted");
+                    Operador.Evento(lista, "OnSelectionChangeCommitted");
                 }
                 escolhida = true;
                 return (bool)Membro(f, "PlacaOk").GetValue(f);
             };
         }
-
-        private static void Evento(Control c, string metodo) =>
-            c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
         protected static Func<Form, bool> Digitar(string campo, string texto) => f => { Campo(f, campo).Text = texto; return true; };
 
@@ -302,7 +299,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                     botaoComum.PerformClick();
                     return;
                 }
-                Evento(b, "OnClick");
+                Operador.Evento(b, "OnClick");
                 b.GetType().GetMethod("PerformClick").Invoke(b, null);
             }));
             return true;
