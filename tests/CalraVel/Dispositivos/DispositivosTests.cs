@@ -102,7 +102,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         [Fact]
         public void PesagemRemota_ZeroTaraEOutroComandoDoClienteChegamABalanca_ClienteRecebeQuadros()
         {
-            int porta = PortaLivre();
+            int porta = Brivalio.Espera.PortaLivre();
             var cliente = new Cliente(porta, "CDL", "TAR", "PR\r\n");
             using (var p = new Partida(true, "PermitirPesagemRemota=1\r\nPortaTcpPesagemRemota=" + porta + "\r\n")
                    { Roteiro = typeof(Esperar).AssemblyQualifiedName })
@@ -282,15 +282,6 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         private static char ComplementoDe1(string s) => (char)(byte)~s.Aggregate(0, (a, c) => (byte)(a + (byte)c));
-
-        private static int PortaLivre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return porta;
-        }
 
         private static string[] Comandos(Simulador s)
         {
