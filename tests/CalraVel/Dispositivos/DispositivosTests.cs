@@ -200,8 +200,11 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             using (var p = new Partida(true, "UsarAutomacao=1\r\ntipo_io=1\r\nTipoComunicacaoAutomacao=1\r\nIpAutomacao=127.0.0.1\r\nPortaTcpAutomacao=" + io.Porta + "\r\n")
                    { Roteiro = typeof(Cancelas).AssemblyQualifiedName })
             {
-                var visto = p.Executar().Visto;
+                var op = p.Executar();
+                var visto = op.Visto;
 
+                // The write's echo is no read: the automation tick takes it without an error box.
+                Assert.DoesNotContain(op.Registro, t => t.StartsWith("MessageBox: Setando"));
                 Assert.Equal(Programa.Texto("Cancela1Aberta"), visto["entrada"]);
                 Assert.Contains("\x01\x01\x00\x00\x00\x10\x3D\xC6", io.Linhas);
                 // Outputs 4 and 6 (as in the WT-CLP test) in the first data byte.
