@@ -14,19 +14,10 @@ namespace CalraVel.Tests.PesoNet
     [Collection("PesoNet")]
     public class ServidorTcpTests
     {
-        private static int PortaLivre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int p = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return p;
-        }
-
         /// <summary>Saves the TCP output of scale 0 through the program's own DAO and reloads the window's settings.</summary>
         private static int LigarTcp(frmPesoNet t, int aIntFormato)
         {
-            int porta = PortaLivre();
+            int porta = Tests.Brivalio.Espera.PortaLivre();
             var dao = new ConfiguracoesDao(t.DataConnection, TiposDeBanco.Sqlite);
             dao.Open("SELECT * FROM configuracoes WHERE codigo = 0");
             dao.SetFields("TransmiteTcp", true);

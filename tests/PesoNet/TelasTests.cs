@@ -22,10 +22,7 @@ namespace CalraVel.Tests.PesoNet
         public void SettingsScreenSavesReloadsAndRestartsTheOutputs()
         {
             string arquivo = Path.Combine(Path.GetTempPath(), "pesonet_" + Guid.NewGuid().ToString("N"), "peso.txt");
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int porta = Tests.Brivalio.Espera.PortaLivre();
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
                     // A new scale's row reads as the settings screen's defaults: 8 data bits, port 23.
