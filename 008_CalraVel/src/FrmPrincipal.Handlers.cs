@@ -438,8 +438,6 @@ namespace CalraVel
             {
                 if (ex5029 == null || !ex5029.RespostaCompleta(e.Dado))
                     return;
-                // Its reply is read from ex5029: the tick finds no text reply to check.
-                lStrDadoClp = "";
                 byte[] resposta = ex5029.Resposta;
                 ex5029.LeituraOk = resposta[1] == Constantes.MapaModbus.MB_RD_COILS;
                 ex5029.EscritaOk = resposta[1] == Constantes.MapaModbus.MB_WR_FMCOILS;

@@ -343,7 +343,7 @@ namespace CalraVel
 		private bool lBlnMovendoCancelas;
 		private string lStrComandoClp;
 		bool isClpOk;
-		private string lStrDadoClp;
+		private string lStrDadoClp = ""; // the EX5029's replies never set it (they are read from ex5029)
 		private bool lBlnMandaClp;
 		private string[] lStrEnvio;
 		private int lIntEnvioIndex;
