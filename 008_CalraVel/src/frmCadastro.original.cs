@@ -600,10 +600,13 @@ namespace CalraVel
 			vobjExibe.Acao = "Erro";
 			try {
 				// An empty user table has no first row to search from: every code is new there.
-				bool temUsuarios = mdlDados.rscmdUsuarios.RecordCount > 0;
-				if (temUsuarios) mdlDados.rscmdUsuarios.MoveFirst();
-				if (temUsuarios) mdlDados.rscmdUsuarios.Find("codigo='" + this.txtCodigoUsuario.Text.Replace("'", "''") + "'");
-				if (temUsuarios && !(mdlDados.rscmdUsuarios.EOF)) {
+				bool achou = false;
+				if (mdlDados.rscmdUsuarios.RecordCount > 0) {
+					mdlDados.rscmdUsuarios.MoveFirst();
+					mdlDados.rscmdUsuarios.Find("codigo='" + this.txtCodigoUsuario.Text.Replace("'", "''") + "'");
+					achou = !(mdlDados.rscmdUsuarios.EOF);
+				}
+				if (achou) {
 					AtualizaCamposUsuario();
 				} else {
 					btnInserirUsuario.Enabled = true;
