@@ -139,7 +139,8 @@ namespace CalraVel.Tests.CalraVel.Pesagem
 
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
-        /// format) for every weighing, printer 2 for none, with the INI keys (or SQL: UPDATEs of the configuration, INSERTs of registrations) given; the
+        /// format) for every weighing, printer 2 as it comes (every weighing, to a Windows printer of no name, which the
+        /// spooler refuses), with the INI keys (or SQL: UPDATEs of the configuration, INSERTs of registrations) given; the
         /// templates are in the data folder.
         /// The day's run then goes through the steps; after the greeting its only message is the question asked (Yes):
         /// no refusal, no error box.
@@ -150,8 +151,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             foreach (string sql in chaves.Where(c => c.Contains(" "))) p.Escalar(sql);
             Configurar(chaves.Where(c => !c.Contains(" ")).ToArray());
             Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta,
-                       "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1",
-                       "impentrada2=0", "impsaida2=0", "impsimples2=0", "imppre2=0", "impconferencia2=0");
+                       "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1");
             p.Roteiro = roteiro.AssemblyQualifiedName;
             var op = p.Executar();
             Assert.Equal(pergunta == null ? new string[0] : new[] { "MessageBox: " + pergunta },
