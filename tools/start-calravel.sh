@@ -20,9 +20,11 @@ if [ ! -f "$PASTA/CalraVel.ini" ]; then
   printf '[Config]\r\nLanguage=pt\r\nTipoComunicacao1=1\r\nIP1=127.0.0.1\r\nPortaTcp1=%s\r\nIndicador1=0\r\n' "$PORTA" > "$PASTA/CalraVel.ini"
 fi
 
-# The ticket templates the program prints (an installer's part): copied once, edits kept.
-mkdir -p "$PASTA/Tiquete"
-cp -n 008_CalraVel/bin/Debug/net48/Tiquete/*.txt "$PASTA/Tiquete/"
+# The ticket and e-mail templates the program prints and sends (an installer's part): copied once, edits kept.
+for MODELOS in Tiquete Email; do
+  mkdir -p "$PASTA/$MODELOS"
+  cp -n "008_CalraVel/bin/Debug/net48/$MODELOS/"*.txt "$PASTA/$MODELOS/"
+done
 
 mono stubs/IndicatorSim/bin/Debug/net48/IndicatorSim.exe WT21 "$PORTA" 1250 >/dev/null &
 SIM=$!

@@ -69,6 +69,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 Assert.Matches(@"AbSimples=(1|True)", ini);
                 string tiquete = impressora.Texto();
                 Assert.Equal(2, Regex.Matches(tiquete, "TIQUETE DE PESAGEM UNICA").Count);
+                Assert.Matches(@"Tara: +1000\D", tiquete);
             }
         }
 
@@ -168,21 +169,24 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
     }
 
-    /// <summary>A printer on TCP: keeps what the program sends. The ticket templates go to the data folder while it lives.</summary>
+    /// <summary>A printer on TCP: keeps what the program sends. The ticket and e-mail templates go to the data folder while it lives.</summary>
     internal sealed class Impressora : IDisposable
     {
         private readonly TcpListener oEscuta = new TcpListener(IPAddress.Loopback, 0);
         private readonly MemoryStream lRecebido = new MemoryStream();
-        private readonly string lPasta = Path.Combine(Partida.Pasta, "Tiquete");
-        private readonly bool lBlnPastaExistia;
+        private readonly string[] lPastas = { Path.Combine(Partida.Pasta, "Tiquete"), Path.Combine(Partida.Pasta, "Email") };
+        private readonly string[] lPastasNovas;
         public readonly int Porta;
 
         public Impressora()
         {
-            lBlnPastaExistia = Directory.Exists(lPasta);
-            Directory.CreateDirectory(lPasta);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiquete")))
-                File.Copy(f, Path.Combine(lPasta, Path.GetFileName(f)), true);
+            lPastasNovas = lPastas.Where(p => !Directory.Exists(p)).ToArray();
+            foreach (string pasta in lPastas)
+            {
+                Directory.CreateDirectory(pasta);
+                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(pasta))))
+                    File.Copy(f, Path.Combine(pasta, Path.GetFileName(f)), true);
+            }
             oEscuta.Start();
             Porta = ((IPEndPoint)oEscuta.LocalEndpoint).Port;
             new Thread(() =>
@@ -208,7 +212,7 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         public void Dispose()
         {
             oEscuta.Stop();
-            if (!lBlnPastaExistia) Directory.Delete(lPasta, true);
+            foreach (string pasta in lPastasNovas) Directory.Delete(pasta, true);
         }
     }
 

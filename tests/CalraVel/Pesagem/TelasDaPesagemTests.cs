@@ -62,7 +62,11 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 Pesar(p, impressora, typeof(EntradaConferenciaESaida), null, "PesagemTresEtapas=1", "PermiteTolConf=1");
 
                 Assert.Equal("1", Convert.ToString(p.Escalar("SELECT status FROM Pesagens WHERE placa = 'CON1234'")));
-                Assert.True(Convert.ToDouble(p.Escalar("SELECT pesoliqc FROM Pesagens")) != 0);
+                double conferido = Convert.ToDouble(p.Escalar("SELECT pesoliqc FROM Pesagens"));
+                Assert.True(conferido != 0);
+                // The conference ticket: the net weight between entry and conference.
+                double liquido = Math.Abs(conferido - Convert.ToDouble(p.Escalar("SELECT pesoliqe FROM Pesagens")));
+                Assert.Matches(@"TIQUETE DE CONFERENCIA\n(?:(?!TIQUETE).*\n)*Peso liquido: +" + liquido.ToString("0") + @"\D", impressora.Texto());
                 Assert.Contains("SAIDA", impressora.Texto());
             }
         }
