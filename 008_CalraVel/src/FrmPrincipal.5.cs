@@ -221,7 +221,7 @@ namespace CalraVel
                             SqlWhere = "(p.cod_acesso_carreta = '" + TextoSql(lStrCodAcessoCarreta) + "') AND " + flt;
                             try
                             {
-                                var consulta = "SELECT TOP 1 p.carreta FROM pesagens p WHERE " + SqlWhere;
+                                var consulta = QuerysEmGeral.CarretaDaPesagem(SqlWhere);
                                 var carreta = (string)mdlDados.rscmdPesagens.ExecutarEscalar(consulta);
                                 if (carreta == null)
                                     isCarretaComPesagemEmAberto = false;
@@ -239,7 +239,7 @@ namespace CalraVel
                             SqlWhere = "(p.cod_acesso_carreta = '" + TextoSql(lStrCodAcessoCarreta) + "') AND " + flt;
                             try
                             {
-                                var consulta = "SELECT TOP 1 p.carreta FROM pesagens p WHERE " + SqlWhere;
+                                var consulta = QuerysEmGeral.CarretaDaPesagem(SqlWhere);
                                 var carreta = (string)mdlDados.rscmdPesagens.ExecutarEscalar(consulta);
                                 if (carreta == null)
                                     isCarretaComPesagemEmAberto = false;

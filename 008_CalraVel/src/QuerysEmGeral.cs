@@ -174,6 +174,27 @@ namespace CalraVel {
         }
 
         /// <summary>
+        /// The trailer of one weighing that matches where (a bare condition), in the form of the
+        /// active database type. An unrecognised database type returns an empty string.
+        /// </summary>
+        public static String CarretaDaPesagem(String where) {
+            String expr = "";
+            switch (modDeclara.pIntTipoBanco) {
+                case ConnectionManager.TiposDeBanco.Access:
+                case ConnectionManager.TiposDeBanco.SqlServer:
+                    expr = "SELECT TOP 1 p.carreta FROM pesagens p WHERE " + where;
+                    break;
+                case ConnectionManager.TiposDeBanco.Oracle:
+                    expr = "SELECT p.carreta FROM pesagens p WHERE " + where + " AND ROWNUM <= 1";
+                    break;
+                case ConnectionManager.TiposDeBanco.Mysql:
+                    expr = "SELECT p.carreta FROM pesagens p WHERE " + where + " LIMIT 1";
+                    break;
+            }
+            return expr;
+        }
+
+        /// <summary>
         /// Sub-weighings with product, both operators and the parent weighing's thickness.
         /// aStrWhere is required, because WHERE is always written. Rows come ordered by ticket,
         /// then by weighing number.

@@ -92,6 +92,20 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         [Fact]
+        public void QuatroEtapas_CavaloDigitado_CarretaNuncaPesadaAceita_EntradaRegistrada()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(EntradaCavaloECarreta), null, "UPDATE Configuracao SET PesagemQuatroEtapas = 1, PesarPeloCadastro = 1",
+                      "INSERT INTO PlacasRegistradas (placa, tipo_transporte, cod_acesso) VALUES ('CAV1234', 1, 'CAV1234'), ('CAR1234', 2, 'CAR1234')");
+
+                // Entry of the tractor with its trailer (status 19).
+                Assert.Equal("CAV1234:CAR1234:19", Convert.ToString(p.Escalar("SELECT CONCAT(placa, ':', carreta, ':', status) FROM Pesagens")));
+            }
+        }
+
+        [Fact]
         public void NotasFiscais_NaEntradaPelaTelaDeNotas_EIncluidaDepoisNoTiquete()
         {
             using (var p = new Partida(comBanco: true))
@@ -364,6 +378,15 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
             return false;
         }
+    }
+
+    /// <summary>The tractor's plate typed, then the trailer's (looked up as it is typed), weighed.</summary>
+    public sealed class EntradaCavaloECarreta : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("CAV1234"), Digitar("txtCarreta", "CAR1234"), Clicar("btnPesar"), Limpa
+        };
     }
 
     public sealed class EntradaComFatorDePerda : RoteiroDePesagem
