@@ -2048,6 +2048,7 @@ namespace CalraVel
 			this.txtLiberaForaTolMax.Name = "txtLiberaForaTolMax";
 			this.txtLiberaForaTolMax.Size = new System.Drawing.Size(170, 20);
 			this.txtLiberaForaTolMax.TabIndex = 112;
+			this.txtLiberaForaTolMax.Text = "0,00";
 			this.Frame1.Controls.Add(this.txtLiberaForaTolMax);
 			// 
 			// Label17
@@ -2074,6 +2075,7 @@ namespace CalraVel
 			this.txtLiberaForaTolMaxKg.Name = "txtLiberaForaTolMaxKg";
 			this.txtLiberaForaTolMaxKg.Size = new System.Drawing.Size(170, 20);
 			this.txtLiberaForaTolMaxKg.TabIndex = 113;
+			this.txtLiberaForaTolMaxKg.Text = "0,00";
 			this.Frame1.Controls.Add(this.txtLiberaForaTolMaxKg);
 			// 
 			// Label10

@@ -210,8 +210,6 @@ namespace CalraVel.Tests.CalraVel
             // A user made for a Roteiro (screens beyond the start) may also open the reports.
             Campo<CheckBox>(f, "chkRelatorio").Checked = Roteiro != null;
             Campo<ComboBox>(f, "cmbBalanca").SelectedIndex = 0;
-            Campo<TextBox>(f, "txtLiberaForaTolMax").Text = "0";
-            Campo<TextBox>(f, "txtLiberaForaTolMaxKg").Text = "0";
             var inserir = Campo<Button>(f, "btnInserirUsuario");
             Anotar("frmCadastro: Inserir " + (inserir.Enabled ? "enabled" : "disabled"));
             if (inserir.Enabled) Clicar(inserir);
