@@ -286,7 +286,7 @@ namespace CalraVel
                 
             }
             else
-                this.Visible = false;
+                this.DialogResult = DialogResult.OK;
         }
 
         private void frmConfigPesagens_Activated(System.Object sender, EventArgs eventArgs)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 14: the configuration screen (and its automatic-export dialog) saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    /// <summary>Main-window job 14: the configuration screen (and its automatic-export and weighing dialogs) saves to the database and the INI, reads it back, and the main window applies it.</summary>
     [Collection("CalraVel start")]
     public class ConfiguracaoTests
     {
@@ -34,9 +34,15 @@ namespace CalraVel.Tests.CalraVel.Telas
                             Tela.Clicar(tela, "btnSalvar");
                             if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
                             return;
+                        case "frmConfigPesagens":
+                            Tela.Campo<CheckBox>(tela, "chkPesagemQuatroEtapas").Checked = true;
+                            Tela.Clicar(tela, "btnOk");
+                            return;
                     }
                 };
                 Tela.Clicar(f, "btnExpAuto");
+                // Config pesagem: four-stage weighing ticked, OK (the screen must take Salvar after it).
+                Tela.Clicar(f, "btnConfigPesagem");
                 AoAbrir = null;
                 Ver("campos exportados", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigAutoExp")));
                 Tela.Fechar(f, "btnSalvar");
@@ -61,6 +67,7 @@ namespace CalraVel.Tests.CalraVel.Telas
             Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
                 Tela.Igual("0", Convert.ToString(p.Escalar("SELECT EvTransito FROM Configuracao")), registro);
+                Tela.Igual("1", Convert.ToString(p.Escalar("SELECT PesagemQuatroEtapas FROM Configuracao")), registro);
                 Tela.Igual("False", visto["relido transito"], registro);
                 Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
                 Tela.Igual("0", visto["eventos novos"], registro);
