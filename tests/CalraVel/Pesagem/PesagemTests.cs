@@ -137,6 +137,22 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        [Fact]
+        public void CodigosDigitadosComTab_TransportadoraEmpresaEProdutoCadaUmNoSeuCampo()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                // Each code typed and left with Tab: the program fills in the name, and the focus goes on to the next code box.
+                Pesar(p, impressora, typeof(CodigosComTab), null,
+                      "INSERT INTO Transportadoras (codigo, nome, ativo) VALUES ('5', 'Transportes', 1)",
+                      "INSERT INTO Empresa (codigo, nome, ativo) VALUES ('6', 'Cliente', 1)",
+                      "INSERT INTO Produtos (codigo, descricao, ativo) VALUES ('7', 'Areia', 1)");
+
+                Assert.Equal("5 6 7", Convert.ToString(p.Escalar("SELECT CONCAT_WS(' ', codtransportadora, codempresa, codproduto) FROM Pesagens WHERE placa = 'COD1234'")));
+            }
+        }
+
         /// <summary>
         /// The station's first start (data store, first configuration, first user), then printer 1 set on TCP (LX-300
         /// format) for every weighing, printer 2 for none, with the INI keys (or SQL: UPDATEs of the configuration, INSERTs of registrations) given; the
@@ -382,6 +398,23 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Clicar("btnOk")(f);
             return true;
         }
+    }
+
+    /// <summary>The carrier's code typed in its box and Tab, then the company's and the product's where the focus went.</summary>
+    public sealed class CodigosComTab : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("COD1234"), f => Campo(f, "txtCodTransportadora").Focus(), Tab("5"), Tab("6"), Tab("7"), Clicar("btnPesar"), Limpa
+        };
+
+        /// <summary>Typed in the focused box, then the Tab key as the window takes it.</summary>
+        private static Func<Form, bool> Tab(string texto) => f =>
+        {
+            f.ActiveControl.Text = texto;
+            typeof(ContainerControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Keys.Tab });
+            return true;
+        };
     }
 
     public sealed class AcumularImprimirELimpar : RoteiroDePesagem
