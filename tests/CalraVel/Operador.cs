@@ -279,6 +279,15 @@ namespace CalraVel.Tests.CalraVel
 
         internal static void Ativar(Form f) => Evento(f, "OnActivated");
 
+        /// <summary>The control a click in the middle of c reaches: the front one at that place.</summary>
+        internal static Control NoPonto(Form f, Control c)
+        {
+            var tela = c.Parent.PointToScreen(new System.Drawing.Point(c.Left + c.Width / 2, c.Top + c.Height / 2));
+            Control alvo = f;
+            for (Control filho; (filho = alvo.GetChildAtPoint(alvo.PointToClient(tela), GetChildAtPointSkip.Invisible)) != null;) alvo = filho;
+            return alvo;
+        }
+
         internal static void Clicar(Control c)
         {
             if (c is Button b) b.PerformClick();

@@ -60,18 +60,20 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         [Fact]
-        public void SomaDasBalancas_MarcadaMostraAsDuasJuntas_DesmarcadaVoltaABalanca1()
+        public void SomaDasBalancas_MarcadaMostraAsDuasJuntas_DesmarcadaVoltaABalanca1_ZeroTaraEAcumuladoAoAlcance()
         {
             var bal2 = new Simulador(WTRw.Indicador.WT21) { Peso = 300 };
             try
             {
-                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) + "\r\nIndicador2=0\r\nExibirSomaBalancas=1\r\n";
+                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) + "\r\nIndicador2=0\r\nExibirSomaBalancas=1\r\nTipoAcumulacao=1\r\n";
                 using (var p = new Partida(true, cfg) { Roteiro = typeof(Soma).AssemblyQualifiedName })
                 {
                     var visto = p.Executar().Visto;
 
                     Assert.Equal("2 1550", visto["soma"]);
                     Assert.Equal("0", visto["volta"]);
+                    // With two scales the scale-1 panel is shorter: its buttons are still where a click reaches them.
+                    Assert.Equal("btnZerar btnTarar btnImprimirAcumulado btnLimparAcumulado", visto["botoes"]);
                 }
             }
             finally { bal2.Parar(); }
@@ -85,7 +87,10 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                 if (!visto.ContainsKey("marcou"))
                 {
                     visto["marcou"] = "";
-                    Operador.Evento(chk, "OnClick");
+                    // Clicked where the box is seen.
+                    Operador.Evento(Operador.NoPonto(f, (Control)chk), "OnClick");
+                    visto["botoes"] = string.Join(" ", new[] { "btnZerar", "btnTarar", "btnImprimirAcumulado", "btnLimparAcumulado" }
+                        .Select(b => Operador.NoPonto(f, (Control)Operador.Membro(f, b)).Name));
                     return false;
                 }
                 // The sum shown is read from both indicators by the timer; a second lets both frames arrive.
