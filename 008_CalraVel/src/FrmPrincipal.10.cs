@@ -536,6 +536,8 @@ namespace CalraVel {
             // after the loop so a later slot cannot hide it.
             w12Manual = w12Man;
             grpW12.Visible = w12Manual;
+            // Added to the form after the full-size panel, it lies behind it unless brought to the front.
+            grpW12.BringToFront();
         }
 
         /// <summary>

@@ -243,6 +243,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             {
                 var visto = p.Executar().Visto;
 
+                Assert.Equal("pctSinalDisplay2", visto["sinal"]);
                 // The indicator's 1250.0 kg, stable gross: W12 line with both lights red (Pare), WT21 frame, reversed digits.
                 Assert.Equal("00,\x40\x40,+01250.0kg,000\r\n", visto["formatoW12"]);
                 Assert.Equal("ST,GS,+01250.0kg" + Environment.NewLine, visto["formatoWT21"]);
@@ -257,8 +258,10 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         {
             public bool Passo(Form f, Dictionary<string, string> visto)
             {
-                // The manual signals: picture 2 is Pare.
-                Operador.Evento(Operador.Membro(f, "pctSinalDisplay2"), "OnClick");
+                // The manual signals: picture 2 is Pare, clicked where it is seen.
+                var sinal = Operador.NoPonto(f, (Control)Operador.Membro(f, "pctSinalDisplay2"));
+                visto["sinal"] = sinal.Name;
+                Operador.Evento(sinal, "OnClick");
                 foreach (string formato in new[] { "formatoW12", "formatoWT21", "formatoDisplayGigante" })
                 {
                     visto[formato] = (string)f.GetType()
