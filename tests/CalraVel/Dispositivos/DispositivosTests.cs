@@ -60,18 +60,20 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         [Fact]
-        public void SomaDasBalancas_MarcadaMostraAsDuasJuntas_DesmarcadaVoltaABalanca1()
+        public void SomaDasBalancas_MarcadaMostraAsDuasJuntas_DesmarcadaVoltaABalanca1_ZeroTaraEAcumuladoAoAlcance()
         {
             var bal2 = new Simulador(WTRw.Indicador.WT21) { Peso = 300 };
             try
             {
-                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) + "\r\nIndicador2=0\r\nExibirSomaBalancas=1\r\n";
+                string cfg = "AtivarBal2=1\r\nTipoComunicacao2=1\r\nIP2=127.0.0.1\r\nPortaTcp2=" + bal2.Escutar(0) + "\r\nIndicador2=0\r\nExibirSomaBalancas=1\r\nTipoAcumulacao=1\r\n";
                 using (var p = new Partida(true, cfg) { Roteiro = typeof(Soma).AssemblyQualifiedName })
                 {
                     var visto = p.Executar().Visto;
 
                     Assert.Equal("2 1550", visto["soma"]);
                     Assert.Equal("0", visto["volta"]);
+                    // With two scales the scale-1 panel is shorter: its buttons are still where a click reaches them.
+                    Assert.Equal("btnZerar btnTarar btnImprimirAcumulado btnLimparAcumulado", visto["botoes"]);
                 }
             }
             finally { bal2.Parar(); }
@@ -85,7 +87,10 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                 if (!visto.ContainsKey("marcou"))
                 {
                     visto["marcou"] = "";
-                    Operador.Evento(chk, "OnClick");
+                    // Clicked where the box is seen.
+                    Operador.Evento(Operador.NoPonto(f, (Control)chk), "OnClick");
+                    visto["botoes"] = string.Join(" ", new[] { "btnZerar", "btnTarar", "btnImprimirAcumulado", "btnLimparAcumulado" }
+                        .Select(b => Operador.NoPonto(f, (Control)Operador.Membro(f, b)).Name));
                     return false;
                 }
                 // The sum shown is read from both indicators by the timer; a second lets both frames arrive.
@@ -238,6 +243,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             {
                 var visto = p.Executar().Visto;
 
+                Assert.Equal("pctSinalDisplay2", visto["sinal"]);
                 // The indicator's 1250.0 kg, stable gross: W12 line with both lights red (Pare), WT21 frame, reversed digits.
                 Assert.Equal("00,\x40\x40,+01250.0kg,000\r\n", visto["formatoW12"]);
                 Assert.Equal("ST,GS,+01250.0kg" + Environment.NewLine, visto["formatoWT21"]);
@@ -252,8 +258,10 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         {
             public bool Passo(Form f, Dictionary<string, string> visto)
             {
-                // The manual signals: picture 2 is Pare.
-                Operador.Evento(Operador.Membro(f, "pctSinalDisplay2"), "OnClick");
+                // The manual signals: picture 2 is Pare, clicked where it is seen.
+                var sinal = Operador.NoPonto(f, (Control)Operador.Membro(f, "pctSinalDisplay2"));
+                visto["sinal"] = sinal.Name;
+                Operador.Evento(sinal, "OnClick");
                 foreach (string formato in new[] { "formatoW12", "formatoWT21", "formatoDisplayGigante" })
                 {
                     visto[formato] = (string)f.GetType()
