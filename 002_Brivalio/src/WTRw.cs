@@ -1434,8 +1434,12 @@ namespace Brivalio
             }
             try
             {
-                dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
-                dados.Ponto = DeterminaPonto(newDado);
+                // An overload frame has no weight: the last one is kept.
+                if (lStrStatus != "OL")
+                {
+                    dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                    dados.Ponto = DeterminaPonto(newDado);
+                }
                 DeterminarStatus();
             }
             catch (Exception)
@@ -1752,9 +1756,13 @@ namespace Brivalio
                 // All fields are parsed before any status is set. One unreadable field rejects the
                 // whole frame, and the previous status is kept.
                 double OL = Convert.ToDouble(Strings.Left(lStrDado, 1));
-                dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                // OL in place of the weight (overload) keeps the last weight.
+                if (!newDado.Contains("OL"))
+                {
+                    dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                    dados.Ponto = DeterminaPonto(newDado);
+                }
                 dados.PesoBruto = Convert.ToDouble(oldDado.Replace(".", lStrSeparadorDecimal));
-                dados.Ponto = DeterminaPonto(newDado);
                 double olddado2 = Convert.ToDouble((olddado.Replace(".", lStrSeparadorDecimal)));
 
                 if (lStrDado.Contains("OL"))
@@ -2153,8 +2161,7 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// The same bit field as Digitron, with a 6-character weight. The sign bit is decoded here
-        /// but not applied to the weight.
+        /// The same bit field as Digitron, with a 6-character weight.
         /// </summary>
         bool LerMuller(string lStrDado)
         {
@@ -2236,6 +2243,10 @@ namespace Brivalio
             try
             {
                 dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                if (Bit[3] != 0)
+                {
+                    dados.Peso = -dados.Peso;
+                }
                 dados.Ponto = DeterminaPonto(newDado);
                 DeterminarStatus();
             }

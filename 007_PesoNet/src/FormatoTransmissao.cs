@@ -95,7 +95,7 @@ namespace PesoNet
                     return "Estab: " + (Estavel ? "E" : "I") + " B/L: " + (Bruto ? "B" : "L") + " Liquido: " + (PesoLiquido < 0 ? "-" : "") + Campo(PesoLiquido, 1)
                         + " Bruto: " + (PesoBruto < 0 ? "-" : "") + Campo(PesoBruto, 1) + " Tara: " + Campo(PesoTara, 1) + "\r\n";
                 case Indicadores.WT1000:
-                    return (Estavel ? "0" : "1") + "," + Campo7(PesoBruto) + "," + Campo7(Bruto ? 0 : PesoTara) + "," + Campo7(PesoLiquido) + "\r\n";
+                    return (Estavel ? "0" : "1") + "," + Campo7(PesoBruto) + "," + Campo7(Bruto ? 0 : PesoTara) + "," + (sobre ? "     OL" : Campo7(PesoLiquido)) + "\r\n";
                 case Indicadores.WT1000_Antigo:
                     return (sobre ? "OL" : "  ") + Campo7(PesoLiquido) + " kg\n";
                 case Indicadores.WT3000I:
@@ -103,7 +103,7 @@ namespace PesoNet
                 case Indicadores.WT27:
                     return PacoteWT27(PesoLiquido, !Bruto);
                 case Indicadores.SB140:
-                    return (PesoLiquido < 0 ? "-" : "+") + Campo(PesoLiquido, 6) + (Estavel ? "E" : "I") + "kg\r\n";
+                    return " " + (PesoLiquido < 0 ? "-" + Campo(PesoLiquido, 5) : Campo(PesoLiquido, 6)) + (Estavel ? "E" : "I") + "kg\r\n";
                 default:
                     return "";
             }

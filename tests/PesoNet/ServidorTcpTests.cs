@@ -105,21 +105,39 @@ namespace CalraVel.Tests.PesoNet
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
                     foreach (var m in modelos)
+                        Ler(t, m.formato, m.modelo, rw => rw.GetStatus() == WTRw.BalStatus.Estavel && rw.GetPeso() == 12.34);
+                });
+        }
+
+        [Fact]
+        public void NegativeWeightsAndOverloadReadBackThroughWTRw()
+        {
+            var casos = new (FormatoTransmissao.Indicadores formato, WTRw.Indicador modelo, double peso)[]
+            {
+                (FormatoTransmissao.Indicadores.Muller, WTRw.Indicador.wtbalMuller, -0.1),
+                (FormatoTransmissao.Indicadores.SB140, WTRw.Indicador.Saturno_SB140, -0.1),
+                (FormatoTransmissao.Indicadores.WT1000, WTRw.Indicador.WT1000N, 250),
+                (FormatoTransmissao.Indicadores.WT27, WTRw.Indicador.WT27D, 250),
+            };
+            Ui.ComUmaBalanca((bal, ind, t) =>
+                {
+                    foreach (var c in casos)
                     {
-                        int porta = LigarTcp(t, (int)m.formato);
-                        var rw = new WTRw();
-                        double peso = double.NaN;
-                        Assert.True(Ui.Esperar(() => rw.Conectado || rw.ComunicarTcp((int)m.modelo, "127.0.0.1", porta)));
-                        bool lido = Ui.Esperar(() =>
-                        {
-                            if (rw.LerPeso() && rw.GetStatus() == WTRw.BalStatus.Estavel)
-                                peso = rw.GetPeso();
-                            return peso == 12.34;
-                        }, 8000);
-                        rw.Desconectar();
-                        Assert.True(lido, m.formato + " read " + peso);
+                        bal.Peso = c.peso;
+                        Ler(t, c.formato, c.modelo, rw => c.peso < 0 ? rw.GetPeso() == c.peso : rw.GetStatus() == WTRw.BalStatus.SobreCarga);
                     }
                 });
+        }
+
+        /// <summary>Another program reads scale 0's TCP output in the format with WTRw's reader of the model, until the reading holds.</summary>
+        private static void Ler(frmPesoNet t, FormatoTransmissao.Indicadores aFormato, WTRw.Indicador aModelo, Func<WTRw, bool> aCondicao)
+        {
+            int porta = LigarTcp(t, (int)aFormato);
+            var rw = new WTRw();
+            Assert.True(Ui.Esperar(() => rw.Conectado || rw.ComunicarTcp((int)aModelo, "127.0.0.1", porta)));
+            bool lido = Ui.Esperar(() => rw.LerPeso() && aCondicao(rw), 8000);
+            rw.Desconectar();
+            Assert.True(lido, aFormato + " read " + rw.GetPeso() + " " + rw.GetStatus());
         }
     }
 }
