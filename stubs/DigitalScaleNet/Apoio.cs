@@ -100,9 +100,11 @@ namespace DigitalScaleNet
             Directory.CreateDirectory(aStrPasta);
             string arquivo = Path.Combine(aStrPasta, aStrTipo + "_" + aStrNomeBal + "_" + aStrNumeroDeSerie + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".png");
             using (var bmp = new Bitmap(Math.Max(1, aForm.Width), Math.Max(1, aForm.Height)))
+            using (var fs = File.Create(arquivo))
             {
                 aForm.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-                bmp.Save(arquivo, System.Drawing.Imaging.ImageFormat.Png);
+                // Through a stream: the file opens as the log names it (libgdiplus does not map a path's backslashes).
+                bmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
             }
             return arquivo;
         }

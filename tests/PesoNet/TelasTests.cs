@@ -100,6 +100,19 @@ namespace CalraVel.Tests.PesoNet
         }
 
         [Fact]
+        public void SavedSettingsLeaveTheirScreenshotWhereTheEventLogSays()
+        {
+            Ui.ComUmaBalanca((bal, ind, t) =>
+                {
+                    Ui.QuandoAbrir<frmConfiguracao>(f => f.btnSalvar.PerformClick());
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.C);
+                    string imagem = File.ReadAllLines(Ui.Pasta + "Eventos_0.log").Last().Split('\t')[3];
+                    Assert.StartsWith(Ui.Pasta, imagem);
+                    Assert.True(File.Exists(imagem), imagem);
+                });
+        }
+
+        [Fact]
         public void ScaleListEditorAddsAScaleAndReopensOneWindowPerScale()
         {
             using (var bal = new BalancaDeTeste())
