@@ -1610,6 +1610,7 @@ namespace PesoNet
                     carregaConfiguracoes();
                     tmrMostraPeso.Enabled = true;
                     lBlnConfig = false;
+                    DadosDePesagem();
                     eventArgs.Handled = true;
                 }
                 catch (Exception)

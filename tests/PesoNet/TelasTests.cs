@@ -113,6 +113,19 @@ namespace CalraVel.Tests.PesoNet
         }
 
         [Fact]
+        public void MetrologyPlateIsFilledAgainAfterTheSettingsScreen()
+        {
+            Ui.ComUmaBalanca((bal, ind, t) =>
+                {
+                    string max = t.lblMax.Text;
+                    Assert.EndsWith("= " + t.sdgBal.Max, max);
+                    Ui.QuandoAbrir<frmConfiguracao>(f => f.btnVoltar.PerformClick());
+                    Teclar(t, Keys.Control | Keys.Alt | Keys.C);
+                    Assert.Equal(max, t.lblMax.Text);
+                });
+        }
+
+        [Fact]
         public void ScaleListEditorAddsAScaleAndReopensOneWindowPerScale()
         {
             using (var bal = new BalancaDeTeste())
