@@ -26,6 +26,10 @@ namespace CalraVel
             {
                 return;
             }
+            // Math.Abs turns a negative setting into its positive value, so -1 picks network the
+            // same way 1 does. Any value other than 0 or 1 matches no case below, so lBlnRetorno
+            // stays false and the error box is shown.
+            lIntTipoCom1 = Math.Abs(modDeclara.oClsIni.GetInt("Config", "TipoComunicacao1", 0));
             // Loss-in-weight dosing uses its own control and returns before the normal scale
             // panels are touched.
             if (modDeclara.pTspTipoSubPesagem == modDeclara.TipoSubPesagem.DosagemPorPerdaDePeso)
@@ -70,10 +74,6 @@ namespace CalraVel
             chkExibirSomaBal.Checked = false;
 
             Indicador1 = modDeclara.oClsIni.GetInt("Config", "Indicador1", 0);
-            // Math.Abs turns a negative setting into its positive value, so -1 picks network the
-            // same way 1 does. Any value other than 0 or 1 matches no case below, so lBlnRetorno
-            // stays false and the error box is shown.
-            lIntTipoCom1 = Math.Abs(modDeclara.oClsIni.GetInt("Config", "TipoComunicacao1", 0));
 
             // CONECTAR BALANCA 1
             if (pRdBal[0].Conectado)

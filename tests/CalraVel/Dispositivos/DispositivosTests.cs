@@ -120,6 +120,17 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             cliente.Parar();
         }
 
+        [Fact]
+        public void DosagemPorPerdaDePeso_LeOIndicadorTcpDaBalanca1()
+        {
+            using (var p = new Partida(true, "TipoSubPesagem=9\r\n") { Roteiro = typeof(Esperar).AssemblyQualifiedName })
+            {
+                p.Executar();
+
+                Assert.True(p.Indicador.Conexoes > 0);
+            }
+        }
+
         public class Esperar : IRoteiro
         {
             public bool Passo(Form f, Dictionary<string, string> visto) => Esperou(visto, 4000);
