@@ -182,9 +182,9 @@ namespace Brivalio
             WT21_MODO_COMANDO,
             // Models named by CalraVel that have no frame layout here (they read nothing).
             BALANCA_CONTADORA_SO, BAL_ACUMULA, BAL_CONTDINAM, BAL_TCS, BAL_TRIEIXO, BAL_UIP500, Dinamico, Dosatron,
-            Ind_MasterTP, Ind_proceq, Ind_Spider, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
+            Ind_MasterTP, Ind_proceq, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
             // Names CalraVel uses for models above.
-            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520
+            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520, Ind_Spider = CalraVel
         }
 
         public enum TipoDeConexao

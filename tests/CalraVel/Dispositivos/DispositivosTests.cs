@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -134,6 +135,56 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         public class Esperar : IRoteiro
         {
             public bool Passo(Form f, Dictionary<string, string> visto) => Esperou(visto, 4000);
+        }
+
+        [Fact]
+        public void PesagemRemotaCliente_PlacaPedeAutorizacaoAoServidor_SemHardkeyNoServidorAvisa()
+        {
+            using (var p = new Partida(true) { Roteiro = typeof(ClienteRemoto).AssemblyQualifiedName })
+            {
+                // Scale 1 is the other station's weight server (model CalraVel), on the port of the stand-in.
+                File.WriteAllText(Partida.Ini, File.ReadAllText(Partida.Ini).Replace("Indicador1=0", "Indicador1=16"));
+                p.Indicador.Parar();
+                var visto = p.Executar().Visto;
+
+                Assert.Equal(WTServer.enAuthStatus.HardkeyNaoDetectada.ToString(), visto["servidor"]);
+                Assert.StartsWith("Hardkey não detectada no servidor", visto["aviso"]);
+            }
+        }
+
+        /// <summary>
+        /// Plays the other station: its WTServer fed as that station feeds it (its scale's frame in the program's own
+        /// encoder, no hardkey); the plate is typed until the station's notice tells the server's answer.
+        /// </summary>
+        public class ClienteRemoto : IRoteiro, IRespondeTelas
+        {
+            private WTServer oServidor;
+            private string lStrAviso = "";
+
+            public bool Responder(Form t)
+            {
+                if (t.GetType().Name != "frmPesagemRealizada") return false;
+                lStrAviso = ((Label)Operador.Membro(t, "lblMsg")).Text;
+                var fechar = (Button)Operador.Membro(t, "btnFechar");
+                if (fechar.Visible) t.BeginInvoke((MethodInvoker)fechar.PerformClick);
+                return true;
+            }
+
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                if (oServidor == null)
+                {
+                    oServidor = new WTServer { DadoParaEnviar = (string)f.GetType().GetMethod("formatoEnigma", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { 0 }) };
+                    oServidor.ComunicarTcpServer(((global::ClsIni.Ini)Declara("oClsIni")).GetInt("Config", "PortaTcp1", 0));
+                }
+                var placa = (Control)Operador.Membro(f, "dcmbPlaca");
+                if (placa.Text == "" && !Esperou(visto, 25000)) placa.Text = "REM1234";
+                visto["servidor"] = oServidor.AuthStatus(0).ToString();
+                visto["aviso"] = lStrAviso;
+                if (!lStrAviso.StartsWith("Hardkey") && !Esperou(visto, 25000)) return false;
+                oServidor.Desconectar();
+                return true;
+            }
         }
 
         [Fact]
