@@ -182,9 +182,9 @@ namespace Brivalio
             WT21_MODO_COMANDO,
             // Models named by CalraVel that have no frame layout here (they read nothing).
             BALANCA_CONTADORA_SO, BAL_ACUMULA, BAL_CONTDINAM, BAL_TCS, BAL_TRIEIXO, BAL_UIP500, Dinamico, Dosatron,
-            Ind_MasterTP, Ind_proceq, Ind_Spider, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
+            Ind_MasterTP, Ind_proceq, MicroPrint, Produtech, W12_Android, WTRw_BL4100,
             // Names CalraVel uses for models above.
-            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520
+            SEMINDICADOR = wtbalNenhum, BAL_CONTADORA = CONTADORA_520, Ind_Spider = CalraVel
         }
 
         public enum TipoDeConexao
@@ -1434,8 +1434,12 @@ namespace Brivalio
             }
             try
             {
-                dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
-                dados.Ponto = DeterminaPonto(newDado);
+                // An overload frame has no weight: the last one is kept.
+                if (lStrStatus != "OL")
+                {
+                    dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                    dados.Ponto = DeterminaPonto(newDado);
+                }
                 DeterminarStatus();
             }
             catch (Exception)
@@ -1752,9 +1756,13 @@ namespace Brivalio
                 // All fields are parsed before any status is set. One unreadable field rejects the
                 // whole frame, and the previous status is kept.
                 double OL = Convert.ToDouble(Strings.Left(lStrDado, 1));
-                dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                // OL in place of the weight (overload) keeps the last weight.
+                if (!newDado.Contains("OL"))
+                {
+                    dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                    dados.Ponto = DeterminaPonto(newDado);
+                }
                 dados.PesoBruto = Convert.ToDouble(oldDado.Replace(".", lStrSeparadorDecimal));
-                dados.Ponto = DeterminaPonto(newDado);
                 double olddado2 = Convert.ToDouble((olddado.Replace(".", lStrSeparadorDecimal)));
 
                 if (lStrDado.Contains("OL"))
@@ -2153,8 +2161,7 @@ namespace Brivalio
         }
 
         /// <summary>
-        /// The same bit field as Digitron, with a 6-character weight. The sign bit is decoded here
-        /// but not applied to the weight.
+        /// The same bit field as Digitron, with a 6-character weight.
         /// </summary>
         bool LerMuller(string lStrDado)
         {
@@ -2236,6 +2243,10 @@ namespace Brivalio
             try
             {
                 dados.Peso = Convert.ToDouble(newDado.Replace(".", lStrSeparadorDecimal));
+                if (Bit[3] != 0)
+                {
+                    dados.Peso = -dados.Peso;
+                }
                 dados.Ponto = DeterminaPonto(newDado);
                 DeterminarStatus();
             }
