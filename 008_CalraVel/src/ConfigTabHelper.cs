@@ -151,6 +151,10 @@ namespace CalraVel
 
                 oClsExibeErro.Acao = "Setando datasource datagridview";
 
+                // Mono binds a grid again when its handle is made (its tab first shown), dropping the
+                // columns the binding made and the rows: the handle is made before the binding.
+                IntPtr lHandle = lTab.Handle;
+
                 // Binding happens before filling so each added DataRow appears as a grid row at
                 // once and can be styled by index.
                 lTab.DataSource = oBindingSource;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +19,9 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
                 Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
                 Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                // Optional fields (first tab): the driver is no longer shown.
+                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 0;
+                Motorista(f).Cells["Visivel"].Value = false;
                 // Automatic export: on, to a file, with all the fields chosen.
                 AoAbrir = tela =>
                 {
@@ -44,6 +48,8 @@ namespace CalraVel.Tests.CalraVel.Telas
                 f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
                 Ver("relido transito", Tela.Campo<CheckBox>(f, "chkTransito").Checked.ToString());
                 Ver("relido placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
+                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 0;
+                Ver("relido motorista", Motorista(f).Cells["Visivel"].Value + " " + Tela.Campo<TextBox>(principal, "txtMotorista").Visible);
                 Tela.Fechar(f, "btnVoltar");
 
                 // The main window took the new settings: entering the registration screen is no longer logged.
@@ -53,6 +59,9 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Clicar(c, "btnVoltarTransportadora");
                 Ver("eventos novos", (Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Eventos")) - Convert.ToInt32(antes)).ToString());
             }
+
+            private static DataGridViewRow Motorista(Form f) => Tela.Campo<DataGridView>(f, "dgrdCamposOpcionais").Rows.Cast<DataGridViewRow>()
+                .Single(r => Programa.Texto("Motorista").Equals(r.Cells["TituloPadrao"].Value));
         }
 
         [Fact]
@@ -63,6 +72,8 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Igual("0", Convert.ToString(p.Escalar("SELECT EvTransito FROM Configuracao")), registro);
                 Tela.Igual("False", visto["relido transito"], registro);
                 Tela.Igual(visto["placa livre"], visto["relido placa livre"], registro);
+                Tela.Igual("0", Convert.ToString(p.Escalar("SELECT mostraMotorista FROM Configuracao")), registro);
+                Tela.Igual("False False", visto["relido motorista"], registro);
                 Tela.Igual("0", visto["eventos novos"], registro);
                 Assert.DoesNotContain("MessageBox: " + Programa.Texto("ErroAlterandoRegistro"), registro);
                 Assert.NotEqual("0", visto["campos exportados"]);
