@@ -549,16 +549,8 @@ namespace CalraVel
 					clsBkp objBKP = new clsBkp();
 					objBKP.LimparArquivos();
 					oClsExibeErro.Acao = "Adicionando arquivos de backup";
-					objBKP.AdicionarArquivo(modDeclara.PastaDb + "CalraVel.mdb");
-					objBKP.AdicionarArquivo(modDeclara.PastaTiquete + "TiqueteE.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaTiquete + "TiqueteP.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaTiquete + "TiqueteR.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaTiquete + "TiqueteS.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaEmail + "EmailE.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaEmail + "EmailP.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaEmail + "EmailR.txt");
-					objBKP.AdicionarArquivo(modDeclara.PastaEmail + "EmailS.txt");
-					objBKP.AdicionarArquivo(modDeclara.Pasta + "ini");
+					foreach (string lStrArquivo in ArquivosDoBackup())
+						objBKP.AdicionarArquivo(lStrArquivo);
 					oClsExibeErro.Acao = "Compactando arquivo de backup";
 					objBKP.compactar(modDeclara.PastaBk, My.MyApplication.Application.Info.Title);
 					objBKP = null;
@@ -566,6 +558,15 @@ namespace CalraVel
 					oClsExibeErro.ExibeErro(oError);
 				}
 			}
+		}
+
+		/// <summary>The files a backup holds: the database file, the ticket and e-mail templates and the INI.</summary>
+		internal static string[] ArquivosDoBackup()
+		{
+			return new string[] { modDeclara.PastaDb + "CalraVel.mdb",
+				modDeclara.PastaTiquete + "TiqueteE.txt", modDeclara.PastaTiquete + "TiqueteP.txt", modDeclara.PastaTiquete + "TiqueteR.txt", modDeclara.PastaTiquete + "TiqueteS.txt",
+				modDeclara.PastaEmail + "EmailE.txt", modDeclara.PastaEmail + "EmailP.txt", modDeclara.PastaEmail + "EmailR.txt", modDeclara.PastaEmail + "EmailS.txt",
+				modDeclara.pStrArquivoIni };
 		}
 
 		private void IdentificarBal(int index)

@@ -163,7 +163,11 @@ namespace CalraVel
 
 		private void btnBkp_Click()
 		{
-			new clsBkp().Configurar(My.MyApplication.Application.Info.Title);
+			// The backup made here takes the files of the program's own backup that exist (with MySQL there is no .mdb).
+			clsBkp objBKP = new clsBkp();
+			foreach (string lStrArquivo in FrmPrincipal.ArquivosDoBackup())
+				if (File.Exists(lStrArquivo)) objBKP.AdicionarArquivo(lStrArquivo);
+			objBKP.Configurar(My.MyApplication.Application.Info.Title);
 		}
 
 		private void btnExpAuto_Click()

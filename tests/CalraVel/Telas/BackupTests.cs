@@ -2,15 +2,15 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
     /// <summary>
-    /// The backup: files added as FrmPrincipal.fazerBackup adds them, the settings screen (weekly, Sunday) and its
-    /// "backup now", which zips them through jzip.dll into the chosen folder and sets the next backup date.
+    /// The backup from Configuração → Backup: the settings screen (weekly, Sunday) and its "backup now", which zips
+    /// the files of the program's own backup that exist (here the INI) through jzip.dll into the chosen folder and
+    /// sets the next backup date.
     /// </summary>
     [Collection("CalraVel start")]
     public class BackupTests
@@ -21,17 +21,7 @@ namespace CalraVel.Tests.CalraVel.Telas
         {
             protected override void Rodar(Form principal)
             {
-                string pasta = Pasta(Banco);
-                Directory.CreateDirectory(pasta);
-                string tiquete = Path.Combine(pasta, "TiqueteE.txt");
-                File.WriteAllText(tiquete, "Tíquete de entrada");
-                var asm = principal.GetType().Assembly;
-                Type tipo = asm.GetType("CalraVel.clsBkp", true);
-                object bk = Activator.CreateInstance(tipo, true);
-                string ini = (string)asm.GetType("CalraVel.modDeclara").GetField("pStrArquivoIni").GetValue(null);
-                foreach (string arquivo in new[] { ini, tiquete })
-                    tipo.GetMethod("AdicionarArquivo").Invoke(bk, new object[] { arquivo });
-
+                Directory.CreateDirectory(Pasta(Banco));
                 AoAbrir = tela =>
                 {
                     switch (tela.GetType().Name)
@@ -39,6 +29,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                         case "frmBkpConfig":
                             try
                             {
+                                Tela.Campo<TextBox>(tela, "txtPath").Text = Pasta(Banco);
                                 var frequencia = Tela.Campo<ComboBox>(tela, "cmbFrequencia");
                                 frequencia.SelectedIndex = 1;
                                 Operador.Evento(frequencia, "OnSelectionChangeCommitted");
@@ -56,12 +47,13 @@ namespace CalraVel.Tests.CalraVel.Telas
                             return;
                     }
                 };
-                tipo.GetMethod("exibeConfiguracao").Invoke(bk, new object[] { pasta, "CalraVel" });
+                Form f = Tela.Abrir(principal, "btnConfiguracao", "frmConfiguracao");
+                Tela.Clicar(f, "btnBkp");
                 AoAbrir = null;
-                object oIni = asm.GetType("CalraVel.modDeclara").GetField("oClsIni").GetValue(null);
+                Tela.Fechar(f, "btnVoltar");
+                object oIni = principal.GetType().Assembly.GetType("CalraVel.modDeclara").GetField("oClsIni").GetValue(null);
                 Ver("proximo", (string)oIni.GetType().GetMethod("ReadINI", new[] { typeof(string), typeof(string), typeof(string) })
                     .Invoke(oIni, new object[] { "Backup", "ProximoBackup", "" }));
-                Ver("ini", Path.GetFileName(ini.Replace('\\', '/')));
             }
         }
 
@@ -77,9 +69,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 string zip = Directory.GetFiles(Pasta(p.Banco), "Backup_CalraVel_*.zip").Single();
                 using (var z = ZipFile.OpenRead(zip))
                 {
-                    Tela.Igual(visto["ini"] + ",TiqueteE.txt", string.Join(",", z.Entries.Select(e => e.FullName)), registro);
-                    using (var r = new StreamReader(z.GetEntry("TiqueteE.txt").Open()))
-                        Assert.Equal("Tíquete de entrada", r.ReadToEnd());
+                    Assert.Contains(Path.GetFileName(Partida.Ini), z.Entries.Select(e => e.FullName));
                 }
             }, Pasta);
         }
