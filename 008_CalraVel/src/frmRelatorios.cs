@@ -535,6 +535,8 @@ namespace CalraVel
                     // The field list is reloaded from ConfigRel on every export. This way the
                     // sub-weighing columns that type 7 appends below do not pile up across runs.
                     modDeclara.oCamposEmUso = modDeclara.ListaCamposRel("SELECT cr.* FROM ConfigRel cr ORDER BY indice");
+                    // No columns chosen yet (a new database): every field of the report's reference list.
+                    if (modDeclara.oCamposEmUso.Count == 0) modDeclara.oCamposEmUso = modDeclara.CamposRelReferencia();
                     lWs = lWb.Worksheets.Add(Strings.Pesagens);
 
                     if (intTipo == 1)

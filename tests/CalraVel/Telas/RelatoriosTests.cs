@@ -32,17 +32,8 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Ver("pesagens", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "Placa") + "=" + Tela.Propriedade(l, "TotalLiq"))));
                 janela.Close();
 
-                // Spreadsheet: the columns are chosen first (all of them, saved), then the save dialog is answered in
-                // the folder the settings name.
-                AoAbrir = tela =>
-                {
-                    if (tela.GetType().Name != "frmConfigRel") return;
-                    Tela.Clicar(tela, "btnAdicionarTodos");
-                    Tela.Clicar(tela, "btnSalvar");
-                    if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
-                };
-                Tela.Clicar(f, "btnConfigRel");
-                Ver("colunas", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigRel")));
+                // Spreadsheet with no columns chosen yet (a new database): the save dialog is answered in the folder
+                // the settings name. Then the columns are chosen (all of them, saved).
                 Directory.CreateDirectory(Planilhas(Banco));
                 CalraVelIni(Planilhas(Banco));
                 AoAbrir = tela =>
@@ -52,6 +43,15 @@ namespace CalraVel.Tests.CalraVel.Telas
                     Todos(tela).OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel && b.Visible && b.Text.Length > 0 && !b.Text.Contains("Help")).PerformClick();
                 };
                 Tela.Clicar(f, "btnExcell");
+                AoAbrir = tela =>
+                {
+                    if (tela.GetType().Name != "frmConfigRel") return;
+                    Tela.Clicar(tela, "btnAdicionarTodos");
+                    Tela.Clicar(tela, "btnSalvar");
+                    if (!tela.IsDisposed && tela.Visible) Tela.Clicar(tela, "btnVoltar");
+                };
+                Tela.Clicar(f, "btnConfigRel");
+                Ver("colunas", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigRel")));
                 AoAbrir = null;
 
                 // Totals (tab 1).
@@ -101,6 +101,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 using (var x = new ExcelPackage(new FileInfo(arquivo)))
                 {
                     var textos = x.Workbook.Worksheets.First().Cells.Select(c => Convert.ToString(c.Value)).ToList();
+                    Assert.Contains(Programa.Texto("Tiquete"), textos);
                     Assert.Contains("AAA1111", textos);
                     Assert.Contains("BBB2222", textos);
                 }
