@@ -19,9 +19,6 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Campo<CheckBox>(f, "chkTransito").Checked = false;
                 Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked = !Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked;
                 Ver("placa livre", Tela.Campo<CheckBox>(f, "chkPlacaLivre").Checked.ToString());
-                // Optional fields (first tab): the driver is no longer shown.
-                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 0;
-                Motorista(f).Cells["Visivel"].Value = false;
                 // Automatic export: on, to a file, with all the fields chosen.
                 AoAbrir = tela =>
                 {
@@ -48,6 +45,9 @@ namespace CalraVel.Tests.CalraVel.Telas
                 // Config pesagem: four-stage weighing ticked, OK (the screen must take Salvar after it).
                 Tela.Clicar(f, "btnConfigPesagem");
                 AoAbrir = null;
+                // Optional fields (first tab): the driver is no longer shown.
+                Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 0;
+                Motorista(f).Cells["Visivel"].Value = false;
                 Ver("campos exportados", Convert.ToString(Escalar("SELECT COUNT(*) FROM ConfigAutoExp")));
                 Tela.Fechar(f, "btnSalvar");
 
