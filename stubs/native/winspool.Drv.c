@@ -10,8 +10,9 @@
 int OpenPrinterA(const char *pPrinterName, void **phPrinter, void *pDefault)
 {
     (void)pDefault;
-    *phPrinter = pPrinterName && *pPrinterName ? fopen(pPrinterName, "ab") : NULL;
+    *phPrinter = NULL;
     if (!pPrinterName || !*pPrinterName) errno = ERROR_INVALID_PRINTER_NAME;
+    else *phPrinter = fopen(pPrinterName, "ab");
     return *phPrinter != NULL;
 }
 
