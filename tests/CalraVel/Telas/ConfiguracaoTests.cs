@@ -1,12 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 14: the configuration screen (and its automatic-export and weighing dialogs) saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    /// <summary>Main-window job 14: the configuration screen (and its automatic-export, weighing and OCR dialogs) saves to the database and the INI, reads it back, and the main window applies it.</summary>
     [Collection("CalraVel start")]
     public class ConfiguracaoTests
     {
@@ -39,11 +40,17 @@ namespace CalraVel.Tests.CalraVel.Telas
                             Tela.Campo<CheckBox>(tela, "chkPesagemQuatroEtapas").Checked = true;
                             Tela.Clicar(tela, "btnOk");
                             return;
+                        case "frmConfigOcr":
+                            // Closed with its title-bar X: the close request the window manager sends.
+                            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(tela, new object[] { Message.Create(tela.Handle, 0x10, IntPtr.Zero, IntPtr.Zero) });
+                            return;
                     }
                 };
                 Tela.Clicar(f, "btnExpAuto");
-                // Config pesagem: four-stage weighing ticked, OK (the screen must take Salvar after it).
+                // Config pesagem: four-stage weighing ticked, OK; OCR closed with its X (the screen must take Salvar after them).
                 Tela.Clicar(f, "btnConfigPesagem");
+                Tela.Clicar(f, "btnOcr");
                 AoAbrir = null;
                 // Optional fields (first tab): the driver is no longer shown.
                 Tela.Campo<TabControl>(f, "SSTab1").SelectedIndex = 0;
