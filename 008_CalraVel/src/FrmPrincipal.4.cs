@@ -487,7 +487,7 @@ namespace CalraVel
                 mdlDados.rscmdPesagens.AddColValComoStr("status", 18.ToString());
                 mdlDados.rscmdPesagens.AddColValComoNum("status_trans", "0");
 
-                mdlDados.rscmdPesagens.AddColValComoStr("data_saida_emp", modDeclara.DataSaida.ToString());
+                mdlDados.rscmdPesagens.AddColValDate("data_saida_emp", modDeclara.DataSaida);
                 mdlDados.rscmdPesagens.AddColValComoStr("PLACA", modDeclara.Placa);
                 if (string.IsNullOrEmpty(lStrCodAcesso)) lStrCodAcesso = modDeclara.Placa;
                 mdlDados.rscmdPesagens.AddColValComoStr("cod_acesso", lStrCodAcesso);
@@ -500,7 +500,7 @@ namespace CalraVel
                 mdlDados.rscmdPesagens.AddColValComoStr("IDENTIFICACAOP", IdentificacaoP);
                 mdlDados.rscmdPesagens.AddColValComoStr("BALP", BalP);
 
-                mdlDados.rscmdPesagens.AddColValComoStr("DATA", modDeclara.DataEntrada.ToString());
+                mdlDados.rscmdPesagens.AddColValDate("DATA", modDeclara.DataEntrada);
                 mdlDados.rscmdPesagens.AddColValComoStr("CODUSUARIOI", CodUsuarioI);
                 mdlDados.rscmdPesagens.AddColValComoStr("IDENTIFICACAOE", IdentificacaoE);
                 mdlDados.rscmdPesagens.AddColValComoStr("BALE", BalE);
@@ -521,7 +521,7 @@ namespace CalraVel
                         mdlDados.rscmdPesagens.AddColValComoNum("CodTipoCaminhaoE", lIntCodTipoCaminhao.ToString());
                 }
 
-                mdlDados.rscmdPesagens.AddColValComoStr("DATAF", modDeclara.DataSaida.ToString());
+                mdlDados.rscmdPesagens.AddColValDate("DATAF", modDeclara.DataSaida);
                 mdlDados.rscmdPesagens.AddColValComoStr("CODUSUARIOF", CodUsuarioF);
 
                 mdlDados.rscmdPesagens.AddColValComoStr("IDENTIFICACAOS", IdentificacaoS);
@@ -575,7 +575,7 @@ namespace CalraVel
             mdlDados.rscmdPesagens.ClearCampoEValor();
             mdlDados.rscmdPesagens.AddColValComoStr("status", 18.ToString());
             mdlDados.rscmdPesagens.AddColValComoNum("status_trans", "0");
-            mdlDados.rscmdPesagens.AddColValComoStr("data_saida_emp", modDeclara.DataSaida.ToString());
+            mdlDados.rscmdPesagens.AddColValDate("data_saida_emp", modDeclara.DataSaida);
 
             // The exit truck type follows the same rule as in RegistrarPesagem. Otherwise the
             // plain type code is saved when it is 1 or more.
@@ -590,7 +590,7 @@ namespace CalraVel
                     mdlDados.rscmdPesagens.AddColValComoNum("CodTipoCaminhaoS", lIntCodTipoCaminhao.ToString());
             }
 
-            mdlDados.rscmdPesagens.AddColValComoStr("DATAF", modDeclara.DataSaida.ToString());
+            mdlDados.rscmdPesagens.AddColValDate("DATAF", modDeclara.DataSaida);
             mdlDados.rscmdPesagens.AddColValComoStr("CODUSUARIOF", CodUsuarioF);
 
             mdlDados.rscmdPesagens.AddColValComoStr("IDENTIFICACAOS", IdentificacaoS);

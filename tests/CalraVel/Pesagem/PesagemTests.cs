@@ -93,16 +93,19 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         [Fact]
-        public void QuatroEtapas_CavaloDigitado_CarretaNuncaPesadaAceita_EntradaRegistrada()
+        public void QuatroEtapas_CavaloComCarreta_CavaloSaiSo_VoltaSo_SaiComACarreta_CadaEtapaComSuasDatas()
         {
             using (var p = new Partida(comBanco: true))
             using (var impressora = new Impressora())
             {
-                Pesar(p, impressora, typeof(EntradaCavaloECarreta), null, "UPDATE Configuracao SET PesagemQuatroEtapas = 1, PesarPeloCadastro = 1",
+                Pesar(p, impressora, typeof(QuatroEtapasCavaloECarreta), null, "UPDATE Configuracao SET PesagemQuatroEtapas = 1, PesarPeloCadastro = 1",
                       "INSERT INTO PlacasRegistradas (placa, tipo_transporte, cod_acesso) VALUES ('CAV1234', 1, 'CAV1234'), ('CAR1234', 2, 'CAR1234')");
 
-                // Entry of the tractor with its trailer (status 19).
-                Assert.Equal("CAV1234:CAR1234:19", Convert.ToString(p.Escalar("SELECT CONCAT(placa, ':', carreta, ':', status) FROM Pesagens")));
+                // The trailer's row (entered with the tractor, left with it: 21), the tractor's exit alone (18, inserted at
+                // the second stage), its entry alone (37, made an exit, 18, at the fourth); each with its dates.
+                Assert.Equal("1:21:1 2:18:1 3:18:1", Convert.ToString(p.Escalar(
+                    "SELECT GROUP_CONCAT(CONCAT_WS(':', tiquete, status, data IS NOT NULL AND (status = 21 OR (dataf IS NOT NULL AND data_saida_emp IS NOT NULL))) " +
+                    "ORDER BY tiquete SEPARATOR ' ') FROM Pesagens")));
             }
         }
 
@@ -400,11 +403,17 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
     }
 
-    /// <summary>The tractor's plate typed, then the trailer's (looked up as it is typed), weighed.</summary>
-    public sealed class EntradaCavaloECarreta : RoteiroDePesagem
+    /// <summary>
+    /// The tractor's plate typed, then the trailer's (looked up as it is typed), weighed; the tractor weighed leaving alone,
+    /// then coming back alone; then leaving with the trailer typed.
+    /// </summary>
+    public sealed class QuatroEtapasCavaloECarreta : RoteiroDePesagem
     {
         protected override Func<Form, bool>[] Passos() => new[]
         {
+            Placa("CAV1234"), Digitar("txtCarreta", "CAR1234"), Clicar("btnPesar"), Limpa,
+            Placa("CAV1234"), Clicar("btnPesar"), Limpa,
+            Placa("CAV1234"), Clicar("btnPesar"), Limpa,
             Placa("CAV1234"), Digitar("txtCarreta", "CAR1234"), Clicar("btnPesar"), Limpa
         };
     }
