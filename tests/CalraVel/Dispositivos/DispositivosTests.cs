@@ -169,7 +169,9 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
             public bool Responder(Form t)
             {
                 if (t.GetType().Name != "frmPesagemRealizada") return false;
-                lStrAviso = ((Label)Operador.Membro(t, "lblMsg")).Text;
+                var msg = (Label)Operador.Membro(t, "lblMsg");
+                // The notice's window holds its whole text (as the label measures it): else it is told cut.
+                lStrAviso = msg.PreferredWidth <= msg.Width && msg.PreferredHeight <= msg.Height && t.ClientRectangle.Contains(msg.Bounds) ? msg.Text : "cut: " + msg.Text;
                 var fechar = (Button)Operador.Membro(t, "btnFechar");
                 if (fechar.Visible) t.BeginInvoke((MethodInvoker)fechar.PerformClick);
                 return true;
