@@ -31,7 +31,7 @@ namespace CalraVel
                 new CampoOpcional("nomeTransp", "mostraTransp", "obrigaTransp", Strings.Transportadora, false, true, true),
                 new CampoOpcional("nomeEmpresa", "mostraEmpresa", "obrigaEmpresa", Strings.Empresa, false, true, true),
                 new CampoOpcional("nomeProduto", "mostraProduto", "obrigaProduto", Strings.Produto, false, true, true),
-                new CampoOpcional("nomesetor", "mostrasetor", null, Strings.Setor, false, true, false),
+                new CampoOpcional("nomesetor", "mostrasetor", "setorObr", Strings.Setor, false, true, true),
                 new CampoOpcional("nomeNFiscal", "mostraNFiscal", "obrigaNFiscal", Strings.NotaFiscal, false, true, true),
                 new CampoOpcional("nomePesoInf", "mostraPesoinf", "obrigaPesoinf", Strings.PesoInformado, false, true, true),
                 new CampoOpcional("nomeTara", "mostraTara", "obrigaTara", Strings.Tara, false, false, false),

@@ -110,6 +110,18 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
 
         [Fact]
+        public void CamposOpcionais_NenhumObrigatorioNaConfiguracao_SetorGuardado_PesagemSemSetorAceita()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(NenhumCampoObrigatorio));
+
+                Assert.Equal("0 1", Convert.ToString(p.Escalar("SELECT CONCAT(c.setorObr, ' ', COUNT(p.tiquete)) FROM Configuracao c, Pesagens p WHERE p.placa = 'SET1234'")));
+            }
+        }
+
+        [Fact]
         public void NotasFiscais_NaEntradaPelaTelaDeNotas_EIncluidaDepoisNoTiquete()
         {
             using (var p = new Partida(comBanco: true))
@@ -188,8 +200,9 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                        "impentrada=1", "impsaida=1", "impsimples=1", "imppre=1", "impconferencia=1");
             p.Roteiro = roteiro.AssemblyQualifiedName;
             var op = p.Executar();
+            // The configuration screen tells, for each printer on Windows, that this machine has none installed.
             Assert.Equal(pergunta == null ? new string[0] : new[] { "MessageBox: " + pergunta },
-                         op.Registro.Where(t => t.StartsWith("MessageBox")).Skip(1));
+                         op.Registro.Where(t => t.StartsWith("MessageBox") && t != "MessageBox: " + Programa.Texto("NaoHaImpressoraInstalada")).Skip(1));
             return op;
         }
 
@@ -416,6 +429,25 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Placa("CAV1234"), Clicar("btnPesar"), Limpa,
             Placa("CAV1234"), Digitar("txtCarreta", "CAR1234"), Clicar("btnPesar"), Limpa
         };
+    }
+
+    /// <summary>On the configuration screen's optional fields no field is required (Salvar); then only the plate typed, weighed.</summary>
+    public sealed class NenhumCampoObrigatorio : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Clicar("btnConfiguracao"), f => !Application.OpenForms.Cast<Form>().Any(t => t.Name == "frmConfiguracao" && t.Visible),
+            Placa("SET1234"), Clicar("btnPesar"), Limpa
+        };
+
+        public override bool Responder(Form f)
+        {
+            if (f.GetType().Name != "frmConfiguracao") return false;
+            ((TabControl)Campo(f, "SSTab1")).SelectedIndex = 0;
+            foreach (DataGridViewRow r in ((DataGridView)Campo(f, "dgrdCamposOpcionais")).Rows) r.Cells["Obrigatorio"].Value = false;
+            Clicar("btnSalvar")(f);
+            return true;
+        }
     }
 
     public sealed class EntradaComFatorDePerda : RoteiroDePesagem
