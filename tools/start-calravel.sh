@@ -2,29 +2,18 @@
 # Starts 008_CalraVel here: MariaDB (tools/mariadb.sh), the indicator stand-in stubs/IndicatorSim (a WT21 on
 # 127.0.0.1:${CALRAVEL_PORTA_INDICADOR:-4001}), and the program under X ($DISPLAY) or, without one, under Xvfb,
 # with MONO_IOMAP=all (the program builds its paths with backslashes).
-# The data folder (CommonApplicationData\CalraVel\CalraVel, /usr/share/CalraVel/CalraVel under Mono) gets a first
-# CalraVel.ini for this machine when it has none: the language and scale 1 on the indicator stand-in. The
+# The data folder is prepared by tools/instalar-calravel.sh (first CalraVel.ini, templates, backup folder). The
 # database keys are what the data-store screen writes: the program opens it when it cannot connect
 # (choose MySQL; server 127.0.0.1, user calravel, password calravel, any database name: it is created).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 PORTA=${CALRAVEL_PORTA_INDICADOR:-4001}
-PASTA=/usr/share/CalraVel/CalraVel
 
 bash tools/mariadb.sh >/dev/null
 dotnet build 008_CalraVel/CalraVel.csproj -nologo -v q >/dev/null
 dotnet build stubs/IndicatorSim/IndicatorSim.csproj -nologo -v q >/dev/null
 
-mkdir -p "$PASTA"
-if [ ! -f "$PASTA/CalraVel.ini" ]; then
-  printf '[Config]\r\nLanguage=pt\r\nTipoComunicacao1=1\r\nIP1=127.0.0.1\r\nPortaTcp1=%s\r\nIndicador1=0\r\n' "$PORTA" > "$PASTA/CalraVel.ini"
-fi
-
-# The ticket and e-mail templates the program prints and sends (an installer's part): copied once, edits kept.
-for MODELOS in Tiquete Email; do
-  mkdir -p "$PASTA/$MODELOS"
-  cp -n "008_CalraVel/bin/Debug/net48/$MODELOS/"*.txt "$PASTA/$MODELOS/"
-done
+bash tools/instalar-calravel.sh "$PORTA"
 
 mono stubs/IndicatorSim/bin/Debug/net48/IndicatorSim.exe WT21 "$PORTA" 1250 >/dev/null &
 SIM=$!

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -8,20 +9,20 @@ using Xunit;
 namespace CalraVel.Tests.CalraVel.Telas
 {
     /// <summary>
-    /// The backup from Configuração → Backup: the settings screen (weekly, Sunday) and its "backup now", which zips
-    /// the files of the program's own backup that exist (here the INI) through jzip.dll into the chosen folder and
-    /// sets the next backup date.
+    /// The backup from Configuração → Backup on a station installed as tools/instalar-calravel.sh installs it: the
+    /// settings screen (weekly, Sunday) and its "backup now", which zips the files of the program's own backup that exist
+    /// (here the INI) through jzip.dll into the folder it proposes (the database folder's Backup) and sets the next
+    /// backup date.
     /// </summary>
     [Collection("CalraVel start")]
     public class BackupTests
     {
-        private static string Pasta(string banco) => Path.Combine(Path.GetTempPath(), banco + "-bk") + "/";
+        private static readonly string[] Instalados = { "DB", "Tiquete", "Email" };
 
         public sealed class Roteiro : RoteiroDeTela
         {
             protected override void Rodar(Form principal)
             {
-                Directory.CreateDirectory(Pasta(Banco));
                 AoAbrir = tela =>
                 {
                     switch (tela.GetType().Name)
@@ -29,7 +30,6 @@ namespace CalraVel.Tests.CalraVel.Telas
                         case "frmBkpConfig":
                             try
                             {
-                                Tela.Campo<TextBox>(tela, "txtPath").Text = Pasta(Banco);
                                 var frequencia = Tela.Campo<ComboBox>(tela, "cmbFrequencia");
                                 frequencia.SelectedIndex = 1;
                                 Operador.Evento(frequencia, "OnSelectionChangeCommitted");
@@ -58,20 +58,31 @@ namespace CalraVel.Tests.CalraVel.Telas
         }
 
         [Fact]
-        public void Semanal_Domingo_BackupAgoraZipaOsArquivos()
+        public void Semanal_Domingo_BackupAgoraZipaOsArquivosNaPastaProposta()
         {
-            Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
+            // The installer's folders this test adds to the data folder go after it.
+            var novos = Instalados.Select(d => Path.Combine(Partida.Pasta, d)).Where(d => !Directory.Exists(d)).ToArray();
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "tools/instalar-calravel.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            try
             {
-                // The next backup is the coming Sunday (the day chosen is stored 1-based).
-                DateTime proximo = DateTime.Parse(visto["proximo"]);
-                Tela.Igual(DayOfWeek.Sunday.ToString(), proximo.DayOfWeek.ToString(), registro);
-                Assert.InRange((proximo - DateTime.Today).TotalDays, 1, 7);
-                string zip = Directory.GetFiles(Pasta(p.Banco), "Backup_CalraVel_*.zip").Single();
-                using (var z = ZipFile.OpenRead(zip))
+                Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
                 {
-                    Assert.Contains(Path.GetFileName(Partida.Ini), z.Entries.Select(e => e.FullName));
-                }
-            }, Pasta);
+                    // The next backup is the coming Sunday (the day chosen is stored 1-based).
+                    DateTime proximo = DateTime.Parse(visto["proximo"]);
+                    Tela.Igual(DayOfWeek.Sunday.ToString(), proximo.DayOfWeek.ToString(), registro);
+                    Assert.InRange((proximo - DateTime.Today).TotalDays, 1, 7);
+                    string zip = Directory.GetFiles(Path.Combine(Partida.Pasta, "DB", "Backup"), "Backup_CalraVel_*.zip").Single();
+                    using (var z = ZipFile.OpenRead(zip))
+                    {
+                        Assert.Contains(Path.GetFileName(Partida.Ini), z.Entries.Select(e => e.FullName));
+                    }
+                }, antes: () => Process.Start("bash", Path.Combine(raiz, "tools/instalar-calravel.sh")).WaitForExit());
+            }
+            finally
+            {
+                foreach (string d in novos.Where(Directory.Exists)) Directory.Delete(d, true);
+            }
         }
     }
 }

@@ -44,13 +44,16 @@ namespace CalraVel.Tests.CalraVel.Telas
         /// <summary>
         /// Starts the program (first user, main window), runs the script at the main window, then checks what it saw
         /// (values noted, screens, the database); the folder pasta names for the test's database is removed after.
+        /// antes runs once the INI is written, before the program starts.
         /// </summary>
-        public static void Executar(Type roteiro, Action<Partida, Dictionary<string, string>, string> verificar, Func<string, string> pasta = null)
+        public static void Executar(Type roteiro, Action<Partida, Dictionary<string, string>, string> verificar, Func<string, string> pasta = null,
+                                    Action antes = null)
         {
             using (var p = new Partida(comBanco: true) { Roteiro = roteiro.AssemblyQualifiedName })
             {
                 try
                 {
+                    antes?.Invoke();
                     var op = p.Executar();
                     string registro = string.Join(" | ", op.Registro);
                     if (registro.Contains("roteiro failed")) throw new XunitException(registro);
