@@ -806,6 +806,11 @@ namespace PesoNet
 
 		private void Ocultar()
 		{
+			// Not opened through exibir (hidden by Opacity only, which X draws without a compositing manager): its scales are open.
+			if (this.Opacity == 0)
+			{
+				return;
+			}
 			if (lBlnHouveAlteracao)
 			{
 				DigitalScaleNet.Funcoes funcoes = new DigitalScaleNet.Funcoes();

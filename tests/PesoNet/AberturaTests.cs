@@ -30,6 +30,10 @@ namespace CalraVel.Tests.PesoNet
                     var telas = (frmPesoNet[])Ui.Campo(ind, "lOFrmPesoNet");
                     Assert.True(Ui.Esperar(() => telas.Single().lblPeso.Text == 12.34.ToString("0.00")));
                     Assert.Equal("es", telas.Single().sdgBal.Idioma);
+
+                    // The list editor stays on screen where no compositing manager hides it (Opacity = 0): its Voltar keeps the scales.
+                    ind.btnVoltar.PerformClick();
+                    Assert.Same(telas, Ui.Campo(ind, "lOFrmPesoNet"));
                 });
         }
     }
