@@ -818,6 +818,11 @@ namespace PesoNet
 			}
 			lBlnHouveAlteracao = false;
 			this.Opacity = 0;
+			// Back to the first column: Mono paints the unbound grid from the column it was scrolled to.
+			if (dtgCadastro.CurrentRow != null)
+			{
+				dtgCadastro.CurrentCell = dtgCadastro.CurrentRow.Cells[0];
+			}
 			dtgCadastro.DataSource = null;
 			abrirIndicadores();
 		}

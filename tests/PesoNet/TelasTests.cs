@@ -148,6 +148,8 @@ namespace CalraVel.Tests.PesoNet
                     ind.txtNome.Text = "Outra";
                     ind.btnAdicionar.PerformClick();
                     Assert.True(Ui.Mensagens.Count == 1, string.Join("\n##\n", Ui.Mensagens));
+                    // Picked by its name, as a click does: the grid, narrower than its columns, scrolls right.
+                    ind.dtgCadastro.CurrentCell = ind.dtgCadastro[1, 1];
                     ind.btnVoltar.PerformClick();
 
                     var novas = (frmPesoNet[])Ui.Campo(ind, "lOFrmPesoNet");
