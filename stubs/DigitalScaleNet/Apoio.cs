@@ -102,7 +102,10 @@ namespace DigitalScaleNet
             using (var bmp = new Bitmap(Math.Max(1, aForm.Width), Math.Max(1, aForm.Height)))
             using (var fs = File.Create(arquivo))
             {
-                aForm.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                // As it is on screen, where the screen shows it: under Mono DrawToBitmap paints the form's background only.
+                Rectangle tela = Rectangle.Intersect(aForm.Bounds, Screen.FromControl(aForm).Bounds);
+                using (Graphics g = Graphics.FromImage(bmp))
+                    g.CopyFromScreen(tela.Location, new Point(tela.X - aForm.Left, tela.Y - aForm.Top), tela.Size);
                 // Through a stream: the file opens as the log names it (libgdiplus does not map a path's backslashes).
                 bmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
             }

@@ -104,11 +104,16 @@ namespace CalraVel.Tests.PesoNet
         {
             Ui.ComUmaBalanca((bal, ind, t) =>
                 {
-                    Ui.QuandoAbrir<frmConfiguracao>(f => f.btnSalvar.PerformClick());
+                    // Salvar once the screen is drawn, as a person sees it.
+                    Ui.QuandoAbrir<frmConfiguracao>(f => { Ui.Esperar(() => false, 1000); f.btnSalvar.PerformClick(); });
                     Teclar(t, Keys.Control | Keys.Alt | Keys.C);
                     string imagem = File.ReadAllLines(Ui.Pasta + "Eventos_0.log").Last().Split('\t')[3];
                     Assert.StartsWith(Ui.Pasta, imagem);
                     Assert.True(File.Exists(imagem), imagem);
+                    // The window as it was on screen (the part the screen shows), its controls too: more than one colour.
+                    using (var fs = File.OpenRead(imagem))
+                    using (var bmp = new System.Drawing.Bitmap(fs))
+                        Assert.True(Enumerable.Range(0, bmp.Width * bmp.Height).Select(i => bmp.GetPixel(i % bmp.Width, i / bmp.Width)).Where(c => c.A == 255).Distinct().Skip(1).Any());
                 });
         }
 
