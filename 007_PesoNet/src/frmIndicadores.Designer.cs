@@ -806,6 +806,11 @@ namespace PesoNet
 
 		private void Ocultar()
 		{
+			// Not opened through exibir (hidden by Opacity only, which X draws without a compositing manager): its scales are open.
+			if (this.Opacity == 0)
+			{
+				return;
+			}
 			if (lBlnHouveAlteracao)
 			{
 				DigitalScaleNet.Funcoes funcoes = new DigitalScaleNet.Funcoes();
@@ -813,6 +818,11 @@ namespace PesoNet
 			}
 			lBlnHouveAlteracao = false;
 			this.Opacity = 0;
+			// Back to the first column: Mono paints the unbound grid from the column it was scrolled to.
+			if (dtgCadastro.CurrentRow != null)
+			{
+				dtgCadastro.CurrentCell = dtgCadastro.CurrentRow.Cells[0];
+			}
 			dtgCadastro.DataSource = null;
 			abrirIndicadores();
 		}
