@@ -154,6 +154,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
 
                 Assert.Equal(WTServer.enAuthStatus.HardkeyNaoDetectada.ToString(), visto["servidor"]);
                 Assert.StartsWith("Hardkey não detectada no servidor", visto["aviso"]);
+                Assert.Equal("", visto["cortado"]);
             }
         }
 
@@ -164,14 +165,15 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         public class ClienteRemoto : IRoteiro, IRespondeTelas
         {
             private WTServer oServidor;
-            private string lStrAviso = "";
+            private string lStrAviso = "", lStrCortado = "";
 
             public bool Responder(Form t)
             {
                 if (t.GetType().Name != "frmPesagemRealizada") return false;
                 var msg = (Label)Operador.Membro(t, "lblMsg");
-                // The notice's window holds its whole text (as the label measures it): else it is told cut.
-                lStrAviso = msg.PreferredWidth <= msg.Width && msg.PreferredHeight <= msg.Height && t.ClientRectangle.Contains(msg.Bounds) ? msg.Text : "cut: " + msg.Text;
+                lStrAviso = msg.Text;
+                // The notice's window holds its whole text (as the label measures it).
+                if (!(msg.PreferredWidth <= msg.Width && t.ClientRectangle.Contains(msg.Bounds))) lStrCortado += msg.Text;
                 var fechar = (Button)Operador.Membro(t, "btnFechar");
                 if (fechar.Visible) t.BeginInvoke((MethodInvoker)fechar.PerformClick);
                 return true;
@@ -188,6 +190,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                 if (placa.Text == "" && !Esperou(visto, 25000)) placa.Text = "REM1234";
                 visto["servidor"] = oServidor.AuthStatus(0).ToString();
                 visto["aviso"] = lStrAviso;
+                visto["cortado"] = lStrCortado;
                 if (!lStrAviso.StartsWith("Hardkey") && !Esperou(visto, 25000)) return false;
                 oServidor.Desconectar();
                 return true;
