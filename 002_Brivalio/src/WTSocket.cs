@@ -292,13 +292,14 @@ namespace Brivalio
             try
             {
                 oSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                oSocket.BeginConnect(aStrIp, aIntPorta, new AsyncCallback(connectCallBack), oSocket);
-                // Set only after BeginConnect returns, so a synchronous failure, such as an
-                // invalid address, leaves the state closed.
+                // Set before BeginConnect, whose callback may clear it before BeginConnect returns;
+                // a synchronous failure, such as an invalid address, clears it in the catch.
                 lBlnIsConectando = true;
+                oSocket.BeginConnect(aStrIp, aIntPorta, new AsyncCallback(connectCallBack), oSocket);
             }
             catch (Exception e)
             {
+                lBlnIsConectando = false;
                 lStrErro = "socketConnect.\n" + e.Message;
                 if (SocketError != null)
                 {
