@@ -173,7 +173,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                 var msg = (Label)Operador.Membro(t, "lblMsg");
                 lStrAviso = msg.Text;
                 // The notice's window holds its whole text (as the label measures it).
-                if (!(msg.PreferredWidth <= msg.Width && t.ClientRectangle.Contains(msg.Bounds))) lStrCortado += msg.Text;
+                if (!(msg.PreferredWidth <= msg.Width && msg.PreferredHeight <= msg.Height && t.ClientRectangle.Contains(msg.Bounds))) lStrCortado += msg.Text;
                 var fechar = (Button)Operador.Membro(t, "btnFechar");
                 if (fechar.Visible) t.BeginInvoke((MethodInvoker)fechar.PerformClick);
                 return true;
