@@ -103,7 +103,7 @@ namespace CalraVel
 			[DebuggerNonUserCode]
 			get
 			{
-				if (CalraVel.frmPesagemRealizada._DefaultInstance == null)
+				if (CalraVel.frmPesagemRealizada._DefaultInstance == null || CalraVel.frmPesagemRealizada._DefaultInstance.IsDisposed)
 				{
 					CalraVel.frmPesagemRealizada._DefaultInstance = new CalraVel.frmPesagemRealizada();
 				}

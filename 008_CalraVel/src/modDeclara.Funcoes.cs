@@ -644,10 +644,6 @@ namespace CalraVel
                                           bool okButton = false, bool esperar = false, bool primeiroPlano = false)
         {
             frmPesagemRealizada frm = frmPesagemRealizada.DefaultInstance;
-            if (frm.IsDisposed)
-            {
-                frm = new frmPesagemRealizada();
-            }
             pBlnCancelaMensagem = false;
             frm.FechaEmVazio = fechaEmVazio;
             frm.OkButton = okButton;
