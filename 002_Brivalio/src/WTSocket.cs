@@ -310,17 +310,25 @@ namespace Brivalio
 
         private void connectCallBack(IAsyncResult ar)
         {
+            // A socket already replaced by a newer one is only closed: the flags, the field and
+            // the events belong to the current one.
+            Socket lSocket = (Socket)ar.AsyncState;
+            if (lSocket != oSocket)
+            {
+                lSocket.Close();
+                return;
+            }
             // Cleared before EndConnect, so a failed attempt also leaves IsConectando false and
             // reconectar can try again.
             lBlnIsConectando = false;
             try
             {
-                oSocket.EndConnect(ar);
-                _portaLocal = ((IPEndPoint)oSocket.LocalEndPoint).Port;
+                lSocket.EndConnect(ar);
+                _portaLocal = ((IPEndPoint)lSocket.LocalEndPoint).Port;
                 // The connected flag is set before receiving starts, so data already waiting is
                 // not dropped by a handler that checks it.
                 lBlnConectado = true;
-                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
+                lSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), lSocket);
                 if (ConexaoRealizada != null)
                 {
                     ConexaoRealizada(this);
@@ -418,21 +426,22 @@ namespace Brivalio
         private void SendCallBack(IAsyncResult ar)
         {
             int lIntByteSent = 0;
+            Socket lSocket = (Socket)ar.AsyncState;
             try
             {
-                lIntByteSent = oSocket.EndSend(ar);
+                lIntByteSent = lSocket.EndSend(ar);
             }
             catch (Exception e)
             {
                 lStrDado = e.Message;
                 // The link is treated as dropped only when the send failed with nothing reported
-                // sent.
-                if (lIntByteSent < 1)
+                // sent, and only when it is still the current one.
+                if (lIntByteSent < 1 && lSocket == oSocket)
                 {
                     lBlnConectado = false;
                     try
                     {
-                        oSocket.Close();
+                        lSocket.Close();
                     }
                     catch
                     {
@@ -458,13 +467,21 @@ namespace Brivalio
         private void ReadCallBack(IAsyncResult ar)
         {
             int lIntBytesRead = 0;
+            Socket lSocket = (Socket)ar.AsyncState;
             try
             {
-                lIntBytesRead = oSocket.EndReceive(ar);
+                lIntBytesRead = lSocket.EndReceive(ar);
             }
             catch (Exception e)
             {
                 lStrDado = e.Message;
+            }
+            // A link replaced by a newer one (Desconectar, then Comunicar) is only closed: the
+            // flags, the field and the events belong to the current one.
+            if (lSocket != oSocket)
+            {
+                lSocket.Close();
+                return;
             }
 
             // A zero-byte read means the peer closed the link. A failed EndReceive also leaves the
@@ -474,7 +491,7 @@ namespace Brivalio
                 lBlnConectado = false;
                 try
                 {
-                    oSocket.Close();
+                    lSocket.Close();
                 }
                 catch (Exception e)
                 {
@@ -510,7 +527,7 @@ namespace Brivalio
             {
                 // The next receive is posted only after the handlers return, so DadoRecebido
                 // events for one socket never overlap.
-                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
+                lSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), lSocket);
             }
             catch (Exception e)
             {

@@ -68,6 +68,38 @@ namespace CalraVel.Tests.Brivalio
             }
         }
 
+        // Fault mended: after Desconectar and Comunicar (Configuração → Salvar on a printer), the old socket's
+        // receive callback closed the new socket, so the next ticket lost lines or was dropped for good.
+        [Fact]
+        public void Cliente_tcp_reconectado_como_no_salvar_entrega_todas_as_linhas()
+        {
+            var peer = new TcpListener(IPAddress.Loopback, 0);
+            peer.Start();
+            var comm = new WTComm { TipoConexao = WTRw.TipoDeConexao.TcpClient, IP = "127.0.0.1", PortaTcp = ((IPEndPoint)peer.LocalEndpoint).Port };
+            try
+            {
+                Assert.True(comm.Comunicar());
+                peer.AcceptTcpClient();
+                for (int volta = 1; volta <= 5; volta++)
+                {
+                    Assert.True(Espera.Ate(() => comm.Conectado), "conectado antes da volta " + volta);
+                    comm.Desconectar();
+                    Assert.True(comm.Comunicar());
+                    Assert.True(Espera.Ate(() => peer.Pending()), "chamada da volta " + volta);
+                    var c = peer.AcceptTcpClient();
+                    Assert.True(Espera.Ate(() => comm.Conectado && comm.SocketLocalPort == ((IPEndPoint)c.Client.RemoteEndPoint).Port), "volta " + volta);
+                    for (int linha = 1; linha <= 3; linha++)
+                        comm.EnviaDados("V" + volta + "L" + linha + "\n");
+                    Assert.Equal("V" + volta + "L1\nV" + volta + "L2\nV" + volta + "L3\n", Ler(c, 15));
+                }
+            }
+            finally
+            {
+                comm.Desconectar();
+                peer.Stop();
+            }
+        }
+
         // Faults mended: the server mode listened on a random port and closed the listener before
         // accepting; after the peer left it never accepted again; the first chunk sent right after
         // the connection was dropped.
