@@ -1,7 +1,13 @@
 /* Stand-in for jzip.dll, the zip library the backup (modAddZip.Compacta, frmBkp) calls: only the calls the
    backup makes. addZIP adds the included file to the archive as a stored (uncompressed) zip entry under its
    own name (no folders, as SaveStructure(0) asks), replacing an entry of the same name and keeping the others.
-   Windows paths arrive with backslashes; they are read as '/'. No progress text is sent to a window. */
+   Windows paths arrive with backslashes; they are read as '/'. Each run reports to the window given to
+   addZIP_SetWindowHandle as the library's progress message, "library|action|0|file|size|size|percent", which the
+   backup window reads (modAddZip.GetAction, GetFileName, GetPercentComplete): AM_ZIPPED (13) for the file added,
+   AM_ERROR (22) when the file or the archive fails. That window is a control of this process, so its Text is set
+   through the Mono runtime's exported functions. */
+#include <dlfcn.h>
+#include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -10,6 +16,28 @@
 
 static char archive[4096];
 static char include[4096];
+static intptr_t janela;
+
+static void avisar(int acao, const char *arquivo, unsigned long tamanho, int porcento)
+{
+    void *(*imagem)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+    void *(*classe)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*metodo)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*invocar)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    void *(*virtual)(void *, void *) = dlsym(RTLD_DEFAULT, "mono_object_get_virtual_method");
+    void *(*texto)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_string_new");
+    void *(*dominio)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *forms = imagem && janela ? imagem("System.Windows.Forms") : NULL;
+    void *control = forms ? classe(forms, "System.Windows.Forms", "Control") : NULL;
+    if (!control) return;
+    void *excecao = NULL, *args[1] = { &janela };
+    void *controle = invocar(metodo(control, "FromHandle", 1), NULL, args, &excecao);
+    if (!controle || excecao) return;
+    char msg[4400];
+    snprintf(msg, sizeof msg, "0|%d|0|%s|%lu|%lu|%d", acao, arquivo, tamanho, tamanho, porcento);
+    args[0] = texto(dominio(), msg);
+    invocar(virtual(controle, metodo(control, "set_Text", 1)), controle, args, &excecao);
+}
 
 static void copiar(char *dest, const char *src)
 {
@@ -20,7 +48,7 @@ static void copiar(char *dest, const char *src)
 
 void addZIP_Initialise(void) { archive[0] = include[0] = 0; }
 short addZIP_SetParentWindowHandle(int hwnd) { (void)hwnd; return 0; }
-short addZIP_SetWindowHandle(int hwnd) { (void)hwnd; return 0; }
+short addZIP_SetWindowHandle(int hwnd) { janela = hwnd; return 0; }
 short addZIP_SetCompressionLevel(short n) { (void)n; return 0; }
 short addZIP_SaveStructure(short n) { (void)n; return 0; }
 short addZIP_Overwrite(short n) { (void)n; return 0; }
@@ -80,7 +108,7 @@ int addZIP(void)
 {
     size_t n, na = 0;
     unsigned char *dados = ler(include, &n);
-    if (!dados) return -1;
+    if (!dados) { avisar(22, include, 0, 0); return -1; }
     struct stat st;
     stat(include, &st);
     struct tm *t = localtime(&st.st_mtime);
@@ -125,7 +153,7 @@ int addZIP(void)
     char temp[4200];
     snprintf(temp, sizeof temp, "%s.tmp", archive);
     FILE *f = fopen(temp, "wb");
-    if (!f) { free(dados); free(velho); return -2; }
+    if (!f) { free(dados); free(velho); avisar(22, archive, 0, 0); return -2; }
     for (int i = 0; i < total; i++)
     {
         entradas[i].posicao = ftell(f);
@@ -140,5 +168,6 @@ int addZIP(void)
     int ok = fclose(f) == 0 && rename(temp, archive) == 0;
     free(dados);
     free(velho);
+    avisar(ok ? 13 : 22, ok ? include : archive, ok ? n : 0, ok ? 100 : 0);
     return ok ? 1 : -2;
 }

@@ -19,8 +19,11 @@ namespace CalraVel.Tests.CalraVel.Telas
     {
         private static readonly string[] Instalados = { "DB", "Tiquete", "Email" };
 
-        public sealed class Roteiro : RoteiroDeTela
+        public class Roteiro : RoteiroDeTela
         {
+            /// <summary>The folder typed into the settings screen before "backup now"; null keeps the proposed one.</summary>
+            protected virtual string Pasta => null;
+
             protected override void Rodar(Form principal)
             {
                 AoAbrir = tela =>
@@ -34,6 +37,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                                 frequencia.SelectedIndex = 1;
                                 Operador.Evento(frequencia, "OnSelectionChangeCommitted");
                                 Tela.Campo<ComboBox>(tela, "cmbDia").SelectedIndex = 0;
+                                if (Pasta != null) Tela.Campo<TextBox>(tela, "txtPath").Text = Pasta;
                                 Tela.Clicar(tela, "btnBackup");
                             }
                             finally
@@ -52,9 +56,28 @@ namespace CalraVel.Tests.CalraVel.Telas
                 AoAbrir = null;
                 Tela.Fechar(f, "btnVoltar");
                 object oIni = principal.GetType().Assembly.GetType("CalraVel.modDeclara").GetField("oClsIni").GetValue(null);
-                Ver("proximo", (string)oIni.GetType().GetMethod("ReadINI", new[] { typeof(string), typeof(string), typeof(string) })
-                    .Invoke(oIni, new object[] { "Backup", "ProximoBackup", "" }));
+                foreach (string chave in new[] { "ProximoBackup", "UltimoBackup" })
+                    Ver(chave, (string)oIni.GetType().GetMethod("ReadINI", new[] { typeof(string), typeof(string), typeof(string) })
+                        .Invoke(oIni, new object[] { "Backup", chave, "" }));
             }
+        }
+
+        public sealed class RoteiroPastaInexistente : Roteiro
+        {
+            protected override string Pasta => Path.Combine(Partida.Pasta, "NaoExiste") + "/";
+        }
+
+        // Fault mended: the zip library's stand-in reported nothing to the backup window, so a backup into a folder
+        // that does not exist was taken as done (UltimoBackup written) and deleting the old ones threw.
+        [Fact]
+        public void BackupAgora_em_pasta_inexistente_nao_registra_backup()
+        {
+            Tela.Executar(typeof(RoteiroPastaInexistente), (p, visto, registro) =>
+            {
+                Assert.DoesNotContain("failed", registro);
+                Tela.Igual("", visto["UltimoBackup"], registro);
+                Assert.False(Directory.Exists(Path.Combine(Partida.Pasta, "NaoExiste")));
+            });
         }
 
         [Fact]
@@ -69,7 +92,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                 Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
                 {
                     // The next backup is the coming Sunday (the day chosen is stored 1-based).
-                    DateTime proximo = DateTime.Parse(visto["proximo"]);
+                    DateTime proximo = DateTime.Parse(visto["ProximoBackup"]);
                     Tela.Igual(DayOfWeek.Sunday.ToString(), proximo.DayOfWeek.ToString(), registro);
                     Assert.InRange((proximo - DateTime.Today).TotalDays, 1, 7);
                     string zip = Directory.GetFiles(Path.Combine(Partida.Pasta, "DB", "Backup"), "Backup_CalraVel_*.zip").Single();
