@@ -168,6 +168,7 @@ int addZIP(void)
     int ok = fclose(f) == 0 && rename(temp, archive) == 0;
     free(dados);
     free(velho);
-    avisar(ok ? 13 : 22, ok ? include : archive, ok ? n : 0, ok ? 100 : 0);
+    if (ok) avisar(13, include, n, 100);
+    else avisar(22, archive, 0, 0);
     return ok ? 1 : -2;
 }
