@@ -108,8 +108,8 @@ namespace CalraVel {
         }
         /// <summary>
         /// Starts, restarts or stops the TCP server of each scale so that remote stations can weigh
-        /// through it. lBlnSouServidor is cleared first and set again only if some server starts
-        /// listening in this pass.
+        /// through it. lBlnSouServidor is cleared first and set again when some scale serves: its
+        /// server started in this pass or already running.
         /// </summary>
         private void carregaConfiguracao_PesagemRemota() {
             lBlnSouServidor = false;
@@ -125,8 +125,7 @@ namespace CalraVel {
                 if (permitirPesagemRemota && pRdBal[i].GetIndicador() != WTRw.Indicador.Dosatron && ehPermitirOperar) {
                     var lintPorta = oClsIni.GetInt("Config", "PortaTcpPesagemRemota" + configName, 5002);
                     // The server restarts only when the port changed or it is neither connected
-                    // nor listening. A server already running on the same port is left alone and
-                    // does not set lBlnSouServidor again.
+                    // nor listening. A server already running on the same port is left alone.
                     if (lintPorta != lOWTServer.PortaTcp || (!lOWTServer.Conectado && !lOWTServer.isListening)) {
                         // The old port has to be freed before listening on the new one.
                         if (lOWTServer.Conectado || lOWTServer.isListening) {
@@ -136,6 +135,8 @@ namespace CalraVel {
                             lBlnSouServidor = true;
                             this.tmrServer.Enabled = true;
                         }
+                    } else {
+                        lBlnSouServidor = true;
                     }
                 } else {
                     if (lOWTServer.Conectado || lOWTServer.isListening) {

@@ -127,6 +127,39 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         }
 
         [Fact]
+        public void PesagemRemota_DepoisDeSalvarAConfiguracao_PesagemDaEstacaoAindaTomaABalanca()
+        {
+            int porta = Brivalio.Espera.PortaLivre();
+            var cliente = new Cliente(porta);
+            using (var p = new Partida(true, "PermitirPesagemRemota=1\r\nPortaTcpPesagemRemota=" + porta + "\r\n")
+                   { Roteiro = typeof(SalvarEPesar).AssemblyQualifiedName })
+            {
+                p.Executar();
+
+                // The station's own weighing holds the scale: the client's frames carry AS 2 and the station's name.
+                Assert.Contains(" AS: 2 HN: ", cliente.Recebido);
+            }
+            cliente.Parar();
+        }
+
+        /// <summary>Configuração → Salvar (the operator's answer), as every configuration change ends; then a plate typed.</summary>
+        public class SalvarEPesar : IRoteiro
+        {
+            public bool Passo(Form f, Dictionary<string, string> visto)
+            {
+                if (!visto.ContainsKey("configuracao"))
+                {
+                    visto["configuracao"] = "";
+                    Operador.Clicar(Operador.Campo<Control>(f, "btnConfiguracao"));
+                    return false;
+                }
+                if (Application.OpenForms.Cast<Form>().Any(t => t.Name == "frmConfiguracao")) return false;
+                if (!visto.ContainsKey("desde")) Operador.Campo<Control>(f, "dcmbPlaca").Text = "SRV1234";
+                return Esperou(visto, 2000);
+            }
+        }
+
+        [Fact]
         public void DosagemPorPerdaDePeso_LeOIndicadorTcpDaBalanca1()
         {
             using (var p = new Partida(true, "TipoSubPesagem=9\r\n") { Roteiro = typeof(Esperar).AssemblyQualifiedName })
