@@ -199,6 +199,7 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
         {
             private WTServer oServidor;
             private string lStrAviso = "", lStrCortado = "";
+            private int lIntPesagens;
 
             public bool Responder(Form t)
             {
@@ -220,11 +221,21 @@ namespace CalraVel.Tests.CalraVel.Dispositivos
                     oServidor.ComunicarTcpServer(((global::ClsIni.Ini)Declara("oClsIni")).GetInt("Config", "PortaTcp1", 0));
                 }
                 var placa = (Control)Operador.Membro(f, "dcmbPlaca");
-                if (placa.Text == "" && !Esperou(visto, 25000)) placa.Text = "REM1234";
                 visto["servidor"] = oServidor.AuthStatus(0).ToString();
                 visto["aviso"] = lStrAviso;
                 visto["cortado"] = lStrCortado;
-                if (!lStrAviso.StartsWith("Hardkey") && !Esperou(visto, 25000)) return false;
+                // Each plate typed gets one answer (the plate is cleared), and the next step comes once its notice has
+                // closed. The station dials the server at its own pace, so on a busy machine its link may come up only
+                // after the first answer's notice: the server's answer then shows at the third Pesar.
+                if (!lStrAviso.StartsWith("Hardkey") && lIntPesagens < 3)
+                {
+                    if (placa.Text == "")
+                    {
+                        lIntPesagens++;
+                        placa.Text = "REM1234";
+                    }
+                    return false;
+                }
                 oServidor.Desconectar();
                 return true;
             }
