@@ -266,7 +266,7 @@ namespace AtualizaBanco
 										}
 									}
 									
-									if (rsnotas.Status != 0)
+									if (rsnotas.State != (int) ADODB.ObjectStateEnum.adStateClosed)
 									{
 										if (pesa)
 										{
@@ -324,11 +324,20 @@ namespace AtualizaBanco
 				}
 				catch (Exception ex)
 				{
-					// A failure in one table closes both recordsets and moves on to the next
-					// table.
+					// A failure in one table closes the open recordsets, keeping rsnotas open,
+					// and moves on to the next table.
 					try
 					{
-						rsNovo.Close();
+						if (atualiza)
+						{
+							rsNovo = new ADODB.RecordsetClass();
+							rsNovo.ActiveConnection = cnnNovo;
+							atualiza = false;
+						}
+						else if (rsNovo.State != (int) ADODB.ObjectStateEnum.adStateClosed)
+						{
+							rsNovo.Close();
+						}
 					}
 					catch (Exception er)
 					{
@@ -336,7 +345,10 @@ namespace AtualizaBanco
 					}
 					try
 					{
-						rsAntigo.Close();
+						if (rsAntigo.State != (int) ADODB.ObjectStateEnum.adStateClosed)
+						{
+							rsAntigo.Close();
+						}
 					}
 					catch (Exception er)
 					{
