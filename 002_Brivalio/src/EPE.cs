@@ -76,7 +76,10 @@ namespace Brivalio
 		/// </summary>
 		public double RemoveEixo()
 		{
-			return oEixoEstimado.Dequeue();
+			lock (oEixoEstimado)
+			{
+				return oEixoEstimado.Dequeue();
+			}
 		}
 
 		private void Class_Initialize_Renamed()
@@ -103,7 +106,10 @@ namespace Brivalio
 
 		public void Add(DadosDePeso aDadosDePeso)
 		{
-			oFila.Enqueue(aDadosDePeso);
+			lock (oFila)
+			{
+				oFila.Enqueue(aDadosDePeso);
+			}
 		}
 
 		public void Encerrar()
@@ -116,10 +122,14 @@ namespace Brivalio
 			double wDblPeso = 0;
 			bool lBlnEstavel = false;
 
-			while (oFila.Count > 0)
+			while (true)
 			{
 				DadosDePeso oPeso;
-				oPeso = (DadosDePeso)oFila.Dequeue();
+				lock (oFila)
+				{
+					if (oFila.Count == 0) break;
+					oPeso = (DadosDePeso)oFila.Dequeue();
+				}
 				lBlnEstavel = oPeso.Estavel;
 				wDblPeso = oPeso.Peso;
 				// A reading only counts toward an axle after one reading below pesoMin has been
@@ -206,7 +216,10 @@ namespace Brivalio
 
 		private void InformaNovoEixo(double aDblEstimativa)
 		{
-			oEixoEstimado.Enqueue(aDblEstimativa);
+			lock (oEixoEstimado)
+			{
+				oEixoEstimado.Enqueue(aDblEstimativa);
+			}
 			// Raising the event from the second timer's thread keeps the handler off the
 			// estimation loop; several axles queued before it fires give a single event.
 			oTmrNovoEixoCalculado.Enabled = true;
