@@ -50,6 +50,7 @@ namespace Brivalio
 		{
 			lDblMaximo = 0;
 			lDblMedia = 0;
+			lBlnHouveMudanca = false;
 			oAmostras.Clear();
 		}
 		public void Add(double aDblPeso)
