@@ -309,8 +309,9 @@ namespace Brivalio
             {
                 cmmSerial.Write(dado, 0, dado.Length);
             }
-            catch (System.Exception)
+            catch (System.Exception excep)
             {
+                lStrUltimoErro = "Erro ao escrever na porta serial " + cmmSerial.PortName + System.Environment.NewLine + excep.Message;
             }
         }
         private void EscrevaNaSerial(string aStrDado)
@@ -319,8 +320,9 @@ namespace Brivalio
             {
                 cmmSerial.Write(ByteArray(aStrDado), 0, aStrDado.Length);
             }
-            catch (System.Exception)
+            catch (System.Exception excep)
             {
+                lStrUltimoErro = "Erro ao escrever na porta serial " + cmmSerial.PortName + System.Environment.NewLine + excep.Message;
             }
         }
         private byte[] ByteArray(string aStrDado)
