@@ -49,6 +49,12 @@ namespace CalraVel.Tests.ControleDeDosagem
                 dosagem.setWTHS(true);
                 dosagem.ComunicarTcpClient();
                 Assert.True(Espera.Ate(() => sim.Conexoes == 1));
+                // Reconnected as a configuration saved again does it: the last link stays up.
+                for (int i = 2; i <= 6; i++)
+                {
+                    dosagem.TrocarConexoes();
+                    Assert.True(Espera.Ate(() => sim.Conexoes == i));
+                }
                 System.Threading.Thread.Sleep(200);
                 dosagem.IniciarDosagem(250, 10);
                 Assert.True(Espera.Ate(() => sim.Recebeu("MT") && sim.Recebeu("BB")));

@@ -144,27 +144,35 @@ namespace ControleDeDosagem
             try
             {
                 oSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                oSocket.BeginConnect(aStrIp, aIntPorta, new AsyncCallback(connectCallBack), oSocket); 
-                // Set only after BeginConnect returns; if BeginConnect throws, the flag stays
-                // false so reconectar can retry.
+                // Set before BeginConnect so the callback can always clear it; if BeginConnect
+                // throws, the flag is cleared below so reconectar can retry.
                 this.lBlnIsConectando = true;
+                oSocket.BeginConnect(aStrIp, aIntPorta, new AsyncCallback(connectCallBack), oSocket); 
             }
             catch (Exception erro)
             {
+                this.lBlnIsConectando = false;
                 lStrErro = "socketConnect.\n" + erro.Message;
                 if (SocketError != null) SocketError.Invoke(lStrErro);
             }
         }
         private void connectCallBack(IAsyncResult ar)
         {
+            // A socket already replaced by a newer one is only closed.
+            Socket lSocket = (Socket)ar.AsyncState;
+            if (lSocket != oSocket)
+            {
+                lSocket.Close();
+                return;
+            }
             // Cleared before EndConnect so a failed attempt can be retried by reconectar.
             this.lBlnIsConectando = false;
             try
             {
-                oSocket.EndConnect(ar);
+                lSocket.EndConnect(ar);
                 // Unlike ListeningCallBack, a successful outgoing connect does not raise
                 // SocketConectado; callers must check Conectado.
-                oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), oSocket);
+                lSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallBack), lSocket);
                 lBlnConectado = true;
             }
             catch (Exception erro)
@@ -239,21 +247,22 @@ namespace ControleDeDosagem
         private void SendCallBack(IAsyncResult ar)
         {
             int bytesSend = 0;
+            Socket lSocket = (Socket)ar.AsyncState;
             try
             {
-                bytesSend = oSocket.EndSend(ar);
+                bytesSend = lSocket.EndSend(ar);
             }
             catch (Exception erro)
             {
                 lStrDado = erro.Message;
-                // bytesSend is still 0 whenever EndSend threw, so any send failure is treated as a
-                // lost connection.
-                if (bytesSend < 1)
+                // bytesSend is still 0 whenever EndSend threw, so any send failure on the current
+                // socket is treated as a lost connection.
+                if (bytesSend < 1 && lSocket == oSocket)
                 {
                     lBlnConectado = false;
                     try
                     {
-                        oSocket.Close();
+                        lSocket.Close();
                     }
                     catch
                     {
@@ -274,13 +283,20 @@ namespace ControleDeDosagem
         private void ReadCallBack(IAsyncResult ar)
         {
             int bytesRead = 0;
+            Socket lSocket = (Socket)ar.AsyncState;
             try
             {
-                bytesRead = oSocket.EndReceive(ar);
+                bytesRead = lSocket.EndReceive(ar);
             }
             catch (Exception erro)
             {
                 lStrDado = erro.Message;
+            }
+            // A socket already replaced by a newer one (Fechar, then a new connect) is only closed.
+            if (lSocket != oSocket)
+            {
+                lSocket.Close();
+                return;
             }
             // A read of 0 bytes means the peer closed the connection; an exception in EndReceive
             // also leaves bytesRead at 0 and takes this path, with the error text left in Dado.
@@ -289,7 +305,7 @@ namespace ControleDeDosagem
                 lBlnConectado = false;
                 try
                 {
-                    oSocket.Close();
+                    lSocket.Close();
                 }
                 catch (Exception erro)
                 {
@@ -311,7 +327,7 @@ namespace ControleDeDosagem
                 //Não podemos esquecer de reiniciar o beginRead
                 try
                 {
-                    oSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, 0, new AsyncCallback(ReadCallBack), oSocket);
+                    lSocket.BeginReceive(myReadBuffer, 0, myReadBuffer.Length, 0, new AsyncCallback(ReadCallBack), lSocket);
                 }
                 catch (Exception erroBegin)
                 {
