@@ -266,8 +266,8 @@ namespace BBase
         {
             if (object.Equals(Interaction.CallByName(aCtrlControl, "Enabled", CallType.Get), true) && aCtrlControl is TextBox)
             {
-                Interaction.CallByName(aCtrlControl, "SelStart", CallType.Set, 0);
-                Interaction.CallByName(aCtrlControl, "SelLength", CallType.Set, Strings.Len(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(aCtrlControl)));
+                Interaction.CallByName(aCtrlControl, "SelectionStart", CallType.Set, 0);
+                Interaction.CallByName(aCtrlControl, "SelectionLength", CallType.Set, Strings.Len(((TextBox)aCtrlControl).Text));
             }
         }
         /// <summary>
