@@ -19,15 +19,15 @@ namespace BBase
         private int lLngMax;
 
         /// <summary>
-        /// Only grows the buffer; values not above Count are ignored.
+        /// Only grows the buffer; values not above the current capacity are ignored.
         /// </summary>
         public int TamanhoInicial
         {
             set
             {
-                if (value > lLngCount)
+                if (value > lLngCount && value > lLngMax)
                 {
-                    Array.Resize(ref lStrFila, value + 1);
+                    Redimensiona(value);
                 }
             }
         }
@@ -52,14 +52,12 @@ namespace BBase
 
         public void Add(string aStrDado)
         {
-            // When full, the item is appended at the end of the array, outside the ring, and
-            // lLngMax is left as it is.
+            // When full, the ring is grown by one slot, its items are kept in order, and
+            // lLngMax is updated.
             if (lLngCount >= lLngMax)
             {
-                Array.Resize(ref lStrFila, lLngCount + 1);
-                lStrFila[lLngCount] = aStrDado;
+                Redimensiona(lLngMax + 1);
             }
-            else
             {
                 lStrFila[lLngFim] = aStrDado;
                 lLngFim = lLngFim + 1;
@@ -101,6 +99,19 @@ namespace BBase
             lLngCount = 0;
             lLngInicio = 0;
             lLngFim = 0;
+        }
+
+        private void Redimensiona(int aLngMax)
+        {
+            string[] lStrNova = new string[aLngMax + 1];
+            for (int i = 0; i < lLngCount; i++)
+            {
+                lStrNova[i] = lStrFila[(lLngInicio + i) % (lLngMax + 1)];
+            }
+            lStrFila = lStrNova;
+            lLngInicio = 0;
+            lLngFim = lLngCount;
+            lLngMax = aLngMax;
         }
 
         private void Class_Initialize_Renamed()
