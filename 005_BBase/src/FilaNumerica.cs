@@ -25,9 +25,9 @@ namespace BBase
         {
             set
             {
-                if (value > lLngCount)
+                if (value > lLngCount && value > lLngMax)
                 {
-                    lDblFila = (double[])Utils.CopyArray(lDblFila, new double[value + 1]);
+                    Redimensiona(value);
                 }
             }
         }
@@ -61,12 +61,13 @@ namespace BBase
         }
         public void Add(double aDblNumero)
         {
-            // When full, the number is stored at index lLngCount of an array grown to lLngCount +
-            // 1 slots; the positions are not moved here.
+            // When full, the numbers are moved in queue order to an array grown to lLngCount +
+            // 2 slots, and the number is stored at the write position.
             if (lLngCount >= lLngMax)
             {
-                lDblFila = (double[])Utils.CopyArray(lDblFila, new double[lLngCount + 1]);
-                lDblFila[lLngCount] = aDblNumero;
+                Redimensiona(lLngCount + 1);
+                lDblFila[lLngFim] = aDblNumero;
+                lLngFim = lLngFim + 1;
             }
             else
             {
@@ -127,6 +128,19 @@ namespace BBase
         public FilaNumerica()
         {
             Class_Initialize_Renamed();
+        }
+
+        private void Redimensiona(int aLngMax)
+        {
+            double[] lDblNova = new double[aLngMax + 1];
+            for (int i = 0; i < lLngCount; i++)
+            {
+                lDblNova[i] = lDblFila[(lLngInicio + i) % (lLngMax + 1)];
+            }
+            lDblFila = lDblNova;
+            lLngInicio = 0;
+            lLngFim = lLngCount;
+            lLngMax = aLngMax;
         }
 
     }

@@ -85,6 +85,27 @@ namespace CalraVel.Tests.BBase
             Assert.False(numeros.TemNumero);
             Assert.ThrowsAny<Exception>(() => numeros.Remove());
             Assert.ThrowsAny<Exception>(() => textos.Remove());
+
+            // The ring wraps before it is full, then grows past its size: no item is lost.
+            numeros = new FilaNumerica();
+            textos = new FilaDeStrings();
+            for (int i = 1; i <= 8; i++)
+            {
+                numeros.Add(i);
+                textos.Add("t" + i);
+                if (i == 3)
+                {
+                    numeros.Remove();
+                    numeros.Remove();
+                    textos.Remove();
+                    textos.Remove();
+                }
+            }
+            for (int i = 3; i <= 8; i++)
+            {
+                Assert.Equal(i, numeros.Remove());
+                Assert.Equal("t" + i, textos.Remove());
+            }
         }
 
         [Fact]
