@@ -62,7 +62,7 @@ namespace BBase
         }
         /// <summary>
         /// Grows the array by one and inserts the control in tab order; an append is taken as a
-        /// shortcut when its TabIndex is above the last one.
+        /// shortcut when its TabIndex is not below the last one.
         /// </summary>
         private void AdiocionaOrdenado(ref Control aControl)
         {
@@ -74,7 +74,7 @@ namespace BBase
             {
                 j = lIntCount;
             }
-            else if (aControl.TabIndex > tpControl[lIntCount - 1].TabIndex)
+            else if (aControl.TabIndex >= tpControl[lIntCount - 1].TabIndex)
             {
                 j = lIntCount;
             }
@@ -84,8 +84,8 @@ namespace BBase
                 var loopTo = (short)(lIntCount - 1);
                 for (i = 0; i <= loopTo; i++)
                 {
-                    // Equal tab indexes never match the strict less-than; such a control keeps j =
-                    // 0.
+                    // Equal tab indexes never match the strict less-than; such a control goes after
+                    // its equals.
                     if (aControl.TabIndex < tpControl[i].TabIndex)
                     {
                         j = i;
