@@ -101,7 +101,10 @@ namespace clsBanco
                 if (!lEhCampoChave)
                 {
                     lCampoEValorSet.Add(oCampoEValor.Campo(i), oCampoEValor.Type(i), oCampoEValor.Size(i), oCampoEValor.AutoIncrement(i), lTipoBanco);
-                    lCommand.Parameters.Add(this.Parametro(oCampoEValor,i));
+                    if (!oCampoEValor.AutoIncrement(i))
+                    {
+                        lCommand.Parameters.Add(this.Parametro(oCampoEValor,i));
+                    }
                 }
                 else
                 {
