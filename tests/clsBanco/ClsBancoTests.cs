@@ -72,6 +72,8 @@ namespace CalraVel.Tests.clsBanco
             {
                 var rs = db.Produtos();
                 rs.Open();
+                // An empty result is at its end as soon as it opens.
+                Assert.True(rs.EOF);
                 Insere(rs, "A1", "Areia", 12345.678);
                 Insere(rs, "B2", "Brita", 2);
                 rs.Update();
@@ -109,6 +111,9 @@ namespace CalraVel.Tests.clsBanco
                     rs.MoveNext();
                 }
                 Assert.Equal("ABC", lidos);
+                // Opened again after a loop reached the end, the result starts over.
+                rs.Open();
+                Assert.False(rs.EOF);
 
                 rs.MoveFirst();
                 Assert.Equal("Areia", rs.GetString("descricao", ""));

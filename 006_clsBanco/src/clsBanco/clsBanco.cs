@@ -276,6 +276,7 @@ namespace clsBanco
                 lIdbAdapter.DeleteCommand = lIdbDeleteCommand;
 
                 lBindingSource.DataSource = lDataTable;
+                lBlnEof = lBindingSource.Count == 0;
                 // A state of 1 marks the result as open; Close checks it.
                 lIntState = 1;
             }
