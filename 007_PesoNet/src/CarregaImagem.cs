@@ -45,7 +45,7 @@ namespace PesoNet
            {
                lStreamRead = new FileStream(aStrPath, FileMode.Open, FileAccess.Read);
                lReader = new BinaryReader(lStreamRead);
-               lWriter = new BinaryWriter(lStream);
+               lWriter = new BinaryWriter(lStream, new System.Text.UTF8Encoding(false, true), true);
 
                lngIntCount = 0;
                while (lngIntCount < lStreamRead.Length)
