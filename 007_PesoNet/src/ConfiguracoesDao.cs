@@ -39,7 +39,7 @@ namespace PesoNet
             this.AddCol("FormatoSerial", TiposDeDados.WtType.Number, 0xff);
             // Columns ending in 2 hold the settings of a second serial port, parallel to those
             // above.
-            this.AddCol("TransmiteSerial2", TiposDeDados.WtType.Number, 0xff);
+            this.AddCol("TransmiteSerial2", TiposDeDados.WtType.Boolean, 0xff);
             this.AddCol("PortaCom2", TiposDeDados.WtType.Number, 0xff);
             this.AddCol("BaudRate2", TiposDeDados.WtType.Number, 0xff);
             this.AddCol("Paridade2", TiposDeDados.WtType.Number, 0xff);
