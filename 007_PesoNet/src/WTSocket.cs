@@ -105,6 +105,7 @@ namespace PesoNet
                 }
             }
 
+            lock (mySockets)
             if (lBlnConectado)
             {
                 for (int i = 0; i < mySockets.Count; i++)
@@ -126,6 +127,7 @@ namespace PesoNet
 
         public void Send(string aStrDado)
         {
+            lock (mySockets)
             for (int i = 0; i < mySockets.Count; i++)
             {
                 try
@@ -213,7 +215,8 @@ namespace PesoNet
                                     new AsyncCallback(ReadCallBack),
                                     mySocket);
 
-                mySockets.Add(mySocket);
+                lock (mySockets)
+                    mySockets.Add(mySocket);
                 
                 lBlnConectado = true;
 
@@ -284,10 +287,13 @@ namespace PesoNet
                             SocketError(lStrErro);
                     }
 
-                    mySockets.Remove(mySocket);
+                    lock (mySockets)
+                    {
+                        mySockets.Remove(mySocket);
 
-                    if (mySockets.Count == 0)
-                        lBlnConectado = false;
+                        if (mySockets.Count == 0)
+                            lBlnConectado = false;
+                    }
 
                     if (lBlnMandouFechar == false)
                         if (SocketClosed != null)
@@ -332,10 +338,13 @@ namespace PesoNet
                         SocketError(lStrErro);
                 }
 
-                mySockets.Remove(mySocket);
+                lock (mySockets)
+                {
+                    mySockets.Remove(mySocket);
 
-                if (mySockets.Count == 0)
-                    lBlnConectado = false;
+                    if (mySockets.Count == 0)
+                        lBlnConectado = false;
+                }
 
                 if (lBlnMandouFechar == false)
                     if (SocketClosed != null)
@@ -374,6 +383,7 @@ namespace PesoNet
             int i = 0;
             // i advances only when nothing is removed, so the item shifted into slot i is checked
             // too.
+            lock (mySockets)
             while (i < mySockets.Count)
             {
                 if (!mySockets[i].socket.Connected)
