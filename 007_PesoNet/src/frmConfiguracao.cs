@@ -216,7 +216,11 @@ namespace PesoNet
 			else
 			{
 				this.Cursor = Cursors.WaitCursor;
-				this.SalvarConfiguracao();
+				if (!this.SalvarConfiguracao())
+				{
+					this.Cursor = Cursors.Default;
+					return;
+				}
 				// The screenshot is taken after saving and before Close, while the window is still
 				// shown with the values that were saved. The file path is then logged as a
 				// ConfigUser event.
@@ -1059,7 +1063,7 @@ namespace PesoNet
 					this.cmbDataBits.SelectedIndex = Convert.ToInt32(settings.getParametro("DataBits", "1", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
 					this.cmbStopBits.SelectedIndex = Convert.ToInt32(settings.getParametro("StopBits", "0", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
 					this.cmbFormatoSerial.SelectedIndex = Convert.ToInt32(settings.getParametro("FormatoSerial", "0", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
-					this.chkTransmiteSerial2.Checked = Convert.ToBoolean(settings.getParametro("TransmiteSerial2", "0", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
+					this.chkTransmiteSerial2.Checked = Convert.ToBoolean(settings.getParametro("TransmiteSerial2", "0", DigitalScaleNet.clsSettings.TipoDado.BOOLEANO));
 					this.cmbPortaCom2.Text = settings.getParametro("PortaCom2", "0", DigitalScaleNet.clsSettings.TipoDado.INTEGER);
 					this.cmbBaudRate2.SelectedIndex = Convert.ToInt32(settings.getParametro("BaudRate2", "4", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
 					this.cmbParidade2.SelectedIndex = Convert.ToInt32(settings.getParametro("Paridade2", "0", DigitalScaleNet.clsSettings.TipoDado.INTEGER));
