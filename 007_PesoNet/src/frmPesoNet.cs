@@ -1043,6 +1043,7 @@ namespace PesoNet
                 System.Windows.Forms.MessageBox.Show(PesoNet.AppStrings.Strings.String106, System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 txtTara.Text = "";
                 txtTara.Select();
+                lBlnTarando = false;
                 return;
             }
 
@@ -1613,8 +1614,12 @@ namespace PesoNet
                     DadosDePesagem();
                     eventArgs.Handled = true;
                 }
-                catch (Exception)
+                catch (Exception Exc)
                 {
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    lBlnConfig = false;
+                    tmrMostraPeso.Enabled = true;
+                    System.Windows.Forms.MessageBox.Show(Exc.Message, Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK);
                 }
             }
 

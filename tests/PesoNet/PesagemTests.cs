@@ -61,6 +61,10 @@ namespace CalraVel.Tests.PesoNet
                     Digitar(t, "-3");
                     Assert.Equal(2, Ui.Mensagens.Count);
                     Assert.True(Ui.Esperar(() => t.lblTara.Text == 5.ToString("0.00"), 1000));
+                    // A tare that is no number is refused, and the buttons come back.
+                    t.txtTara.Text = ".";
+                    t.btnTarar.PerformClick();
+                    Assert.Equal(3, Ui.Mensagens.Count);
 
                     bal.Peso = -0.1;
                     Assert.True(Ui.Esperar(() => t.lblPeso.Text == 5.1.ToString("0.00") && t.lblSinal.Text == "-" && t.btnTarar.Enabled), t.lblPeso.Text);
