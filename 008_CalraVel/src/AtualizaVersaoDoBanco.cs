@@ -22,6 +22,7 @@ namespace CalraVel
         private clsBanco.clsBanco lBanco;
         private int lIntVersaoAtual;
         private clsBanco.ConnectionManager.TiposDeBanco lIntTipoBanco;
+        private bool lBlnFalhaConsulta;
         public const int NAO_PRECISA_ATUALIZAR = 0;
         public const int PRECISA_ATUALIZAR = 1;
         public const int PRECISA_IMPORTAR_DADOS = 2;
@@ -35,6 +36,10 @@ namespace CalraVel
             set
             {
                 lIntTipoBanco = value;
+                if (lBlnFalhaConsulta)
+                {
+                    StatusVersao = lIntTipoBanco == clsBanco.ConnectionManager.TiposDeBanco.tbAccess ? PRECISA_IMPORTAR_DADOS : PRECISA_ATUALIZAR;
+                }
             }
         }
 
@@ -101,6 +106,7 @@ namespace CalraVel
             catch (Exception Ex)
             {
                 lIntVersaoAtual = 0;
+                lBlnFalhaConsulta = true;
                 if (lIntTipoBanco == clsBanco.ConnectionManager.TiposDeBanco.tbAccess)
                 {
                     // With tbAccess the status asks for a data import instead of an upgrade.
