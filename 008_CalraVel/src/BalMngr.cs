@@ -83,18 +83,20 @@ namespace CalraVel
                 set => lIntIndex = value;
             }
             /// <summary>
-            /// UltimoErro, LePeso(string) and pegaResposta pick the scale by Index. The other
+            /// UltimoErro, LePeso(string) and pegaResposta pick the scale by Index, or the first
+            /// scale when Index is past the end of lBal. The other
             /// members use element 0 or loop over all elements.
             /// </summary>
-            public string UltimoErro => lBal[lIntIndex].UltimoErro;
+            public string UltimoErro => BalAtual.UltimoErro;
             public void LePeso(string dado)
             {
-                lBal[lIntIndex].LerPeso(dado);
+                BalAtual.LerPeso(dado);
             }
             public string pegaResposta(string dado, string terminador, int readTimeOut)
             {
-                return lBal[lIntIndex].pegaResposta(dado, terminador, readTimeOut);
+                return BalAtual.pegaResposta(dado, terminador, readTimeOut);
             }
+            private Brivalio.WTRw BalAtual => lBal[lIntIndex < lBal.Length ? lIntIndex : 0];
 
             /// <summary>
             /// Zeroing and taring go to every scale in lBal, so on the combined wrapper both
