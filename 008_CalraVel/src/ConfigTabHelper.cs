@@ -43,6 +43,9 @@ namespace CalraVel
             if( lBlnEvento == false )
                 return;
 
+            if( lTab.Columns[e.ColumnIndex].Name != "Visivel" )
+                return;
+
             // Turning the gate off keeps the change to Obrigatorio below from re-entering this
             // handler.
             lBlnEvento = false;
