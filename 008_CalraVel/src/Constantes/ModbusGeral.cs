@@ -132,10 +132,10 @@ namespace CalraVel.Constantes
                 }
                 else if (index == 2)
                 {
-                    // Bit 7 set means an exception reply; it is handled as 8 bytes here.
+                    // Bit 7 set means an exception reply; it is handled as 5 bytes here.
                     if (buffer[1] >= 128)
                     {
-                        length = MapaModbus.BYTES_PERGUNTA;
+                        length = MapaModbus.BYTES_EXTRUTURA;
                     }
                     else if (buffer[1] <= 4)
                     {
@@ -231,7 +231,7 @@ namespace CalraVel.Constantes
                 {
                     if (_buffer[1] >= 128)
                     {
-                        _numBytes = MapaModbus.BYTES_PERGUNTA;
+                        _numBytes = MapaModbus.BYTES_EXTRUTURA;
                     }
                     else if (_buffer[1] <= 4)
                     {
