@@ -168,9 +168,21 @@ namespace CalraVel
             // starts.
             aux = 3 + lIntTamanhoOp;
 
+            if (aux + 2 > aStrId.Length)
+            {
+                lStrLastError = "formato incorreto (tamanho dos campos não conferem com o informado)";
+                return false;
+            }
+
             lIntTamanhoItem = System.Convert.ToInt32(aStrId.Substring(aux, 2));
 
             aux = 5 + lIntTamanhoOp + lIntTamanhoItem;
+
+            if (aux + 2 > aStrId.Length)
+            {
+                lStrLastError = "formato incorreto (tamanho dos campos não conferem com o informado)";
+                return false;
+            }
 
             lIntTamanhoNumProd = System.Convert.ToInt32(aStrId.Substring(aux, 2));
 
