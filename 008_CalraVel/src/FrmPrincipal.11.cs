@@ -242,10 +242,9 @@ namespace CalraVel
                 grpBal0.Text = Strings.Balanca + " 1 " + "[F1]";
                 grpBal1.Text = Strings.Balanca + " 2 " + "[F2]";
                 AddHandlersBalDisplays();
-                // An index above the number of shown displays falls back to scale 1. With the sum
-                // on, balancasExibidas is 1, so a saved index of 2 becomes 0 while the checkbox
-                // stays ticked.
-                if (lIntBalIni > balancasExibidas) lIntBalIni = 0;
+                // An index that is not an active scale falls back to scale 1. With the sum on, a
+                // saved index of 2 becomes 0 while the checkbox stays ticked.
+                if (lIntBalIni >= modDeclara.pIntBalancasAtivas) lIntBalIni = 0;
                 modDeclara.bal = lIntBalIni;
             }
             else
