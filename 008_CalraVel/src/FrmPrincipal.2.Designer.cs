@@ -175,7 +175,7 @@ namespace CalraVel
                 if (AProcess.MainWindowTitle.ToUpper() == argStrAppToFind.ToUpper())
                 {
                     IPTR_TargetProcess = AProcess.MainWindowHandle;
-                    break;
+                    continue;
                 }
             }
 
