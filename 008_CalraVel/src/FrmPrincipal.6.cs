@@ -459,7 +459,7 @@ namespace CalraVel {
             }
 
             modDeclara.DataEntrada = (DateTime)mdlDados.rscmdPesagens.Fields("data");
-            modDeclara.DataPre = (DateTime)mdlDados.rscmdPesagens.Fields("datapre");
+            modDeclara.DataPre = mdlDados.rscmdPesagens.GetDateTime("datapre", DateTime.Now);
             modDeclara.UsuarioPre = mdlDados.rscmdPesagens.GetString("ExprUsuarioPre", "");
             CodUsuarioPre = mdlDados.rscmdPesagens.GetString("codusuariopre");
 
@@ -755,8 +755,9 @@ namespace CalraVel {
                     mdlDados.rscmdNotasFiscais.MoveFirst();
                 }
 
-                foreach (NotaFiscal aluxNf in modDeclara.NFs)
+                for (int n = 0; n < modDeclara.NFs.Count; n++)
                 {
+                    NotaFiscal aluxNf = modDeclara.NFs[n];
                     try
                     {
                         // In insert mode every field is written. In update mode only fields that
@@ -817,13 +818,14 @@ namespace CalraVel {
                             {
                                 mdlDados.rscmdNotasFiscais.MoveNext();
                             }
+                            aIntIndiceRecordSet++;
                         }
                     }
                     catch (Exception)
                     {
-                        // If an in-place update fails, pending edits are discarded and the
-                        // ticket's rows are deleted. The remaining invoices are then added as new
-                        // rows.
+                        // If an in-place update fails, pending edits are discarded, the ticket's
+                        // rows are deleted and every invoice is added again as a new row. A
+                        // failure while adding is rethrown so the save fails.
                         if (!aBlnApagarChegouNfs)
                         {
                             mdlDados.rscmdNotasFiscais.CancelUpdate();
@@ -832,7 +834,9 @@ namespace CalraVel {
                             mdlDados.rscmdNotasFiscais.Filter = "0";
                             aBlnApagarChegouNfs = true;
                             aIntIndiceRecordSet = -1;
+                            n = -1;
                         }
+                        else throw;
                     }
                 }
 
@@ -979,6 +983,7 @@ namespace CalraVel {
                         tarasDaPesagemDao.DeleteAll();
                         aBlnApagarChegouTara = true;
                     }                    
+                    throw;
                 }
                 
                 aErroExibir.Acao = "Fazendo update na tabela taras_da_pesagem";
