@@ -180,9 +180,8 @@ namespace CalraVel
 				lblDataE.Text = System.DateTime.Now.ToString(modDeclara.FORMATO_DATA_HORA_CURTA);
 				lblBrE.Text = System.Convert.ToString(modDeclara.PesoAtual);
 				lblTrE.Text = System.Convert.ToString(dblTara);
-				// 0 + text joins a string, so empty tare text becomes "0" and "1200" becomes
-				// "01200", which is 1200. Text that is not numeric still throws here.
-				lblLqE.Text = System.Convert.ToString((modDeclara.PesoAtual - System.Convert.ToDouble(0 + txtTara.Text)));
+				// dblTara is 0 when the tare text is empty or not numeric.
+				lblLqE.Text = System.Convert.ToString((modDeclara.PesoAtual - dblTara));
 				lblUsuarioE.Text = modDeclara.pStrCodUsuario;
 				//Habilita a tela de resultado
 				fraResult.Enabled = true;
@@ -701,8 +700,8 @@ namespace CalraVel
 			double dblTaraInicialAux = TaraQuantidade(txtTaraE.Text);
 			double dblTaraFinalAux = TaraQuantidade(txtTaraS.Text);
 
-			// Same "0" + text joining as in entry mode, so an empty tare reads as 0.
-			dblTaraInicial = System.Convert.ToDouble("0" + txtTara.Text);
+			// An empty or unreadable tare reads as 0.
+			dblTaraInicial = TaraQuantidade(txtTara.Text);
 			dblTaraFinal = dblTaraFinalAux;
 
 			AtualizarForm.SetText(lblUsuarioE, modDeclara.pStrCodUsuario);
