@@ -27,19 +27,18 @@ namespace CalraVel
             // has authorised.
             if (lBlnSolicitarAuth[i])
             {
-                // The command goes to the scale selected in modDeclara.bal, not to index i taken
-                // from the timer's Tag.
-                pRdBal[modDeclara.bal].EnviaDados("SAT" + modDeclara.pStrIdentificacao);
+                // The command goes to the scale of index i, taken from the timer's Tag.
+                pRdBal[i].EnviaDados("SAT" + modDeclara.pStrIdentificacao);
                 if (!lBlnServidorAutorizou[i])
                 {
-                    if (pRdBal[modDeclara.bal].AuthStatus == WTServer.enAuthStatus.Authorized)
+                    if (pRdBal[i].AuthStatus == WTServer.enAuthStatus.Authorized)
                     {
                         modDeclara.CancelaMensagem();
                         lBlnServidorAutorizou[i] = true;
                     }
-                    else if (pRdBal[modDeclara.bal].AuthStatus == WTServer.enAuthStatus.Denied)
+                    else if (pRdBal[i].AuthStatus == WTServer.enAuthStatus.Denied)
                     {
-                        string mensagem = Strings.PesagemRemotaNaoPermitida + " " + pRdBal[modDeclara.bal].AuthHostName;
+                        string mensagem = Strings.PesagemRemotaNaoPermitida + " " + pRdBal[i].AuthHostName;
                         modDeclara.MostraMensagem(mensagem, 5000, this, false, true, false, true);
                         modDeclara.CancelaMensagem();
                         argsender.Enabled = false;
@@ -68,7 +67,7 @@ namespace CalraVel
                 // The counter is shared by every timer rather than kept per scale.
                 TmrAuth_Tick_intRlsTm += 1;
                 lBlnServidorAutorizou[i] = false;
-                pRdBal[modDeclara.bal].EnviaDados("RLS");
+                pRdBal[i].EnviaDados("RLS");
                 if (TmrAuth_Tick_intRlsTm > 3)
                 {
                     TmrAuth_Tick_intRlsTm = 0;
@@ -859,10 +858,9 @@ namespace CalraVel
                                 while (n <= LenNf)
                                 {
                                     // Input n is read from character n + 2, so the first two
-                                    // characters of the frame are skipped. Convert.ToBoolean on a
-                                    // one-character string throws unless that text parses as a
-                                    // boolean.
-                                    isClpIn[n] = Convert.ToBoolean(dadoRecebido.Substring(n + 3 - 1, 1));
+                                    // characters of the frame are skipped. The character "1"
+                                    // means the input is on; any other character means off.
+                                    isClpIn[n] = dadoRecebido.Substring(n + 3 - 1, 1) == "1";
                                     n += 1;
                                 }
                             }
@@ -935,22 +933,22 @@ namespace CalraVel
                         SQL += "datapre = TO_DATE(";
                         SQL += "TO_CHAR(datapre,'dd/MM/yyyy')";
                         SQL += " || ' ' || ";
-                        // Oracle HH and MI give a 12-hour clock without AM/PM, so afternoon times
-                        // come back as morning times.
-                        SQL += "TO_CHAR(horapre, 'HH:MI:SS')";
-                        SQL += ",'dd/MM/yyyy HH:MI:SS'), ";
+                        // Oracle HH24 and MI give a 24-hour clock, so afternoon times are kept
+                        // as they are.
+                        SQL += "TO_CHAR(horapre, 'HH24:MI:SS')";
+                        SQL += ",'dd/MM/yyyy HH24:MI:SS'), ";
 
                         SQL += "data = TO_DATE(";
                         SQL += "TO_CHAR(data,'dd/MM/yyyy')";
                         SQL += " || ' ' || ";
-                        SQL += "TO_CHAR(hora, 'HH:MI:SS')";
-                        SQL += ",'dd/MM/yyyy HH:MI:SS'), ";
+                        SQL += "TO_CHAR(hora, 'HH24:MI:SS')";
+                        SQL += ",'dd/MM/yyyy HH24:MI:SS'), ";
 
                         SQL += "dataf = TO_DATE(";
                         SQL += "TO_CHAR(dataf, 'dd/MM/yyyy')";
                         SQL += " || ' ' || ";
-                        SQL += "TO_CHAR(horaf, 'HH:MI:SS')";
-                        SQL += ",'dd/MM/yyyy HH:MI:SS') ";
+                        SQL += "TO_CHAR(horaf, 'HH24:MI:SS')";
+                        SQL += ",'dd/MM/yyyy HH24:MI:SS') ";
 
                         SQL += "WHERE horapre IS NOT NULL";
 
