@@ -18,6 +18,8 @@ namespace CalraVel
             clsExibeErro pExibeErro = new clsExibeErro();
 
             bool[] ativarScanner = new bool[2];
+            lBlnAtivarScanner = false;
+            lblnUsandoCodigoDeAcesso = false;
 
             for (int i = 0; i < 2; i++)
             {
@@ -80,6 +82,10 @@ namespace CalraVel
                         {
                             MessageBox.Show("Erro iniciando comunicação com o display remoto " + "\n" + cmmScanner[i].UltimoErro);
                         }
+                    }
+                    else if (cmmScanner[i] != null && cmmScanner[i].Conectado)
+                    {
+                        cmmScanner[i].Desconectar();
                     }
                 }
                 catch (Exception ex)
@@ -165,11 +171,11 @@ namespace CalraVel
                         break;
                     case 4:
                         mdlImpressao.impressoras[i].TipoAcesso = mdlImpressao.TipoDeAcesso.Serial;
-                        mdlImpressao.impressoras[i].Formato = (mdlImpressao.FormatoImpressora)Convert.ToInt32(modDeclara.oClsIni.ReadINI(My.MyApplication.Application.Info.Title, "Config", "FormatoImpressora", Convert.ToInt32(mdlImpressao.FormatoImpressora.Zebra_GC420t).ToString()));
+                        mdlImpressao.impressoras[i].Formato = (mdlImpressao.FormatoImpressora)Convert.ToInt32(modDeclara.oClsIni.ReadINI(My.MyApplication.Application.Info.Title, "Config", "FormatoImpressora" + j, Convert.ToInt32(mdlImpressao.FormatoImpressora.Zebra_GC420t).ToString()));
                         break;
                     case 5:
                         mdlImpressao.impressoras[i].TipoAcesso = mdlImpressao.TipoDeAcesso.TcpClient;
-                        mdlImpressao.impressoras[i].Formato = (mdlImpressao.FormatoImpressora)Convert.ToInt32(modDeclara.oClsIni.ReadINI(My.MyApplication.Application.Info.Title, "Config", "FormatoImpressora", Convert.ToInt32(mdlImpressao.FormatoImpressora.Zebra_GC420t).ToString()));
+                        mdlImpressao.impressoras[i].Formato = (mdlImpressao.FormatoImpressora)Convert.ToInt32(modDeclara.oClsIni.ReadINI(My.MyApplication.Application.Info.Title, "Config", "FormatoImpressora" + j, Convert.ToInt32(mdlImpressao.FormatoImpressora.Zebra_GC420t).ToString()));
                         break;
                 }
 
