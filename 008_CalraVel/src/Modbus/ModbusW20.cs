@@ -246,7 +246,9 @@ namespace CalraVel.Modbus
                 if (bufferIndex == 2)
                 {
                     // verifica se somente leitura, então o receive length será somente os primeiros 5 caracteros
-                    if (buffer[1] <= 4)
+                    if ((buffer[1] & 0x80) != 0)
+                        qLen = 5;
+                    else if (buffer[1] <= 4)
                         qLen = data + 5;
                     else
                         qLen = 8;
@@ -261,6 +263,11 @@ namespace CalraVel.Modbus
             if (!isCheckSumOk(buffer, bufferIndex))
             {
                 throw new System.Exception("Erro de checksum");
+            }
+
+            if ((buffer[1] & 0x80) != 0)
+            {
+                throw new System.Exception("Erro Modbus, codigo de excecao " + buffer[2]);
             }
         }
 
