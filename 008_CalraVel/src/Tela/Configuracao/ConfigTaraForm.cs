@@ -52,7 +52,7 @@ namespace CalraVel.Tela.Configuracao
 
         public double Tara
         {
-            // Holds the constructor value unless OK parsed the box with type 1.
+            // Holds the constructor or last set value unless OK parsed the box with type 1.
             get
             {
                 return tara;
@@ -60,6 +60,7 @@ namespace CalraVel.Tela.Configuracao
 
             set
             {
+                tara = value;
                 txtTara.Text = value.ToString();
             }
         }
