@@ -154,11 +154,12 @@ public class DadosComunicacaoForm : Form
         switch (this.cmbTipoComunicacao.SelectedIndex)
         {
             case 0: // Serial
-                // cmbPorta is editable, unlike the other serial combos, so only its text is
-                // checked. It must be a plain number such as "3".
+                // cmbPorta is editable, unlike the other serial combos. Its text must be a plain
+                // number such as "3". All serial values are checked before any is written.
+                int portaCom;
                 try
                 {
-                    this.dadosComunicacao.PortaCom = Convert.ToInt32(this.cmbPorta.Text.Trim());
+                    portaCom = Convert.ToInt32(this.cmbPorta.Text.Trim());
                 }
                 catch (Exception)
                 {
@@ -167,10 +168,24 @@ public class DadosComunicacaoForm : Form
                     return;
                 }
 
-                this.dadosComunicacao.BaudRate = Convert.ToInt32(this.cmbBaudRate.Text);
+                int baudRate, dataBits, stopBits;
+                try
+                {
+                    baudRate = Convert.ToInt32(this.cmbBaudRate.Text);
+                    dataBits = Convert.ToInt32(this.cmbDataBits.Text);
+                    stopBits = Convert.ToInt32(this.cmbStopBits.Text);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Por favor selecione os campos 'BaudRate', 'DataBits' e 'Stopbits'");
+                    return;
+                }
+
+                this.dadosComunicacao.PortaCom = portaCom;
+                this.dadosComunicacao.BaudRate = baudRate;
                 this.dadosComunicacao.Parity = this.cmbParity.Text;
-                this.dadosComunicacao.DataBits = Convert.ToInt32(this.cmbDataBits.Text);
-                this.dadosComunicacao.StopBits = Convert.ToInt32(this.cmbStopBits.Text);
+                this.dadosComunicacao.DataBits = dataBits;
+                this.dadosComunicacao.StopBits = stopBits;
                 break;
             case 1: // Ethernet
                 string txtIp = this.txtIp.Text.Trim();
