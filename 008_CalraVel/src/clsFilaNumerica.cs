@@ -18,9 +18,15 @@ namespace CalraVel
 		{
 			set
 			{
-				if (value > lLngCount)
+				if (value > lLngCount && value > lLngMax)
 				{
 					Array.Resize(ref lDblFila, value + 1);
+					if (lLngCount == 0)
+					{
+						lLngMax = value;
+						lLngInicio = 0;
+						lLngFim = 0;
+					}
 				}
 			}
 		}
@@ -44,12 +50,21 @@ namespace CalraVel
 		}
 		public void Add(double aDblNumero)
 		{
-			// When the ring is full the array grows by one and the value goes at index lLngCount,
-			// not at lLngFim; Remove later re-bases the indexes to reach it.
+			// When the ring is full the items are laid out in order from index zero, the array grows
+			// and the value goes at index lLngCount.
 			if (lLngCount >= lLngMax)
 			{
-				Array.Resize(ref lDblFila, lLngCount + 1);
+				double[] lDblOrdem = new double[lLngCount];
+				for (int i = 0; i < lLngCount; i++)
+				{
+					lDblOrdem[i] = lDblFila[(lLngInicio + i) % (lLngMax + 1)];
+				}
+				Array.Resize(ref lDblFila, lLngCount + 2);
+				Array.Copy(lDblOrdem, lDblFila, lLngCount);
 				lDblFila[lLngCount] = aDblNumero;
+				lLngInicio = 0;
+				lLngFim = lLngCount + 1;
+				lLngMax = lLngCount + 1;
 			}
 			else
 			{
