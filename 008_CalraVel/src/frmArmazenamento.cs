@@ -544,6 +544,7 @@ namespace CalraVel
         {
             CalraVel.clsExibeErro ObjErro = new clsExibeErro();
             Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            bool blnCampoVazio = false;
             // The combo index is cast straight to TiposDeBanco, so the item order added in Load
             // must match the enum values. With no selection the index is -1.
             CalraVel.modDeclara.pIntTipoBanco = ((clsBanco.ConnectionManager.TiposDeBanco)cmbBanco.SelectedIndex);
@@ -606,16 +607,19 @@ namespace CalraVel
                     {
                         MessageBox.Show(Strings.PreenchaCampoServidor);
                         txtServidorOracle.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtUsuarioOracle.Text))
                     {
                         MessageBox.Show(Strings.PreenchaCampoUsuario);
                         txtUsuarioOracle.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtSenhaOracle.Text))
                     {
                         MessageBox.Show(Strings.PreenchaCampoSenha);
                         txtSenhaOracle.Focus();
+                        blnCampoVazio = true;
                     }
                     else
                     {
@@ -647,16 +651,19 @@ namespace CalraVel
                     {
                         MessageBox.Show(Strings.PreenchaCampoServidor);
                         txtServidorSqlServer.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtUsuarioSqlServer.Text) && (chkUsuarioESenha.CheckState > 0))
                     {
                         MessageBox.Show(Strings.PreenchaCampoUsuario);
                         txtUsuarioSqlServer.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtSenhaSqlServer.Text) && (chkUsuarioESenha.CheckState > 0))
                     {
                         MessageBox.Show(Strings.PreenchaCampoSenha);
                         txtSenhaSqlServer.Focus();
+                        blnCampoVazio = true;
                     }
                     else
                     {
@@ -690,16 +697,19 @@ namespace CalraVel
                     {
                         MessageBox.Show(Strings.PreenchaCampoServidor);
                         txtServidorMySql.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtUsuarioMySql.Text))
                     {
                         MessageBox.Show(Strings.PreenchaCampoUsuario);
                         txtUsuarioMySql.Focus();
+                        blnCampoVazio = true;
                     }
                     else if (string.IsNullOrEmpty(txtSenhaMySql.Text))
                     {
                         MessageBox.Show(Strings.PreenchaCampoSenha);
                         txtSenhaMySql.Focus();
+                        blnCampoVazio = true;
                     }
                     else
                     {
@@ -732,10 +742,13 @@ namespace CalraVel
                     break;
             }
 
-            // Runs on every path, including after a validation message, so the dialog closes
-            // either way. pBlnSetouArmazenamento keeps whatever value it had before the click.
+            // After a validation message the dialog stays open so the field can be filled in.
+            // pBlnSetouArmazenamento keeps whatever value it had before the click.
             Cursor = System.Windows.Forms.Cursors.Default;
-            this.Close();
+            if (!blnCampoVazio)
+            {
+                this.Close();
+            }
         }
 
         private void btnProcurar_Click(object eventSender, System.EventArgs eventArgs)

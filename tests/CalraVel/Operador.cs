@@ -142,9 +142,12 @@ namespace CalraVel.Tests.CalraVel
                 case "frmArmazenamento":
                     Campo<ComboBox>(f, "cmbBanco").SelectedIndex = 3;
                     Campo<TextBox>(f, "txtNomeBancoMySql").Text = Banco;
-                    Campo<TextBox>(f, "txtServidorMySql").Text = "127.0.0.1";
                     Campo<TextBox>(f, "txtUsuarioMySql").Text = "calravel";
                     Campo<TextBox>(f, "txtSenhaMySql").Text = "calravel";
+                    // First with the server left empty: the screen asks for it and stays open.
+                    Campo<TextBox>(f, "txtServidorMySql").Text = "";
+                    Clicar(Campo<Control>(f, "btnOK"));
+                    Campo<TextBox>(f, "txtServidorMySql").Text = "127.0.0.1";
                     Clicar(Campo<Control>(f, "btnOK"));
                     break;
                 case "frmConfiguracao":

@@ -19,6 +19,8 @@ namespace CalraVel.Tests.CalraVel
                 var telas = op.Registro;
 
                 Assert.Contains("frmArmazenamento", telas);
+                // OK with the server empty asked for it; the screen stayed open for it.
+                Assert.Contains("MessageBox: " + Programa.Texto("PreenchaCampoServidor"), telas);
                 Assert.Equal(45, Convert.ToInt32(p.Escalar("SELECT MAX(versao_do_db) FROM ControleDeVersao")));
                 Assert.True(Convert.ToInt32(p.Escalar("SELECT COUNT(*) FROM TiposDeEixos")) > 0);
                 // The database had no configuration: the configuration screen saved the first one.
