@@ -367,6 +367,17 @@ namespace CalraVel
                 {
 
                 }
+                try
+                {
+                    // A serial port is released once written; a TCP send is still under way, and
+                    // closing it now would drop the message.
+                    if (lCmmPainel[recno].Conectado && lCmmPainel[recno].TipoConexao == Brivalio.WTRw.TipoDeConexao.wtbalSerial)
+                        lCmmPainel[recno].Desconectar();
+                }
+                catch (Exception)
+                {
+
+                }
                 recno = recno + 1;
 
             }
