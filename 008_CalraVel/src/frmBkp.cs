@@ -19,6 +19,11 @@ namespace CalraVel
 		/// </summary>
 		private void frmBkp_Activated(object sender, EventArgs eventArgs)
 		{
+			if (Iniciado)
+			{
+				return;
+			}
+			Iniciado = true;
 			Compactar();
 			Cursor = Cursors.Default;
 			Close();
@@ -47,6 +52,7 @@ namespace CalraVel
 		}
 
 		private bool Falha;
+		private bool Iniciado;
 		private string[] ArqOrigem = new string[11];
 		private string Estatus;
 		private int i;
