@@ -58,7 +58,7 @@ namespace CalraVel
             modDeclara.FormatoCampo[2] = Strings.DigiteCarreta;
             modDeclara.FormatoCampo[3] = Strings.DigiteMotorista;
             modDeclara.FormatoCampo[4] = Strings.DigiteRg;
-            modDeclara.FormatoCampo[4] = Strings.DigiteCodigoDeAcesso;
+            modDeclara.FormatoCampo[5] = Strings.DigiteCodigoDeAcesso;
             frmLocaliza.cmbCampo.SelectedIndex = ProcurarVeiculo_intCampo;
             modDeclara.MostraTela(frmLocaliza, this);
             ProcurarVeiculo_intCampo = frmLocaliza.cmbCampo.SelectedIndex;
