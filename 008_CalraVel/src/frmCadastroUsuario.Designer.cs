@@ -754,8 +754,8 @@ namespace CalraVel
                 string txtNome = txtNomeUsuario.Text.Trim();
                 string txtFuncao = this.txtFuncao.Text.Trim();
                 string txtValor = this.txtSenha.Text.Trim();
-                double txtFora = Convert.ToDouble(txtLiberaForaTolMax.Text);
-                double txtForaKg = Convert.ToDouble(txtLiberaForaTolMaxKg.Text);
+                double txtFora;
+                double txtForaKg;
 
                 if (string.IsNullOrEmpty(txtFuncao))
                 {
@@ -767,6 +767,9 @@ namespace CalraVel
                 exception.Acao = Strings.ErroAlterandoRegistro;
                 try
                 {
+                    txtFora = Convert.ToDouble(txtLiberaForaTolMax.Text);
+                    txtForaKg = Convert.ToDouble(txtLiberaForaTolMaxKg.Text);
+
                     if (isNew)
                         mdlDados.rscmdUsuarios.AddNew();
 
