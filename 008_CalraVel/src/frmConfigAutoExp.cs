@@ -49,6 +49,7 @@ namespace CalraVel
 			oBindingSource.MoveLast();
 			string mascara = oCamposRefTemp.Mascara(Convert.ToInt16(lstCamposOrig.SelectedIndex));
 			oCamposExpAutoTemp.Add(oCamposRefTemp.Campo(Convert.ToInt16(lstCamposOrig.SelectedIndex)) , oCamposRefTemp.NomeCampo(Convert.ToInt16(lstCamposOrig.SelectedIndex)) , oCamposRefTemp.Tamanho(Convert.ToInt16(lstCamposOrig.SelectedIndex)) , mascara);
+			AtualizaCampos();
 			oCamposRefTemp.set_Mascara(Convert.ToInt16(lstCamposOrig.SelectedIndex), mascara);
 			int position = lstCamposOrig.SelectedIndex;
 			// The reference set and the list are removed at the same position, keeping both in the
@@ -83,13 +84,17 @@ namespace CalraVel
 		
 		private void btnAlterar_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			double tamanho;
+			if (!double.TryParse(txtTamanho.Text, out tamanho)) {
+				return;
+			}
 			btnAlterar.Enabled = false;
 			// The grid position is used as the index into the working set, which holds only while
 			// grid rows and set entries share order.
 			oCamposExpAutoTemp.set_NomeCampo(Convert.ToInt16(oBindingSource.Position), txtNomeCampo.Text);
-			oCamposExpAutoTemp.set_Tamanho(Convert.ToInt16(oBindingSource.Position), Convert.ToDouble(txtTamanho.Text));
+			oCamposExpAutoTemp.set_Tamanho(Convert.ToInt16(oBindingSource.Position), tamanho);
 			((DataRowView) oBindingSource.Current)["nomecampo"] = txtNomeCampo.Text;
-			((DataRowView) oBindingSource.Current)["tamanho"] = Convert.ToDouble(txtTamanho.Text);
+			((DataRowView) oBindingSource.Current)["tamanho"] = tamanho;
 		}
 		
 		private void btnExcluir_Click(System.Object eventSender, System.EventArgs eventArgs)
@@ -295,9 +300,9 @@ namespace CalraVel
 		}
 		private void AtualizaCampos()
 		{
-			// Editors are filled only with two or more chosen fields; with one left they keep
-			// their previous values.
-			if (oCamposExpAutoTemp.Count <= 1) {
+			// Editors are filled only while the grid position is a chosen field; otherwise they
+			// keep their previous values.
+			if (oBindingSource.Position < 0 || oBindingSource.Position >= oCamposExpAutoTemp.Count) {
 				return;
 			}
 			txtNomeCampo.Text = oCamposExpAutoTemp.NomeCampo(Convert.ToInt16(oBindingSource.Position));
