@@ -45,6 +45,9 @@ namespace CalraVel
             // the shorter list.
             indice = Convert.ToInt16(lstCamposOrig.SelectedIndex);
 
+            bool lBlnOld = lBlnEvento;
+            lBlnEvento = false;
+
             oDataRow = oDataTable.NewRow();
             oDataRow["nomecampo"] = oCamposRefTemp.NomeCampo(Convert.ToInt16(lstCamposOrig.SelectedIndex));
             oDataRow["tamanho"] = oCamposRefTemp.Tamanho(Convert.ToInt16(lstCamposOrig.SelectedIndex));
@@ -55,6 +58,8 @@ namespace CalraVel
 
             string mascara = oCamposRefTemp.Mascara(Convert.ToInt16(lstCamposOrig.SelectedIndex));
             oCamposEmUsoTemp.Add(oCamposRefTemp.Campo(Convert.ToInt16(lstCamposOrig.SelectedIndex)), oCamposRefTemp.NomeCampo(Convert.ToInt16(lstCamposOrig.SelectedIndex)), oCamposRefTemp.Tamanho(Convert.ToInt16(lstCamposOrig.SelectedIndex)), mascara);
+            lBlnEvento = lBlnOld;
+            AtualizaCampos();
             oCamposRefTemp.set_Mascara(Convert.ToInt16(lstCamposOrig.SelectedIndex), mascara);
             int escolhido = lstCamposOrig.SelectedIndex;
             oCamposRefTemp.Excluir(escolhido);
@@ -100,11 +105,16 @@ namespace CalraVel
 
         private void btnAlterar_Click(object sender, EventArgs eventArgs)
         {
+            double tamanho;
+            if (!double.TryParse(txtTamanho.Text, out tamanho))
+            {
+                return;
+            }
             btnAlterar.Enabled = false;
             oCamposEmUsoTemp.set_NomeCampo(Convert.ToInt16(oBindingSource.Position), txtNomeCampo.Text);
-            oCamposEmUsoTemp.set_Tamanho(Convert.ToInt16(oBindingSource.Position), Convert.ToDouble(txtTamanho.Text));
+            oCamposEmUsoTemp.set_Tamanho(Convert.ToInt16(oBindingSource.Position), tamanho);
             ((DataRowView)oBindingSource.Current)["nomecampo"] = txtNomeCampo.Text;
-            ((DataRowView)oBindingSource.Current)["tamanho"] = Convert.ToDouble(txtTamanho.Text);
+            ((DataRowView)oBindingSource.Current)["tamanho"] = tamanho;
         }
 
         /// <summary>
