@@ -270,7 +270,7 @@ namespace CalraVel
 
 			try
 			{
-				mdlDados.rscmdEventos.Filter = "NumJustificativa = 2 AND codusuario = " + modDeclara.pStrCodUsuario;
+				mdlDados.rscmdEventos.Filter = "NumJustificativa = 2 AND codusuario = '" + (modDeclara.pStrCodUsuario ?? "").Replace("'", "''") + "'";
 				lblNumEventos.Text = System.Convert.ToString(mdlDados.rscmdEventos.RecordCount);
 
 				if (mdlDados.rscmdEventos.RecordCount > 0)
@@ -285,8 +285,9 @@ namespace CalraVel
 					AcabouEventos = true;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				err.ExibeErro(ex);
 			}
 
 			this.grdEventos.Focus();
