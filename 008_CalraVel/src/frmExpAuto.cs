@@ -354,16 +354,16 @@ namespace CalraVel
             // use.
             this.Dialog1Save.DefaultExt = ".txt";
             this.Dialog1Save.Filter = "Arquivo Texto (*.txt)|*.txt|Arquivo XML (*.xml)|*.xml|Todos os arquivos (*.*)|*.*";
-            this.Dialog1Save.ShowDialog();
-            this.txtArq.Text = this.Dialog1Save.FileName;
+            if (this.Dialog1Save.ShowDialog() == DialogResult.OK)
+                this.txtArq.Text = this.Dialog1Save.FileName;
         }
         private void btnProg_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
             // An empty extension keeps the dialog from adding ".txt" to a program path.
             this.Dialog1Save.DefaultExt = "";
             this.Dialog1Save.Filter = "Arquivo Executável (*.exe;*.bat)|*.exe;*.bat|Todos os arquivos (*.*)|*.*";
-            this.Dialog1Save.ShowDialog();
-            this.txtProg.Text = this.Dialog1Save.FileName;
+            if (this.Dialog1Save.ShowDialog() == DialogResult.OK)
+                this.txtProg.Text = this.Dialog1Save.FileName;
         }
         private void btnSalvar_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
