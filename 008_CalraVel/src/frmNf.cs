@@ -162,7 +162,7 @@ namespace CalraVel
         txtScanner.Text = "";
         lblMsgScanner.ForeColor = Color.Black;
 
-        this.txtNFiscal.Enabled = true;
+        this.txtNFiscal.Enabled = !this.nfSoViaScanner;
         this.txtCnpj.Enabled = true;
         // Focus returns to the scanner box so the next note can be read without clicking.
         this.txtScanner.Focus();
@@ -470,7 +470,7 @@ namespace CalraVel
         lblMsgScanner.Text = Strings.CodigoDeBarrasOk;
         lblMsgScanner.ForeColor = Color.Blue;
         // Fields filled from a good read are locked so the scanned values cannot be edited;
-        // LimpaCampos unlocks them again.
+        // LimpaCampos unlocks them again, except the note number in scanner-only mode.
         txtNFiscal.Text = strNF;
         txtCnpj.Text = strCNPJ;
         this.txtNFiscal.Enabled = false;
