@@ -750,6 +750,7 @@ namespace CalraVel
 			clsExibeErro clsErro = new clsExibeErro(L_MODULO, "btnNovaOp_Click");
 			DesabilitaCampos();
 			NovaOp();
+			grpItens.Enabled = true;
 			btnAdicionar.Enabled = modDeclara.pblPermCriarOp;
 		}
 
