@@ -816,8 +816,9 @@ namespace CalraVel
 				grdPedido.DataSource = mdlDados.rscmdPedidos.DataSource();
 				mdlDados.rscmdPedidos.Find("pedido", lLngPedido);
 				
-				// lBlnEvento is false at this point, so AtualizaCamposPedido returns at once and
-				// the item fields are not refreshed here.
+				// lBlnEvento is set back to true here, so AtualizaCamposPedido refreshes the item
+				// fields for the new order.
+				lBlnEvento = true;
 				AtualizaCamposPedido();
 			} catch (System.Exception ex) {
 				mdlDados.rscmdPedidos.CancelUpdate();
