@@ -167,6 +167,7 @@ namespace CalraVel
 			// The main window stays disabled until Encerrar runs after the close.
 			mdlPrincipal.pFrmPrincipal.Enabled = false;
 			modDeclara.pBlnTelaPesagemRealizada = true;
+			this.tmrFecha.Enabled = true;
 		}
 
 		private void AlteraMensagem()
