@@ -289,11 +289,9 @@ namespace CalraVel
 				MessageBox.Show("Faltou preencher o campo 'Produto'");
 				dcmbProduto.Focus();
 				return false;
-			} else if (txtCodProduto.Text == lStrCodProduto) {
-				if (jaAdicionouMateriaPrima(aBlnNew)) {
-					MessageBox.Show("A matéria prima já foi adicionada e não pode ser adicionada novamente");
-					return false;
-				}
+			} else if (txtCodProduto.Text == lStrCodProduto && jaAdicionouMateriaPrima(aBlnNew)) {
+				MessageBox.Show("A matéria prima já foi adicionada e não pode ser adicionada novamente");
+				return false;
 			} else {
 				if (!Simulate.IsNumeric(txtLargura.Text)) {
 					MessageBox.Show("O campo 'largura' deve ter um valor numérico");
@@ -394,7 +392,12 @@ namespace CalraVel
 			oTira.LarguraTotalDasTiras = (lDblLarguraTotal);
 			oTira.PesoRefilo = (aDblPeso);
 			lBlnEvento = false;
-			RecalcularPesoDastiras(dtData);
+			try {
+				RecalcularPesoDastiras(dtData);
+			} catch (Exception) {
+				lBlnEvento = true;
+				return;
+			}
 			try {
 				oexibeerro.Acao = "Adicionado registro";
 				mdlDados.rscmdSubPesagens.AddNew();
@@ -466,6 +469,7 @@ namespace CalraVel
 				}
 			} catch (Exception ex) {
 				oexibeerro.ExibeErro(ex);
+				throw;
 			}
 			lDblPesoTotal = dblTotalPesoCalculado;
 			lDblLarguraTotal = dblTotalLarguraCalculada;
@@ -581,6 +585,8 @@ namespace CalraVel
 			// and the weighing status is set before saving.
 			if (cmbRefilo.SelectedIndex == 1) {
 				AdicionaRefilo(0);
+				if (!lBlnFinalizou)
+					return;
 			}
 
 			SalvarTiras();
@@ -685,9 +691,9 @@ namespace CalraVel
 				btnExcluir.Enabled = false;
 				btnAlterar.Enabled = false;
 				btnImprimeTira.Enabled = false;
-				// Renumbers the remaining rows 1..n in record order.
+				// Renumbers the remaining rows in record order, following the existing numbering.
 				for (lngCont = 0; lngCont <= mdlDados.rscmdSubPesagens.RecordCount - 1; lngCont++) {
-					mdlDados.rscmdSubPesagens.SetFieldsP("num_pesagem", lngCont, lngCont + 1);
+					mdlDados.rscmdSubPesagens.SetFieldsP("num_pesagem", lngCont, lngCont + lIntUltimoNumPesagem + 1);
 				}
 				CalcularTotalDasTiras();
 				ExibirTotalDasTiras();
