@@ -13,7 +13,7 @@ namespace CalraVel
 			if (lBlnMovendoCancelas)
 			{
 				isCancelarTmrMsg = true;
-				return isAutomacao;
+				return !isAutomacao;
 			}
 			var SensoresOk = default(bool);
 			string strMsg = "";
@@ -856,6 +856,7 @@ namespace CalraVel
 			else if (bal == 2) // ver dual
 			{
 				var loopTo1 = modDeclara.pIntBalancasAtivas - 1;
+				ServidorAutorizourRet = true;
 				for (int adr = 0; adr <= loopTo1; adr++)
 				{
 					if (pRdBal[adr].AuthStatus == WTServer.enAuthStatus.AuthStatus_NaoSolicitado)
