@@ -173,7 +173,7 @@ namespace CalraVel
                 if (mdlDados.rscmdItensDeOp.RecordCount > 0)
                 {
                     mdlDados.rscmdItensDeOp.MoveFirst();
-                    lBlnBtnAdicionar = true;
+                    lBlnBtnAdicionar = false;
                 }
                 else
                 {
@@ -264,7 +264,7 @@ namespace CalraVel
                 ExibirTotal();
 
                 // Production is allowed only while the item is still below its target weight.
-                if (lDblPesoTotal < lDblPesoAlvo) btnProduzir.Enabled = true;
+                if ((lDblPesoAlvo > 0) && (lDblPesoTotal >= lDblPesoAlvo)) btnProduzir.Enabled = false;
             }
             catch (Exception e)
             {
@@ -382,7 +382,7 @@ namespace CalraVel
             }
 
             //NI 07/10/2011
-            lDblPesoDaTira += oDadosTira.Peso;
+            lDblPesoDaTira = oDadosTira.Peso;
             lblTiraInfo.Text = "Tira: " + oDadosTira.Tiquete + "," + oDadosTira.NumPesagem;
             //NF 07/10/2011
 
@@ -416,6 +416,7 @@ namespace CalraVel
             double lngPesoDaTiraAnterior = lDblPesoDaTira;
             lBlnEvento = false;
             bool blnItemConcluido = false;
+            bool blnCommitado = false;
 
             try
             {
@@ -499,6 +500,8 @@ namespace CalraVel
                 //NF 07/10/2011
 
                 objTransaction.Commit();
+                blnCommitado = true;
+                lngPesoDaTiraAnterior = lDblPesoDaTira;
                 lIntNumItem = lintNumItem;
                 // Printing happens after the commit, so a print failure is reported by the catch
                 // block but the saved bundle stays.
@@ -512,8 +515,8 @@ namespace CalraVel
                     btnRegistrarCodTira.Enabled = true;
                     lBlnBtnAdicionar = false;
                 }
-                // Cleared after every successful bundle. From then on a failure does not roll back
-                // the transaction, only cancels the pending row.
+                // Cleared after every successful bundle. A failure after the commit does not roll
+                // back the transaction, only cancels the pending row.
                 lBlnNovaTira = false;
                 //NF 07/10/2011
 
@@ -539,9 +542,8 @@ namespace CalraVel
 
                 try
                 {
-                    // The transaction is rolled back only while the current strip has produced no
-                    // saved bundle yet.
-                    if (lBlnNovaTira)
+                    // The transaction is rolled back only while it has not been committed.
+                    if (objTransaction != null && !blnCommitado)
                     {
                         mdlDados.rscmdProdutosAcabados.Transaction.Rollback();
                     }
