@@ -166,7 +166,7 @@ namespace CalraVel
                 // Only items still waiting to be executed are listed; concluded items are left out
                 // when the form opens.
                 mdlDados.rscmdItensDePedido.Open(SqlItens("ip.pedido = " + lLngPedido + " AND ip.status_item = '" +
-                                                            modDeclara.OpStatus.AguardandoExecucao + "'"));
+                                                            Convert.ToInt32(modDeclara.OpStatus.AguardandoExecucao) + "'"));
 
                 // IniciaCampos, called later in Load, sets this flag back to false, so Voltar does
                 // not ask for confirmation when the form is freshly opened.
@@ -442,7 +442,7 @@ namespace CalraVel
                 // MAX(fracao) is null when this bale has no earlier fractions, so "0" is prefixed
                 // to the text before converting, making the first fraction 1 and each later one
                 // the previous maximum plus one.
-                intFracao = Convert.ToInt32("0" + Convert.ToInt32(mdlDados.rscmdProdutosFornecidos.ExecutarEscalar(
+                intFracao = Convert.ToInt32("0" + Convert.ToString(mdlDados.rscmdProdutosFornecidos.ExecutarEscalar(
                                                     SqlFracao("op=" + oDadosFardo.Op +
                                                         " And item=" + oDadosFardo.Item +
                                                         " And num_prod=" + oDadosFardo.NumProd)))) + 1;
