@@ -41,8 +41,8 @@ namespace CalraVel
 
                 if (!this.dtpDataI.Checked)
                 {
-                    Data1 = System.Convert.ToString(new DateTime(2005, 1, 1));
-                    Data2 = System.Convert.ToString((DateTime)DateTime.Today);
+                    Data1 = new DateTime(2005, 1, 1).ToShortDateString();
+                    Data2 = ((DateTime)DateTime.Today).ToShortDateString();
                 }
                 else
                 {

@@ -31,6 +31,15 @@ namespace CalraVel.Tests.CalraVel.Telas
                 object[] linhas = Tela.Relatorio(out Form janela);
                 Ver("pesagens", string.Join(",", linhas.Select(l => Tela.Propriedade(l, "Placa") + "=" + Tela.Propriedade(l, "TotalLiq"))));
                 janela.Close();
+                // Only the hours ticked: the weighings of any date within them.
+                var horaI = Tela.Campo<DateTimePicker>(f, "dtpHoraI");
+                horaI.Checked = true;
+                horaI.Value = DateTime.Today;
+                Tela.Campo<DateTimePicker>(f, "dtpHoraF").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                Tela.Clicar(f, "_btnRelatorio_0");
+                Ver("horas", Tela.Relatorio(out janela).Length.ToString());
+                janela.Close();
+                horaI.Checked = false;
 
                 // Spreadsheet with no columns chosen yet (a new database): the save dialog is answered in the folder
                 // the settings name. Then the columns are chosen (all of them, saved).
@@ -91,6 +100,7 @@ namespace CalraVel.Tests.CalraVel.Telas
             Tela.Executar(typeof(Roteiro), (p, visto, registro) =>
             {
                 Tela.Igual("AAA1111=10000,BBB2222=10000", visto.TryGetValue("pesagens", out var s) ? s : null, registro);
+                Tela.Igual("2", visto.TryGetValue("horas", out s) ? s : null, registro);
                 Tela.Igual("Soja=20000", visto.TryGetValue("totais", out s) ? s : null, registro);
                 // The first user's registration is an alteration; the start and the registration screen are transit.
                 Tela.Igual(Programa.Texto("EfetuouAlteracaoNoCadastroDe") + " Usuários", visto["optAlteracoes"], registro);
