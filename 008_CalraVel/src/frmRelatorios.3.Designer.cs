@@ -513,7 +513,7 @@ namespace CalraVel
 							lStrMascaraOracle = lStrMascaraOracle + "." + new string('0', lIntCasasDecimais);
 						}
 						//'Termina de declarar campos calculados
-						lStrSelect = lStrSelect + " CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 1 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
+						lStrSelect = lStrSelect + " CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 2 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
 
 							//'Campo calculado para ser exibido no Formulario
 							" CASE WHEN SUM(nf.pesoinf)>0 AND (p.status = '1' OR p.status = '3') THEN " + " TO_CHAR(p.pesoinfstatus) || ' ' || " + " TO_CHAR((100 * (p.pesocorrigido - SUM(nf.pesoinf)) " + " /SUM(nf.pesoinf)), 'FM999.00') || '% (' || TO_CHAR(p.pesocorrigido - SUM(nf.pesoinf), '" + lStrMascaraOracle + "') || ' " + modDeclara.pStrUnidadePeso + ")' ELSE '' END AS ExprPesoinfStatus, " + " SUM(nf.pesoinf) AS pesoinft, " +
@@ -524,7 +524,7 @@ namespace CalraVel
 						break;
 				case clsBanco.ConnectionManager.TiposDeBanco.SQL :
 						//'Termina de declarar campos calculados
-						lStrSelect = lStrSelect + " (CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END) as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 1 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
+						lStrSelect = lStrSelect + " (CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END) as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 2 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
 
 							//'Campo calculado para ser exibido no Formulario
 							" (CASE WHEN SUM(nf.pesoinf)>0 AND (p.status = '1' OR p.status = '3') THEN (" + " p.pesoinfstatus + ' ' + " + " CAST(CAST((100*(p.pesocorrigido - SUM(nf.pesoinf)) " + " /SUM(nf.pesoinf)) AS DECIMAL(10,2)) AS VARCHAR) " + " + '% (' + CAST(CAST(p.pesocorrigido - SUM(nf.pesoinf) AS DECIMAL(10," + modDeclara.CasasDecimais(modDeclara.pStrMasc) + ")) AS VARCHAR) + ' " + modDeclara.pStrUnidadePeso + ")' )ELSE ''" + " END) " + " AS ExprPesoinfStatus,  CAST(SUM(nf.pesoinf) AS VARCHAR) AS pesoinft, " +
@@ -533,7 +533,7 @@ namespace CalraVel
 
 						break;
 				case clsBanco.ConnectionManager.TiposDeBanco.MySQL :
-						lStrSelect = lStrSelect + " (CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END) as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 1 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
+						lStrSelect = lStrSelect + " (CASE WHEN p.transacao = 0 THEN 'Fornecedor' WHEN p.transacao = 1 THEN 'Cliente' END) as EXPR_TRANSACAO, " + " CASE WHEN p.unidade_volume = 0 THEN '" + Constantes.Volume.UNIDADE_LITROS + "' WHEN p.unidade_volume = 2 THEN '" + Constantes.Volume.UNIDADE_DECAMETROS_CUBICOS + "' ELSE '" + Constantes.Volume.UNIDADE_METROS_CUBICOS + "' END as expr_unidade_volume, " +
 
 							//'Campo calculado para ser exibido no Formulario
 							" (CASE WHEN SUM(nf.pesoinf)>0 AND (p.status = '1' OR p.status = '3') THEN (" + " CONCAT(p.pesoinfstatus , ' ' , " + " CAST(CAST((100*(p.pesocorrigido - SUM(nf.pesoinf)) " + " /SUM(nf.pesoinf)) AS DECIMAL(10,2)) AS NCHAR) " + " , '% (' , CAST(CAST(p.pesocorrigido - SUM(nf.pesoinf) AS DECIMAL(10," + modDeclara.CasasDecimais(modDeclara.pStrMasc) + ")) AS NCHAR) " + " , ' " + modDeclara.pStrUnidadePeso + ")') )ELSE ''" + " END) " + " AS ExprPesoinfStatus,  CAST(SUM(nf.pesoinf) AS NCHAR) AS pesoinft, " +
