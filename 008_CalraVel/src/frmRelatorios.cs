@@ -102,6 +102,7 @@ namespace CalraVel
 
 				}
 			}
+			lBlnEvento.PodeEvento = true;
 		}
 
 		private void dcmbNome2_SelectionChangeCommitted(object Sender, EventArgs e)
@@ -699,6 +700,12 @@ namespace CalraVel
                             string text = mdlDados.rscmdRelPesagens.GetStringP("PesoInfT", mdlDados.rscmdRelPesagens.Position, "0");
                             text = text.Replace(modDeclara.pStrUnidadePeso, "").Trim();
                             lPesoInformado = Convert.ToDouble(text);
+                        }
+                        // Type 7 writes each record on its own row, so the row uses this record's value.
+                        if (intTipo == 7)
+                        {
+                            lPesoAnt = lPesoInformado;
+                            lNFAnt = lNf;
                         }
                         // A ticket is written only when its group ends: when the ticket changes,
                         // or on the final record. For type 7, every record is written. Example
