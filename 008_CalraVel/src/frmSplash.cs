@@ -67,6 +67,7 @@ namespace CalraVel
             BackColor = SystemColors.ActiveCaption;
             ControlBox = false;
             Controls.Add(Version);
+            Controls.Add(Label1);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
