@@ -425,6 +425,7 @@ namespace CalraVel
             Z = addZIP_Include(cArq);
             Z = addZIP_ArchiveName(cArqCompactado);
             Z = addZIP_Overwrite(11);
+            Z = addZIP_View(0);
             // Converting the int result to short throws OverflowException if the result lies
             // outside the short range.
             Z = Convert.ToInt16(addZIP());

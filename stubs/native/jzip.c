@@ -52,6 +52,7 @@ short addZIP_SetWindowHandle(int hwnd) { janela = hwnd; return 0; }
 short addZIP_SetCompressionLevel(short n) { (void)n; return 0; }
 short addZIP_SaveStructure(short n) { (void)n; return 0; }
 short addZIP_Overwrite(short n) { (void)n; return 0; }
+short addZIP_View(short n) { (void)n; return 0; }
 short addZIP_Include(const char *s) { copiar(include, s); return 0; }
 short addZIP_ArchiveName(const char *s) { copiar(archive, s); return 0; }
 
