@@ -683,7 +683,7 @@ namespace Brivalio
         /// <summary>
         /// Serial writes go straight out. On TCP, a command issued while the socket is down is kept
         /// in lStrDadoAssincrono and resent by tmrEnvioAssincrono. Only the most recent such
-        /// command is kept. Any exception is swallowed, so a failed send returns silently.
+        /// command is kept. A failed send returns without raising; its error is kept in UltimoErro.
         /// </summary>
         public void EnviaDados(string StrTxt)
         {
@@ -703,8 +703,9 @@ namespace Brivalio
                     tmrEnvioAssincrono.Enabled = true;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                lStrUltimoErro = "Erro ao enviar dados" + Environment.NewLine + ex.Message;
             }
         }
 
