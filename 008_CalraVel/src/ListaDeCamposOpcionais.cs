@@ -5,7 +5,7 @@ namespace CalraVel
     /// <summary>
     /// The optional fields of the weighing screen kept in the Configuracao table: title column,
     /// "mostra" (visible) column and "obriga" (required) column of each, with the defaults the main
-    /// screen uses when it reads them (frmPrincipal.5.Designer). A field with no visible column is
+    /// screen uses when it reads them (FrmPrincipal.CarregaConfiguracao). A field with no visible column is
     /// always shown.
     /// </summary>
     internal class ListaDeCamposOpcionais
