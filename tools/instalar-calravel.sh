@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# The installer's part of 008_CalraVel here, run by tools/start-calravel.sh after the build: the data folder
+# The installer's part of CalraVel here, run by tools/start-calravel.sh after the build: the data folder
 # (CommonApplicationData\CalraVel\CalraVel, /usr/share/CalraVel/CalraVel under Mono) gets a first CalraVel.ini for this
 # machine when it has none (the language and scale 1 on the indicator stand-in, port $1, default 4001), the ticket and
 # e-mail templates, and the database folder's Backup\ (the backup folder the configuration proposes).
@@ -16,5 +16,5 @@ fi
 # The ticket and e-mail templates the program prints and sends: copied once, edits kept.
 for MODELOS in Tiquete Email; do
   mkdir -p "$PASTA/$MODELOS"
-  cp -n "008_CalraVel/bin/Debug/net48/$MODELOS/"*.txt "$PASTA/$MODELOS/"
+  cp -n "CalraVel/bin/Debug/net48/$MODELOS/"*.txt "$PASTA/$MODELOS/"
 done

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts 008_CalraVel here: MariaDB (tools/mariadb.sh), the indicator stand-in stubs/IndicatorSim (a WT21 on
+# Starts CalraVel here: MariaDB (tools/mariadb.sh), the indicator stand-in stubs/IndicatorSim (a WT21 on
 # 127.0.0.1:${CALRAVEL_PORTA_INDICADOR:-4001}), and the program under X ($DISPLAY) or, without one, under Xvfb,
 # with MONO_IOMAP=all (the program builds its paths with backslashes).
 # The data folder is prepared by tools/instalar-calravel.sh (first CalraVel.ini, templates, backup folder). The
@@ -10,7 +10,7 @@ cd "$(dirname "$0")/.."
 PORTA=${CALRAVEL_PORTA_INDICADOR:-4001}
 
 bash tools/mariadb.sh >/dev/null
-dotnet build 008_CalraVel/CalraVel.csproj -nologo -v q >/dev/null
+dotnet build CalraVel/CalraVel.csproj -nologo -v q >/dev/null
 dotnet build stubs/IndicatorSim/IndicatorSim.csproj -nologo -v q >/dev/null
 
 bash tools/instalar-calravel.sh "$PORTA"
@@ -21,8 +21,8 @@ trap 'kill $SIM 2>/dev/null' EXIT
 
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
-  mono 008_CalraVel/bin/Debug/net48/CalraVel.exe
+  mono CalraVel/bin/Debug/net48/CalraVel.exe
 else
   # A window manager activates the dialogs (Mono raises Activated only through one).
-  xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'openbox & exec mono 008_CalraVel/bin/Debug/net48/CalraVel.exe'
+  xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'openbox & exec mono CalraVel/bin/Debug/net48/CalraVel.exe'
 fi

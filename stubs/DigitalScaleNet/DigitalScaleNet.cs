@@ -1,5 +1,5 @@
 // Stand-in for the outside scale control DigitalScaleNet.DigitalScaleNet (not served by any registry).
-// It reads the weight of an indicator on TCP (127.0.0.1 by default) through 002's Brivalio.WTRw, in the
+// It reads the weight of an indicator on TCP (127.0.0.1 by default) through Brivalio.WTRw, in the
 // protocol named in its settings file, and applies zero, tare and hold to that weight itself. Its settings
 // (IP, PortaTcp, Protocolo = a WTRw.Indicador name, Capacidade and Divisao in kg, the plate data, the tare
 // and zero memory) are elements of the XML file arcbA (copied to arcbB and arcbC), edited by Configurar().

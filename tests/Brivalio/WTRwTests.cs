@@ -33,7 +33,7 @@ namespace CalraVel.Tests.Brivalio
             return p;
         }
 
-        /// <summary>Calls LerPeso as 008's display timer does until the reading matches.</summary>
+        /// <summary>Calls LerPeso as CalraVel's display timer does until the reading matches.</summary>
         public static bool Le(WTRw aBal, Func<WTRw, bool> aCondicao, int aIntMs = 3000)
         {
             return Ate(() => { aBal.LerPeso(); return aCondicao(aBal); }, aIntMs);

@@ -159,7 +159,7 @@ namespace CalraVel.Tests.clsBanco
         {
             using (var db = new BancoDeTeste())
             {
-                // A fresh object, as 008 builds literal inserts.
+                // A fresh object, as CalraVel builds literal inserts.
                 var rs = new Banco(db.Conexao, TiposDeBanco.MySql);
                 rs.AddColValComoStr("acao", "d'agua");
                 rs.AddColValComoNum("peso", "1,5");

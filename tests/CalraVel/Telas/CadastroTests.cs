@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 12: the registration screen saves, finds and deletes records on each tab (the users' tab: start008's first user).</summary>
+    /// <summary>The registration screen saves, finds and deletes records on each tab (the users' tab: the first user, at the first start).</summary>
     [Collection("CalraVel start")]
     public class CadastroTests
     {

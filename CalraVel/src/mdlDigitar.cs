@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace CalraVel
 {
     /// <summary>
-    /// Text helpers for tickets and input boxes: BBase.Digitar (005) with the signatures this
+    /// Text helpers for tickets and input boxes: BBase.Digitar with the signatures this
     /// program calls.
     /// </summary>
     internal static class mdlDigitar
