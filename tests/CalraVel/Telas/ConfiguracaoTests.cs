@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 14: the configuration screen (and its automatic-export, weighing and OCR dialogs) saves to the database and the INI, reads it back, and the main window applies it.</summary>
+    /// <summary>The configuration screen (and its automatic-export, weighing and OCR dialogs) saves to the database and the INI, reads it back, and the main window applies it.</summary>
     [Collection("CalraVel start")]
     public class ConfiguracaoTests
     {

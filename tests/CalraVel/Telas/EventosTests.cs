@@ -5,7 +5,7 @@ using Xunit;
 namespace CalraVel.Tests.CalraVel.Telas
 {
     /// <summary>
-    /// Main-window job 15: with alterations to be justified (configuration), a registration leaves an event waiting
+    /// With alterations to be justified (configuration), a registration leaves an event waiting
     /// for the user; the reports' Justificar opens the events screen, where the user justifies it.
     /// </summary>
     [Collection("CalraVel start")]

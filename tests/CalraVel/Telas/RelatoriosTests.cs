@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalraVel.Tests.CalraVel.Telas
 {
-    /// <summary>Main-window job 13: the reports screen lists weighings, totals and events, and exports the weighings to a spreadsheet.</summary>
+    /// <summary>The reports screen lists weighings, totals and events, and exports the weighings to a spreadsheet.</summary>
     [Collection("CalraVel start")]
     public class RelatoriosTests
     {
