@@ -7,14 +7,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Threading;
 
-namespace MercuryAPI
-{
-    // FrmPrincipal.cs names this namespace in a using; the types live in ThingMagic.
-    internal static class Namespace
-    {
-    }
-}
-
 namespace ThingMagic
 {
     public class ReaderException : Exception
