@@ -757,7 +757,7 @@ namespace CalraVel
             chkPesagemUnica.Enabled = !isPesagemUnicaAutomacao;
             chkPreCadastro.Enabled = !lBlnBatelada;
             chkPreCadastro.Enabled = chkPreCadastro.Enabled;
-            if (mdlDados.rscmdPesagens.State != 0)
+            if (mdlDados.rscmdPesagens.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
             {
                 mdlDados.rscmdPesagens.Close();
             }

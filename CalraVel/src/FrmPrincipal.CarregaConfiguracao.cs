@@ -36,7 +36,7 @@ namespace CalraVel
             if (mdlDados.rscmdConfiguracao.RecordCount <= 0)
             {
                 modDeclara.MostraTela(new frmConfiguracao(), this);
-                if (mdlDados.rscmdConfiguracao.State == 0)
+                if (mdlDados.rscmdConfiguracao.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                 {
                     mdlDados.rscmdConfiguracao.Open();
                 }

@@ -33,7 +33,7 @@ namespace CalraVel
             dMsg.Acao = "Iniciando exportação";
             try
             {
-                if (mdlDados.rscmdPesagens.State == 0)
+                if (mdlDados.rscmdPesagens.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                 {
                     this.TavaAberto = false;
                     dMsg.Acao = "Abrindo tabela de pesagens";
@@ -166,16 +166,16 @@ namespace CalraVel
             tipoTransporte = null;
             try
             {
-                if (mdlDados.rscmdTransportadoras.State == 1)
+                if (mdlDados.rscmdTransportadoras.State == clsBanco.clsBanco.adStateEnum.adStateOpen)
                     mdlDados.rscmdTransportadoras.Close();
 
-                if (mdlDados.rscmdEmpresa.State == 1)
+                if (mdlDados.rscmdEmpresa.State == clsBanco.clsBanco.adStateEnum.adStateOpen)
                     mdlDados.rscmdEmpresa.Close();
 
-                if (mdlDados.rscmdProdutos.State == 1)
+                if (mdlDados.rscmdProdutos.State == clsBanco.clsBanco.adStateEnum.adStateOpen)
                     mdlDados.rscmdProdutos.Close();
 
-                if (mdlDados.rscmdSetores.State == 1)
+                if (mdlDados.rscmdSetores.State == clsBanco.clsBanco.adStateEnum.adStateOpen)
                     mdlDados.rscmdSetores.Close();
             }
             catch (Exception ex)
@@ -641,7 +641,7 @@ namespace CalraVel
                 DesabilitaCampos();
                 LimparCampos();
                 lIntTipoPesagem = 22;
-                if (mdlDados.rscmdPesagens.State != 0)
+                if (mdlDados.rscmdPesagens.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     mdlDados.rscmdPesagens.Close();
             }
             lBlnPesandoScanner = false;

@@ -264,7 +264,7 @@ namespace CalraVel
             lBlnEvento.PodeEvento = false;
             try
             {
-                if (mdlDados.rscmdPlacasPendentes.State != 0)
+                if (mdlDados.rscmdPlacasPendentes.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     mdlDados.rscmdPlacasPendentes.Close();
                 mdlDados.rscmdPlacasPendentes.PreencheCombo(dcmbPlaca, lblnUsandoCodigoDeAcesso ? "cod_acesso" : "placa", false);
             }

@@ -360,7 +360,7 @@ namespace CalraVel
 			{
 				try
 				{
-					if (mdlDados.rscmdEmpresa.State == 0)
+					if (mdlDados.rscmdEmpresa.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 						mdlDados.rscmdEmpresa.Open();
 					mdlDados.rscmdEmpresa.Filter = w;
 					if (mdlDados.rscmdEmpresa.RecordCount == 1)
@@ -428,7 +428,7 @@ namespace CalraVel
 
 			try
 			{
-				if (mdlDados.rscmdProdutos.State == 0)
+				if (mdlDados.rscmdProdutos.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 					mdlDados.rscmdProdutos.Open();
 				mdlDados.rscmdProdutos.MoveFirst();
 				mdlDados.rscmdProdutos.Filter = w;
@@ -582,7 +582,7 @@ namespace CalraVel
 			{
 				try
 				{
-					if (mdlDados.rscmdSetores.State == 0)
+					if (mdlDados.rscmdSetores.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 						mdlDados.rscmdSetores.Open();
 					mdlDados.rscmdSetores.Filter = w;
 					if (mdlDados.rscmdSetores.RecordCount == 1)
@@ -629,7 +629,7 @@ namespace CalraVel
 			{
 				try
 				{
-					if (mdlDados.rscmdTransportadoras.State == 0)
+					if (mdlDados.rscmdTransportadoras.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 						mdlDados.rscmdTransportadoras.Open();
 					mdlDados.rscmdTransportadoras.Filter = w;
 					if (mdlDados.rscmdTransportadoras.RecordCount == 1)

@@ -481,7 +481,7 @@ namespace CalraVel
             }
 
             // 12 libera saida
-            if (mdlDados.rscmdPesagens.State != 0)
+            if (mdlDados.rscmdPesagens.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
             {
                 // existe recordset ativo?
                 mdlDados.rscmdPesagens.Close();
@@ -567,7 +567,7 @@ namespace CalraVel
         private void concluirPesagemErp()
         {
             // The weighing is still open on the ERP's query (pesagens only): closed, the ticket reads it with its own.
-            if (mdlDados.rscmdPesagens.State != 0) mdlDados.rscmdPesagens.Close();
+            if (mdlDados.rscmdPesagens.State != clsBanco.clsBanco.adStateEnum.adStateClosed) mdlDados.rscmdPesagens.Close();
             ConcluirPesagem(pesoErp);
             finalizarPosPesagem();
         }

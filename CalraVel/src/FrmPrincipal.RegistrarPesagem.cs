@@ -24,7 +24,7 @@ namespace CalraVel
                 if (aBlnNovo)
                 {
                     oErro.Acao = "Abrindo a tabela de pesagens";
-                    if (mdlDados.rscmdPesagens.State == 0)
+                    if (mdlDados.rscmdPesagens.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdPesagens.Open(QuerysEmGeral.sqlPesagens("",true));
                     }

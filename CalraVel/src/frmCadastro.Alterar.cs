@@ -380,7 +380,7 @@ namespace CalraVel
                 }
                 if (SSTab1.SelectedIndex <= 3)
                 {
-                    if (mdlDados.rscmdGrupoEmpresa.State != 0)
+                    if (mdlDados.rscmdGrupoEmpresa.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdGrupoEmpresa.Close();
                     }
@@ -589,7 +589,7 @@ namespace CalraVel
                 }
                 try
                 {
-                    if (mdlDados.rscmdGrupoProdutos.State != 0)
+                    if (mdlDados.rscmdGrupoProdutos.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdGrupoProdutos.Close();
                     }
@@ -676,7 +676,7 @@ namespace CalraVel
                 {
                     if (SSTab1.SelectedIndex <= 3)
                     {
-                        if (rscmd.State != 0)
+                        if (rscmd.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                         {
                             rscmd.Close();
                         }

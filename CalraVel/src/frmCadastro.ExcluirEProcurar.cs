@@ -233,7 +233,7 @@ namespace CalraVel
 					if (SSTab1.SelectedIndex <= 3)
 					{
 
-						if (rscmd.State != 0)
+						if (rscmd.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
 						{
 							rscmd.Close();
 						}

@@ -355,7 +355,7 @@ namespace CalraVel
 
                 // State 0 means closed. The recordset is opened only if no earlier use left it
                 // open.
-                if (mdlDados.rscmdTransportadoras.State == 0)
+                if (mdlDados.rscmdTransportadoras.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                 {
                     // permite identificar se é fechado ou não.
                     mdlDados.rscmdTransportadoras.Open(TRANSPORTADORA_CONSULTACOMPLETA);
@@ -599,27 +599,27 @@ namespace CalraVel
                 try
                 {
                     lClsExibeErro.Acao = "Fechando tabelas";
-                    if (mdlDados.rscmdTransportadoras.State != 0)
+                    if (mdlDados.rscmdTransportadoras.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdTransportadoras.Close();
                     }
-                    if (mdlDados.rscmdEmpresa.State != 0)
+                    if (mdlDados.rscmdEmpresa.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdEmpresa.Close();
                     }
-                    if (mdlDados.rscmdProdutos.State != 0)
+                    if (mdlDados.rscmdProdutos.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdProdutos.Close();
                     }
-                    if (mdlDados.rscmdSetores.State != 0)
+                    if (mdlDados.rscmdSetores.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdSetores.Close();
                     }
-                    if (mdlDados.rscmdUsuarios.State != 0)
+                    if (mdlDados.rscmdUsuarios.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdUsuarios.Close();
                     }
-                    if (mdlDados.rscmdPlacasRegistradas.State != 0)
+                    if (mdlDados.rscmdPlacasRegistradas.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                     {
                         mdlDados.rscmdPlacasRegistradas.Close();
                     }
@@ -631,7 +631,7 @@ namespace CalraVel
                     {
                         case 0:
                             lClsExibeErro.Acao = "Abrindo a tabela Transportadoras";
-                            if (mdlDados.rscmdTransportadoras.State == 0)
+                            if (mdlDados.rscmdTransportadoras.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 mdlDados.rscmdTransportadoras.Open(TRANSPORTADORA_CONSULTACOMPLETA);
                             }
@@ -643,7 +643,7 @@ namespace CalraVel
                             break;
                         case 1:
                             lClsExibeErro.Acao = "Abrindo a tabela Empresa";
-                            if (mdlDados.rscmdEmpresa.State == 0)
+                            if (mdlDados.rscmdEmpresa.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 mdlDados.rscmdEmpresa.Open(EMPRESA_CONSULTACOMPLETA);
                             }
@@ -655,7 +655,7 @@ namespace CalraVel
                             break;
                         case 2:
                             lClsExibeErro.Acao = "Abrindo a tabela Produtos";
-                            if (mdlDados.rscmdProdutos.State == 0)
+                            if (mdlDados.rscmdProdutos.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 mdlDados.rscmdProdutos.Open(PRODUTOS_CONSULTACOMPLETA);
                             }
@@ -667,7 +667,7 @@ namespace CalraVel
                             break;
                         case 3:
                             lClsExibeErro.Acao = "Abrindo a tabela Setores";
-                            if (mdlDados.rscmdSetores.State == 0)
+                            if (mdlDados.rscmdSetores.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 mdlDados.rscmdSetores.Open(SETORES_CONSULTACOMPLETA);
                             }
@@ -681,7 +681,7 @@ namespace CalraVel
                             lClsExibeErro.Acao = "Abrindo a tabela Usuarios";
                             // The users recordset is always reopened, so the list reflects the
                             // latest changes, ordered by name.
-                            if (mdlDados.rscmdUsuarios.State != 0)
+                            if (mdlDados.rscmdUsuarios.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 mdlDados.rscmdUsuarios.Close();
                             }
@@ -691,7 +691,7 @@ namespace CalraVel
                             break;
                         case 5:
                             lClsExibeErro.Acao = "Abrindo a tabela PlacasRegistradas";
-                            if (mdlDados.rscmdPlacasRegistradas.State == 0)
+                            if (mdlDados.rscmdPlacasRegistradas.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 // This recordset opens with its own predefined query.
                                 mdlDados.rscmdPlacasRegistradas.Open();
@@ -706,7 +706,7 @@ namespace CalraVel
                             break;
                         case 6:
                             lClsExibeErro.Acao = "Abrindo a tabela taras";
-                            if (tarasDao.State == 0)
+                            if (tarasDao.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
                             {
                                 tarasDao.Open(TARAS_CONSULTACOMPLETA);
                             }

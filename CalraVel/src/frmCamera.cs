@@ -35,11 +35,11 @@ namespace CalraVel
         private static string UrlSnapshot(int i)
         {
             string url = modDeclara.pTpCam[i].Url;
-            switch ((int)modDeclara.pTpCam[i].Tipo)
+            switch (modDeclara.pTpCam[i].Tipo)
             {
-                case 0:
+                case modDeclara.TipoCamera.AxisAirLive:
                     return "http://" + url + "/axis-cgi/jpg/image.cgi";
-                case 4:
+                case modDeclara.TipoCamera.UrlInformada:
                     return url;
                 default:
                     return "http://" + url + "/cgi-bin/snapshot.cgi";

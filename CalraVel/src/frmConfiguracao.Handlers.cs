@@ -69,7 +69,7 @@ namespace CalraVel
 				cls.Acao = "Lendo a configuração";
 				// Once the main window has loaded the settings it closes their table: it is opened again
 				// on this station's row, and closed when the screen closes.
-				if (mdlDados.rscmdConfiguracao.State == 0)
+				if (mdlDados.rscmdConfiguracao.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 				{
 					lBlnAbriuConfiguracao = true;
 					mdlDados.rscmdConfiguracao.Open("SELECT * FROM Configuracao ORDER BY identificacao");
@@ -105,7 +105,7 @@ namespace CalraVel
 			tmrEmailEvento.Enabled = false;
 			oFrmConfigPesagens?.Dispose();
 			oFrmConfigOp.Dispose();
-			if (lBlnAbriuConfiguracao && mdlDados.rscmdConfiguracao.State != 0)
+			if (lBlnAbriuConfiguracao && mdlDados.rscmdConfiguracao.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
 				mdlDados.rscmdConfiguracao.Close();
 		}
 

@@ -317,7 +317,7 @@ namespace CalraVel
 				err.Acao = "Abrindo tabela de eventos";
 				// rscmdEventos is shared through mdlDados and may still be open from an earlier
 				// use, so it is closed before Open.
-				if (mdlDados.rscmdEventos.State != 0)
+				if (mdlDados.rscmdEventos.State != clsBanco.clsBanco.adStateEnum.adStateClosed)
 				{
 					mdlDados.rscmdEventos.Close();
 				}

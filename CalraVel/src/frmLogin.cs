@@ -112,7 +112,7 @@ internal partial class frmLogin : Form
 				modDeclara.MostraTela(new frmCadastro(Icon), this);
 			}
 			// The registration screen closes the users' table when it closes on its users tab.
-			if (mdlDados.rscmdUsuarios.State != 0) mdlDados.rscmdUsuarios.Close();
+			if (mdlDados.rscmdUsuarios.State != clsBanco.clsBanco.adStateEnum.adStateClosed) mdlDados.rscmdUsuarios.Close();
 			clsExibeErro.Acao = "Abrindo a tabela de Usuarios";
 			mdlDados.rscmdUsuarios.Open("SELECT * FROM Usuarios WHERE codigo = '" + txtCodUsuario.Text.Replace("'", "''") + "' AND ativo = 1");
 			if (mdlDados.rscmdUsuarios.RecordCount > 0)

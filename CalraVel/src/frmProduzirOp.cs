@@ -923,7 +923,7 @@ namespace CalraVel
         private void SelecionaItem(int aIntItem)
         {
             // Procurando o item com o código lido
-            if (mdlDados.rscmdItensDeOp.State == 1 && mdlDados.rscmdItensDeOp.RecordCount > 0)
+            if (mdlDados.rscmdItensDeOp.State == clsBanco.clsBanco.adStateEnum.adStateOpen && mdlDados.rscmdItensDeOp.RecordCount > 0)
             {
                 // Searches from the first record, so the find covers the whole item list, not just
                 // the rows after the current one. If the item is not present, no message is shown

@@ -245,7 +245,7 @@ namespace CalraVel
 			{
 				lErro.Acao = "Abrindo a tabela de produtos";
 				// The product recordset is opened on demand when its State is 0.
-				if (mdlDados.rscmdProdutos.State == 0)
+				if (mdlDados.rscmdProdutos.State == clsBanco.clsBanco.adStateEnum.adStateClosed)
 					mdlDados.rscmdProdutos.Open();
 
 				mdlDados.rscmdProdutos.MoveFirst();
