@@ -774,7 +774,7 @@ namespace CalraVel
             }
 
             if (!Simulate.IsNumeric(txtTaraSaida.Text) && TaraObr
-                && (lIntTipoPesagem == 4 || lIntTipoPesagem == Constantes.PesagemStatus.Saida || lIntTipoPesagem == Constantes.PesagemStatus.PesagemUnica))
+                && (lIntTipoPesagem == Constantes.PesagemStatus.Conferencia || lIntTipoPesagem == Constantes.PesagemStatus.Saida || lIntTipoPesagem == Constantes.PesagemStatus.PesagemUnica))
             {
                 txtTaraSaida.Enabled = true;
                 if (!string.IsNullOrEmpty(CampoMensagem))

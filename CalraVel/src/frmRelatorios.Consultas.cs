@@ -246,7 +246,7 @@ namespace CalraVel
 				{
 					querySql = querySql + " AND ";
 				}
-				if (aIntTipoRel == 7)
+				if (aIntTipoRel == Constantes.TipoRelatorio.SubPesagemSimples)
 				{
 					querySql = querySql + "sp.codproduto = '" + txtCodProduto.Text.Replace("'", "''") + "'";
 				}
@@ -594,17 +594,17 @@ namespace CalraVel
 				"p.identificacaoP, p.identificacaoE, p.identificacaoS," +
 				"p.densidade " +
 
-				 "FROM " + ((aIntTipoRel == 2 || aIntTipoRel == 7) ? "((" : "") + ((aIntTipoRel == 6) ? "((" : "") + "((((((((" + "Pesagens p ";
+				 "FROM " + ((aIntTipoRel == Constantes.TipoRelatorio.SubPesagens || aIntTipoRel == Constantes.TipoRelatorio.SubPesagemSimples) ? "((" : "") + ((aIntTipoRel == Constantes.TipoRelatorio.PesagemEmQuatroEtapas) ? "((" : "") + "((((((((" + "Pesagens p ";
 
 
-			if (aIntTipoRel == 2 || aIntTipoRel == 7)
+			if (aIntTipoRel == Constantes.TipoRelatorio.SubPesagens || aIntTipoRel == Constantes.TipoRelatorio.SubPesagemSimples)
 			{
 				lStrSelect += "LEFT OUTER JOIN SubPesagens sp ON p.tiquete = sp.tiquete) LEFT " +
 						"OUTER JOIN Produtos prod on sp.codproduto = prod.codigo)" +
                         " ";
 			}
 
-			if (aIntTipoRel == 6)
+			if (aIntTipoRel == Constantes.TipoRelatorio.PesagemEmQuatroEtapas)
 			{
 				lStrSelect += "LEFT JOIN Pesagens p_ce ON p.tiquete_cavalo_e = p_ce.tiquete) " +
                         "LEFT JOIN Pesagens p_cs ON p.tiquete_cavalo_s = p_cs.tiquete) ";

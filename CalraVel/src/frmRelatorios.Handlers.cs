@@ -558,7 +558,7 @@ namespace CalraVel
 		private string Fu_Tabs_ParaApagar(short aIntTipoRel)
 		{
 			string sql = "SELECT DISTINCT p.tiquete FROM Pesagens p ";
-			if (aIntTipoRel == 1)
+			if (aIntTipoRel == Constantes.TipoRelatorio.NotasFiscais)
 				sql += "LEFT OUTER JOIN notasfiscais nf ON p.tiquete = nf.tiquete ";
 			if (!string.IsNullOrEmpty(lStrRestricao))
 				sql += "WHERE " + lStrRestricao;
