@@ -37,8 +37,8 @@ namespace BBase
             lLngSequencia = lLngSequencia + 1;
             bBln2 = false;
             {
-                var withBlock = Information.UBound(lStrTarefa, 1);
-                for (short i = 0; i <= withBlock; i++)
+                var ultimo = Information.UBound(lStrTarefa, 1);
+                for (short i = 0; i <= ultimo; i++)
                 {
                     // Only a free slot after the last one filled is taken, which keeps new tasks
                     // in insertion order; once lIntLast reaches 1000 any free slot qualifies.

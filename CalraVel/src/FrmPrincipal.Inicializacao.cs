@@ -212,10 +212,10 @@ namespace CalraVel
             if (pregunta)
             {
                 {
-                    var withBlock = new clsExibeErro();
+                    var oErro = new clsExibeErro();
                     try
                     {
-                        withBlock.Acao = "Fechando tabelas";
+                        oErro.Acao = "Fechando tabelas";
                         // The shared recordsets are closed before the registration form opens,
                         // presumably so edits made there are re-read afterwards. A failure is
                         // shown and the form still opens.
@@ -238,7 +238,7 @@ namespace CalraVel
                     }
                     catch (Exception ex)
                     {
-                        withBlock.ExibeErro(ex);
+                        oErro.ExibeErro(ex);
                     }
                 }
                 var suporte = Icon;
@@ -253,13 +253,13 @@ namespace CalraVel
         private void FrmCadastro_FormClosed(object sender, FormClosedEventArgs e)
         {
             {
-                var withBlock = new clsExibeErro();
+                var oErro = new clsExibeErro();
                 // Events are suppressed while the combos are cleared, so clearing does not fire
                 // selection handlers. They are re-enabled even if clearing fails.
                 lBlnEvento.PodeEvento = false;
                 try
                 {
-                    withBlock.Acao = "Reabrindo tabelas";
+                    oErro.Acao = "Reabrindo tabelas";
                     dcmbTransportadora.Items.Clear();
                     dcmbEmpresa.Items.Clear();
                     dcmbProduto.Items.Clear();
@@ -267,7 +267,7 @@ namespace CalraVel
                 }
                 catch (Exception ex)
                 {
-                    withBlock.ExibeErro(ex);
+                    oErro.ExibeErro(ex);
                 }
             }
             lBlnEvento.PodeEvento = true;

@@ -156,14 +156,11 @@ namespace CalraVel
 			dcmbProduto.Tag = objAuxiliar;
 			objAuxiliar.CampoNome = "descricao";
 
-			// Same wiring as above, written as a block. The Tag is set on the same object.
+			// Same wiring for the sectors.
 			objAuxiliar = new AuxiliarCombo(mdlDados.rscmdSetores, this, dcmbSetor, txtCodSetor, lBlnEvento);
-			{
-				var withBlock = objAuxiliar;
-				withBlock.DadosDoCodigo += DadosSetor;
-				dcmbSetor.Tag = objAuxiliar;
-				withBlock.CampoNome = "nome";
-			}
+			objAuxiliar.DadosDoCodigo += DadosSetor;
+			dcmbSetor.Tag = objAuxiliar;
+			objAuxiliar.CampoNome = "nome";
 		}
 
 		private void txtMotivo_Enter(System.Object sender, System.EventArgs eventArgs)

@@ -440,15 +440,15 @@ namespace CalraVel
         void btnInstalar_Click(object eventSender, EventArgs eventArgs)
         {
             {
-                var withBlock = new clsExibeErro();
+                var oErro = new clsExibeErro();
                 try
                 {
-                    withBlock.Acao = "Iniciando o instalador Axis";
+                    oErro.Acao = "Iniciando o instalador Axis";
                     Interaction.Shell(My.MyApplication.Application.Info.DirectoryPath + @"\Axis AMC\AXISMediaControlSDK_redist.exe", AppWinStyle.NormalFocus);
                 }
                 catch (Exception ex)
                 {
-                    withBlock.ExibeErro(ex);
+                    oErro.ExibeErro(ex);
                 }
             }
         }
@@ -456,15 +456,15 @@ namespace CalraVel
         void btnInstalarVtv_Click(object eventSender, EventArgs eventArgs)
         {
             {
-                var withBlock = new clsExibeErro();
+                var oErro = new clsExibeErro();
                 try
                 {
-                    withBlock.Acao = "Iniciando o instalador VTV";
+                    oErro.Acao = "Iniciando o instalador VTV";
                     Interaction.Shell(My.MyApplication.Application.Info.DirectoryPath + @"\Vtv NetViewX\Installplug.exe", AppWinStyle.NormalFocus);
                 }
                 catch (Exception ex)
                 {
-                    withBlock.ExibeErro(ex);
+                    oErro.ExibeErro(ex);
                 }
             }
         }

@@ -21,8 +21,8 @@ namespace CalraVel
         private void btnCaminhao_ClickEvent()
         {
             {
-                var withBlock = new frmEscolheCaminhao();
-                modDeclara.MostraTela(withBlock, this);
+                var frmEscolha = new frmEscolheCaminhao();
+                modDeclara.MostraTela(frmEscolha, this);
             }
         }
 

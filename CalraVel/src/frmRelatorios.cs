@@ -745,9 +745,9 @@ namespace CalraVel
                                                     // Status is read from the same record the row
                                                     // describes (Position - offset), not from the record
                                                     // under the cursor.
-                                                    string withBlock = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
+                                                    string status = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
                                                     //Status r=u (informado)
-                                                    if ((withBlock == "1" || withBlock == "3"))
+                                                    if ((status == "1" || status == "3"))
                                                     {
 
                                                         lWs.Cells[linha - offset, j + 1].Value = mdlDados.rscmdRelPesagens.FieldsP("pesoinfstatus", mdlDados.rscmdRelPesagens.Position - offset, "");
@@ -763,10 +763,10 @@ namespace CalraVel
                                             if ((lPesoAnt > 0))
                                             {
                                                 {
-                                                    string withBlock = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
+                                                    string status = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
                                                     //Status r=u (informado)
 
-                                                    if ((withBlock == "1" || withBlock == "3"))
+                                                    if ((status == "1" || status == "3"))
                                                     {
                                                         // Divergence = corrected weight - informed weight.
                                                         // Example: 30500 - 30000 = 500, formatted with
@@ -785,10 +785,10 @@ namespace CalraVel
                                             if ((lPesoAnt > 0))
                                             {
                                                 {
-                                                    string withBlock = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
+                                                    string status = mdlDados.rscmdRelPesagens.GetStringP("status", mdlDados.rscmdRelPesagens.Position - offset);
                                                     //Status r=u (informado)
 
-                                                    if ((withBlock == "1" || withBlock == "3"))
+                                                    if ((status == "1" || status == "3"))
                                                     {
                                                         // Percentage of the informed weight. Example: 100 *
                                                         // (30500 - 30000) / 30000 = 1.67, stored as text
@@ -858,24 +858,24 @@ namespace CalraVel
                     {
                         string Range = "A" + 5.ToString() + ":" + lWs.Cells[linha, colunas - 1].Address;
                         {
-                            var withBlock = lWs.Cells[Range];
-                            withBlock.Style.Border.Top.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                            withBlock.Style.Border.Bottom.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                            withBlock.Style.Border.Left.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                            withBlock.Style.Border.Right.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                            var celulas = lWs.Cells[Range];
+                            celulas.Style.Border.Top.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                            celulas.Style.Border.Bottom.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                            celulas.Style.Border.Left.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                            celulas.Style.Border.Right.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
                         }
                         lWs.Cells[Range].AutoFitColumns();
                         //FORMATAÇÃO
                         if (intTipo == 1 || intTipo == 2)
                         {
                             {
-                                var withBlock = lWsNotaFiscal.Cells["A" + 5.ToString() + ":" + lWs.Cells[linhaNota - 1, lCampos.Count].Address];
-                                withBlock.Style.Border.Top.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                                withBlock.Style.Border.Bottom.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                                withBlock.Style.Border.Left.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                                withBlock.Style.Border.Right.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                                withBlock.Style.Font.Name = "Arial";
-                                withBlock.AutoFitColumns();
+                                var celulas = lWsNotaFiscal.Cells["A" + 5.ToString() + ":" + lWs.Cells[linhaNota - 1, lCampos.Count].Address];
+                                celulas.Style.Border.Top.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                                celulas.Style.Border.Bottom.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                                celulas.Style.Border.Left.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                                celulas.Style.Border.Right.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
+                                celulas.Style.Font.Name = "Arial";
+                                celulas.AutoFitColumns();
                             }
                         }
                         lExcel.Save();

@@ -1040,10 +1040,9 @@ namespace clsBanco
             var sFiltro = default(string);
             var iPos = default(int);
             {
-                var withBlock = this;
-                if (withBlock.State == 0)
+                if (State == adStateEnum.adStateClosed)
                 {
-                    withBlock.Open();
+                    Open();
                 }
                 // The caret is saved and the selected, auto-completed part of the text is cleared,
                 // so only what the user typed is used as the filter. Refilling the items resets
@@ -1061,16 +1060,16 @@ namespace clsBanco
                 {
                     sFiltro = aStrCampo + " <> ''";
                 }
-                withBlock.Filter = sFiltro;
+                Filter = sFiltro;
                 aCombo.Items.Clear();
                 // When nothing matches, the typed text is kept and the list falls back to every
                 // non-empty value. If even that is empty, the combo is left with no items.
-                if (withBlock.RecordCount == 0)
+                if (RecordCount == 0)
                 {
                     aCombo.Text = sTxt;
                     aCombo.SelectionStart = iPos;
-                    withBlock.Filter = aStrCampo + " <> ''";
-                    if (withBlock.RecordCount == 0)
+                    Filter = aStrCampo + " <> ''";
+                    if (RecordCount == 0)
                     {
                         return;
                     }
@@ -1080,9 +1079,9 @@ namespace clsBanco
                 lTabelaVinculada = new DataTable();
                 for (int k = 0, loopTo = lDataTable.Columns.Count - 1; k <= loopTo; k++)
                     lTabelaVinculada.Columns.Add(lDataTable.Columns[k].Caption);
-                for (int i = 0, loopTo1 = withBlock.RecordCount - 1; i <= loopTo1; i++)
+                for (int i = 0, loopTo1 = RecordCount - 1; i <= loopTo1; i++)
                 {
-                    aCombo.Items.Add(withBlock.FieldsP(aStrCampo, i));
+                    aCombo.Items.Add(FieldsP(aStrCampo, i));
                     var dr = lTabelaVinculada.NewRow();
                     for (int j = 0, loopTo2 = lDataTable.Columns.Count - 1; j <= loopTo2; j++)
                         dr[j] = ((DataRowView)lBindingSource[i])[j];
