@@ -29,13 +29,13 @@ namespace BBase
         /// </summary>
         public void Adicionar(string aStrTarefa, string aStrIpRem = "", DateTime aDteData = new DateTime(), DateTime aDteHora = new DateTime(), int aLngPesagem = 0)
         {
-            bool bBln2;
+            bool bBlnAchouLivre;
             bool TemTarefa;
             // Read before adding, so Proxima is raised only when the list goes from having no
             // pending task to having one.
             TemTarefa = this.TemTarefa;
             lLngSequencia = lLngSequencia + 1;
-            bBln2 = false;
+            bBlnAchouLivre = false;
             {
                 var ultimo = Information.UBound(lStrTarefa, 1);
                 for (short i = 0; i <= ultimo; i++)
@@ -45,14 +45,14 @@ namespace BBase
                     if (Operators.CompareString(lStrTarefa[i], "", false) == 0 & (i > lIntLast | lIntLast >= 1000))
                     {
                         lIntTar = i;
-                        bBln2 = true;
+                        bBlnAchouLivre = true;
                         break;
                     }
                 }
             }
             // With no suitable free slot the five parallel arrays grow together by one, so they
             // always share the same upper bound.
-            if (!bBln2)
+            if (!bBlnAchouLivre)
             {
                 lIntTar = (short)(Information.UBound(lStrTarefa, 1) + 1);
                 Array.Resize(ref lStrTarefa, lIntTar + 1);

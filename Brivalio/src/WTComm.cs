@@ -116,17 +116,17 @@ namespace Brivalio
         {
             get
             {
-                bool a = false;
+                bool conectado = false;
                 switch (Conec)
                 {
                     case TipoDeConexao.wtbalSerial:
-                        a = cmmSerial.IsOpen;
+                        conectado = cmmSerial.IsOpen;
                         break;
                     default:
-                        a = !oSocket.isFechado;
+                        conectado = !oSocket.isFechado;
                         break;
                 }
-                return a;
+                return conectado;
             }
         }
         public string UltimoErro
@@ -139,22 +139,22 @@ namespace Brivalio
         }
         public bool Comunicar()
         {
-            bool a = false;
+            bool comunicou = false;
             switch (Conec)
             {
                 case TipoDeConexao.wtbalSerial:
-                    a = ComunicarSerial(lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
+                    comunicou = ComunicarSerial(lIntPortaCom, lLngBaudrate, lStrParity, lIntDataBits, lIntStopBits);
                     break;
                 case TipoDeConexao.wtbaltcp:
-                    a = ComunicarTcp(lStrIp, lLngPortaTcp);
+                    comunicou = ComunicarTcp(lStrIp, lLngPortaTcp);
                     break;
                 case TipoDeConexao.wtbalTcpServer:
-                    a = ComunicarTcpServer(lLngPortaTcp);
+                    comunicou = ComunicarTcpServer(lLngPortaTcp);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
             }
-            return a;
+            return comunicou;
         }
         public bool ComunicarSerial(int portaCom, int baudRate, string Parity, int databits, int stopBits)
         {
@@ -205,21 +205,21 @@ namespace Brivalio
         }
         public bool ComunicarTcpServer(int PortaTcp)
         {
-            bool a = false;
+            bool escutando = false;
             Conec = TipoDeConexao.wtbalTcpServer;
 
             try
             {
                 oSocket.SocketListen(PortaTcp);
-                a = true;
+                escutando = true;
                 tmrStatus.Enabled = true;
             }
             catch (System.Exception excep)
             {
                 lStrUltimoErro = "Erro ao iniciar escuta na porta " + PortaTcp.ToString() + System.Environment.NewLine + excep.Message;
-                a = false;
+                escutando = false;
             }
-            return a;
+            return escutando;
         }
         public void Desconectar()
         {

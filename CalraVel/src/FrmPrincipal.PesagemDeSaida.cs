@@ -14,7 +14,7 @@ namespace CalraVel
 
         private bool pesarSaida(double sDblPeso, double dblTara, double dblTaraSaida, double dblTaraE, double dblTaraS)
         {
-            bool a = false;
+            bool toleranciaPermitida = false;
             isPesagemConjuntoS = modDeclara.isPesagemPorConjunto;
             modDeclara.pLngCodAutorizador = "";
             modDeclara.pStrAutorizador = "";
@@ -94,8 +94,8 @@ namespace CalraVel
             }
 
             lDblPesoCorrigido = lBlnUsaFatorDePerda ? PesoCorrigido : TotalLiq;
-            a = Carga == "Carga" && (PermiteTol == 1 || PermiteTol == 3);
-            a = a || Carga == "Descarga" && (PermiteTol == 2 || PermiteTol == 3);
+            toleranciaPermitida = Carga == "Carga" && (PermiteTol == 1 || PermiteTol == 3);
+            toleranciaPermitida = toleranciaPermitida || Carga == "Descarga" && (PermiteTol == 2 || PermiteTol == 3);
             bool blnReg = false;
             if (lIntCodTipoCaminhao >= 0)
             {
@@ -214,7 +214,7 @@ namespace CalraVel
                     }
                 }
             }
-            else if (!a && PesoInfStatus != "Ok")
+            else if (!toleranciaPermitida && PesoInfStatus != "Ok")
             {
                 MessageBox.Show(Strings.PesagemNaoPermitidaPesoForaDaTolerncia, "OBRETIX-Syvevia", MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -367,7 +367,7 @@ namespace CalraVel
 
         private bool pesarPreCadastro(double dblTara)
         {
-            clsExibeErro a = new clsExibeErro();
+            clsExibeErro oErro = new clsExibeErro();
             clsBanco.clsBanco Banco = new clsBanco.clsBanco(modDeclara.pIntTipoBanco);
             TaraInicial = dblTara;
             modDeclara.DataPre = DateTime.Now;
@@ -444,7 +444,7 @@ namespace CalraVel
 
         public bool EnviarEmail(int aIntTipoPesagem, int aLngTiquete)
         {
-            clsExibeErro a = new clsExibeErro();
+            clsExibeErro oErro = new clsExibeErro();
             bool enviarForaTol = false;
             string emailPara = "";
             bool transmitir = false;
@@ -520,11 +520,11 @@ namespace CalraVel
 
         public bool transmitirEmail(string emailPara)
         {
-            clsExibeErro a = new clsExibeErro();
+            clsExibeErro oErro = new clsExibeErro();
 
             try
             {
-                a.Acao = Strings.PreparandoEnvioEmail;
+                oErro.Acao = Strings.PreparandoEnvioEmail;
                 oEmail.AutenticarServidor = true;
                 oEmail.ServidorSmtp = modDeclara.pStrMailSmtp;
                 oEmail.Usuario = modDeclara.pStrMailUsuario;
@@ -538,7 +538,7 @@ namespace CalraVel
                 oEmail.BodyHtml = true;
                 oEmail.Anexos = modDeclara.anexos;
                 tmrEmailEvento.Enabled = true;
-                a.Acao = Strings.EnviandoEmail;
+                oErro.Acao = Strings.EnviandoEmail;
                 if (!oEmail.EnviarAssincrono())
                 {
                     MessageBox.Show(Strings.ErroEnviandoEmail + "\n" + oEmail.Erro);
@@ -551,17 +551,15 @@ namespace CalraVel
             }
             catch (Exception ex)
             {
-                string aa = "";
                 try
                 {
-                    aa = oEmail.Erro;
-                    a.Acao = aa;
+                    oErro.Acao = oEmail.Erro;
                 }
                 catch (Exception)
                 {
                 }
 
-                a.ExibeErro(ex);
+                oErro.ExibeErro(ex);
                 return false;
             }
         }
@@ -589,7 +587,7 @@ namespace CalraVel
 
         private void FormataSaidas(bool blnFimDePulso = false)
         {
-            char a;
+            char complemento;
             string clpString = "";
             switch (lIntTipoCancela)
             {
@@ -647,8 +645,8 @@ namespace CalraVel
                 }
 
                 clpString = "OUT(" + clpString + ")\r";
-                a = ComplementoDe1(clpString);
-                clpString = clpString + a + "\n";
+                complemento = ComplementoDe1(clpString);
+                clpString = clpString + complemento + "\n";
                 lStrComandoClp = clpString;
             }
         }

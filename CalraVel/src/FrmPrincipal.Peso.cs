@@ -42,8 +42,8 @@ namespace CalraVel
                 {
                     try
                     {
-                        double a = Convert.ToDouble(txtQuantidade.Text);
-                        modDeclara.PesoInfDifKg = a - PesoInformado;
+                        double quantidade = Convert.ToDouble(txtQuantidade.Text);
+                        modDeclara.PesoInfDifKg = quantidade - PesoInformado;
                     }
                     catch (Exception) { }
                 }

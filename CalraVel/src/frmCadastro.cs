@@ -156,26 +156,25 @@ namespace CalraVel
             }
 
 
-            var l1 = dgrdTabelaTara;
             // tara
             try
             {
-                l1.AutoGenerateColumns = false;
-                l1.DefaultCellStyle.NullValue = "";
+                dgrdTabelaTara.AutoGenerateColumns = false;
+                dgrdTabelaTara.DefaultCellStyle.NullValue = "";
 
-                l1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                l1.AllowUserToAddRows = false;
-                l1.AllowUserToDeleteRows = false;
-                l1.EditMode = DataGridViewEditMode.EditProgrammatically;
+                dgrdTabelaTara.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                dgrdTabelaTara.AllowUserToAddRows = false;
+                dgrdTabelaTara.AllowUserToDeleteRows = false;
+                dgrdTabelaTara.EditMode = DataGridViewEditMode.EditProgrammatically;
 
-                l1.Columns.Add("codigo", Strings.Codigo);
-                l1.Columns["codigo"].DataPropertyName = "codigo";
+                dgrdTabelaTara.Columns.Add("codigo", Strings.Codigo);
+                dgrdTabelaTara.Columns["codigo"].DataPropertyName = "codigo";
 
-                l1.Columns.Add("nome", Strings.Nome);
-                l1.Columns["nome"].DataPropertyName = "nome";
+                dgrdTabelaTara.Columns.Add("nome", Strings.Nome);
+                dgrdTabelaTara.Columns["nome"].DataPropertyName = "nome";
 
-                l1.Columns.Add("tara", Strings.Tara);
-                l1.Columns["tara"].DataPropertyName = "tara";
+                dgrdTabelaTara.Columns.Add("tara", Strings.Tara);
+                dgrdTabelaTara.Columns["tara"].DataPropertyName = "tara";
             }
             catch (Exception ex)
             {
