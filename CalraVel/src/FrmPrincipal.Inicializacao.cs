@@ -567,11 +567,11 @@ namespace CalraVel
             btnFechar.DownPicture = modDeclara.setaImagem(btnFechar.DownPicture, "f2.*");
 
             // fundo
-            Image temp = imgRodape.Image;
+            Image rodapeAnterior = imgRodape.Image;
             // The logo is loaded and then immediately replaced by the previous image, so the
             // footer keeps its original picture.
-            imgRodape.Image = modDeclara.setaImagem(temp, "Logo3.*");
-            imgRodape.Image = temp;
+            imgRodape.Image = modDeclara.setaImagem(rodapeAnterior, "Logo3.*");
+            imgRodape.Image = rodapeAnterior;
         }
         private void ImagensAutomacao()
         {

@@ -343,8 +343,7 @@ namespace CalraVel
 		}
 		private void cmmScanner_OnComm(object sender, Brivalio.WTComm.DadoRecebidoEventArgs eventArgs)
 		{
-			Brivalio.WTComm tmpComm = (Brivalio.WTComm)sender;
-			lIntAntena = (int) tmpComm.Tag;
+			lIntAntena = (int) ((Brivalio.WTComm)sender).Tag;
 			string MSComm1ComData = eventArgs.Dado;
 
 			for(int i = 0; i < MSComm1ComData.Length; i++) {
