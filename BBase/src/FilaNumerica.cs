@@ -39,24 +39,21 @@ namespace BBase
         {
             get
             {
-                object returnval = lDblFila[index];
-                return returnval;
+                return lDblFila[index];
             }
         }
         public int Count
         {
             get
             {
-                int returnval = lLngCount;
-                return returnval;
+                return lLngCount;
             }
         }
         public bool TemNumero
         {
             get
             {
-                bool returnval = lLngCount > 0;
-                return returnval;
+                return lLngCount > 0;
             }
         }
         public void Add(double aDblNumero)

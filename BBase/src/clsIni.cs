@@ -76,8 +76,7 @@ namespace BBase
         {
             get
             {
-                string returnval = ArqINI;
-                return returnval;
+                return ArqINI;
             }
         }
         /// <summary>
@@ -87,8 +86,7 @@ namespace BBase
         {
             get
             {
-                bool returnval = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(FileSystem.Dir(ArqINI, FileAttribute.Archive), "", false) == 0, false, true));
-                return returnval;
+                return Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(FileSystem.Dir(ArqINI, FileAttribute.Archive), "", false) == 0, false, true));
             }
         }
     }

@@ -46,8 +46,7 @@ namespace BBase
         {
             get
             {
-                short returnval = lIntCount;
-                return returnval;
+                return lIntCount;
             }
         }
 
@@ -56,8 +55,7 @@ namespace BBase
         {
             get
             {
-                string returnval = tpControl[index].Nome;
-                return returnval;
+                return tpControl[index].Nome;
             }
         }
         /// <summary>
