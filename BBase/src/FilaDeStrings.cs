@@ -58,11 +58,9 @@ namespace BBase
             {
                 Redimensiona(lLngMax + 1);
             }
-            {
-                lStrFila[lLngFim] = aStrDado;
-                lLngFim = lLngFim + 1;
-                if (lLngFim > lLngMax) lLngFim = 0;
-            }
+            lStrFila[lLngFim] = aStrDado;
+            lLngFim = lLngFim + 1;
+            if (lLngFim > lLngMax) lLngFim = 0;
             lLngCount = lLngCount + 1;
         }
         public string Remove()
@@ -73,22 +71,10 @@ namespace BBase
                 // An empty queue raises error 513 instead of returning a value.
                 Information.Err().Raise(513, "FilaNumerica", "A fila está vazia");
             }
-            if (lLngInicio != lLngFim)
-            {
-                result = lStrFila[lLngInicio];
-                lLngInicio = lLngInicio + 1;
-                if (lLngInicio > lLngMax) lLngInicio = 0;
-                lLngCount = lLngCount - 1;
-            }
-            else
-            {
-                // Start and end indexes meet while items remain, so the appended overflow is
-                // pending; the ring is extended over it and the call repeats.
-                lLngInicio = lLngMax;
-                lLngFim = 0;
-                lLngMax = lLngMax + lLngCount - 1;
-                result = Remove();
-            }
+            result = lStrFila[lLngInicio];
+            lLngInicio = lLngInicio + 1;
+            if (lLngInicio > lLngMax) lLngInicio = 0;
+            lLngCount = lLngCount - 1;
             return result;
         }
         /// <summary>

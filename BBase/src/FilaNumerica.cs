@@ -58,23 +58,18 @@ namespace BBase
         }
         public void Add(double aDblNumero)
         {
-            // When full, the numbers are moved in queue order to an array grown to lLngCount +
-            // 2 slots, and the number is stored at the write position.
+            // When full, the numbers are first moved in queue order to an array grown to
+            // lLngCount + 2 slots. The number is stored at the write position.
             if (lLngCount >= lLngMax)
             {
                 Redimensiona(lLngCount + 1);
-                lDblFila[lLngFim] = aDblNumero;
-                lLngFim = lLngFim + 1;
             }
-            else
+            lDblFila[lLngFim] = aDblNumero;
+            lLngFim = lLngFim + 1;
+            // Wraps the write position after the last slot; with lLngMax 5, index 6 becomes 0.
+            if (lLngFim > lLngMax)
             {
-                lDblFila[lLngFim] = aDblNumero;
-                lLngFim = lLngFim + 1;
-                // Wraps the write position after the last slot; with lLngMax 5, index 6 becomes 0.
-                if (lLngFim > lLngMax)
-                {
-                    lLngFim = 0;
-                }
+                lLngFim = 0;
             }
             lLngCount += 1;
         }
@@ -86,26 +81,13 @@ namespace BBase
                 // the error.
                 Information.Err().Raise(513, "FilaNumerica", "A fila está vazia");
             }
-            double returnval;
-            if (lLngInicio != lLngFim)
+            double returnval = lDblFila[lLngInicio];
+            lLngInicio = lLngInicio + 1;
+            if (lLngInicio > lLngMax)
             {
-                returnval = lDblFila[lLngInicio];
-                lLngInicio = lLngInicio + 1;
-                if (lLngInicio > lLngMax)
-                {
-                    lLngInicio = 0;
-                }
-                lLngCount -= 1;
+                lLngInicio = 0;
             }
-            else
-            {
-                // Equal positions with numbers left means items sit beyond lLngMax. The read
-                // position jumps there and lLngMax is widened, then the call repeats.
-                lLngInicio = lLngMax;
-                lLngFim = 0;
-                lLngMax = lLngMax + lLngCount - 1;
-                returnval = Remove();
-            }
+            lLngCount -= 1;
             return returnval;
         }
         public void Clear()

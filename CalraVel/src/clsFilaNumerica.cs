@@ -50,32 +50,31 @@ namespace CalraVel
 		}
 		public void Add(double aDblNumero)
 		{
-			// When the ring is full the items are laid out in order from index zero, the array grows
-			// and the value goes at index lLngCount.
+			// When the ring is full the items are first laid out in order from index zero in an
+			// array grown to lLngCount + 2 slots; the value goes at the write position.
 			if (lLngCount >= lLngMax)
 			{
-				double[] lDblOrdem = new double[lLngCount];
-				for (int i = 0; i < lLngCount; i++)
-				{
-					lDblOrdem[i] = lDblFila[(lLngInicio + i) % (lLngMax + 1)];
-				}
-				Array.Resize(ref lDblFila, lLngCount + 2);
-				Array.Copy(lDblOrdem, lDblFila, lLngCount);
-				lDblFila[lLngCount] = aDblNumero;
-				lLngInicio = 0;
-				lLngFim = lLngCount + 1;
-				lLngMax = lLngCount + 1;
+				Redimensiona(lLngCount + 1);
 			}
-			else
+			lDblFila[lLngFim] = aDblNumero;
+			lLngFim += 1;
+			if (lLngFim > lLngMax)
 			{
-				lDblFila[lLngFim] = aDblNumero;
-				lLngFim += 1;
-				if (lLngFim > lLngMax)
-				{
-					lLngFim = 0;
-				}
+				lLngFim = 0;
 			}
 			lLngCount++;
+		}
+		private void Redimensiona(int aLngMax)
+		{
+			double[] lDblNova = new double[aLngMax + 1];
+			for (int i = 0; i < lLngCount; i++)
+			{
+				lDblNova[i] = lDblFila[(lLngInicio + i) % (lLngMax + 1)];
+			}
+			lDblFila = lDblNova;
+			lLngInicio = 0;
+			lLngFim = lLngCount;
+			lLngMax = aLngMax;
 		}
 		public double Remove()
 		{
@@ -84,25 +83,13 @@ namespace CalraVel
 			{
 				Information.Err().Raise(513, "FilaNumerica", "A fila está vazia");
 			}
-			if (lLngInicio != lLngFim)
+			result = lDblFila[lLngInicio];
+			lLngInicio += 1;
+			if (lLngInicio > lLngMax)
 			{
-				result = lDblFila[lLngInicio];
-				lLngInicio += 1;
-				if (lLngInicio > lLngMax)
-				{
-					lLngInicio = 0;
-				}
-				lLngCount--;
+				lLngInicio = 0;
 			}
-			else
-			{
-				// Head met tail with items still counted: continue from the slot at lLngMax, then
-				// widen lLngMax to cover the appended slots and read again.
-				lLngInicio = lLngMax;
-				lLngFim = 0;
-				lLngMax += lLngCount - 1;
-				result = Remove();
-			}
+			lLngCount--;
 			return result;
 		}
 		public void Clear()
