@@ -484,7 +484,6 @@ namespace CalraVel {
                         // Formats 2 and 3 force display scale 0 whatever DisplayBal says.
                         if (formatoDisplayRemoto[i] == 2) {
                             displayRemotoBal[i] = 0;
-                            w12Man |= formatoDisplayRemoto[i] == 3;
                             // tempoAguardar is reset to 0 before the loop and becomes 3000 if any
                             // slot uses format 2.
                             tempoAguardar = 3000;

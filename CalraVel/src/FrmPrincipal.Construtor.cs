@@ -175,7 +175,6 @@ namespace CalraVel
                 if (AProcess.MainWindowTitle.ToUpper() == argStrAppToFind.ToUpper())
                 {
                     IPTR_TargetProcess = AProcess.MainWindowHandle;
-                    continue;
                 }
             }
 
