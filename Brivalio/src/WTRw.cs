@@ -2786,6 +2786,7 @@ namespace Brivalio
                     }
                 }
             }
+            lIntEixosTotal = ctEixo;
         }
 
         /// <summary>

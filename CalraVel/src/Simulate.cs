@@ -88,7 +88,7 @@ namespace CalraVel
             return DateTime.TryParse(expression.ToString(), out DateTime date);
         }
 
-        public static void MidStatement(string target, Int32 oneBasedStart, char insert)
+        public static void MidStatement(ref string target, Int32 oneBasedStart, char insert)
         {
             if (target == null) return;
             // oneBasedStart is 1-based. A start below 1 or past the end makes Remove throw.
@@ -96,7 +96,7 @@ namespace CalraVel
         }
 
 
-        public static void MidStatement(string target, Int32 oneBasedStart, string insert)
+        public static void MidStatement(ref string target, Int32 oneBasedStart, string insert)
         {
             if (target == null || insert == null) return;
             // Padding lets Remove reach past the end, and the final Substring cuts back to the
@@ -104,7 +104,7 @@ namespace CalraVel
             target = target.PadRight(target.Length + insert.Length).Remove(oneBasedStart - 1, insert.Length).Insert(oneBasedStart - 1, insert).Substring(0, target.Length);
         }
 
-        public static void MidStatement(string target, Int32 oneBasedStart, string insert, Int32 length)
+        public static void MidStatement(ref string target, Int32 oneBasedStart, string insert, Int32 length)
         {
             if (target == null || insert == null) return;
             // Replaces at most length characters, and never more than the insert has.

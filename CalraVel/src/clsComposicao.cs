@@ -120,6 +120,9 @@ namespace CalraVel
             //com intenção de associar o último eixo pesado da balança para a
             // última composição inserida
             lIntIni = lIntBrutoContabilizado;
+            // The axles of the compositions already counted come first.
+            for (lIntAux = 0; lIntAux < lIntIni; lIntAux++)
+                lIntControleKey += otComposicao[lIntAux].lIntEixos;
             for (; lIntIni < lIntCount; lIntIni++) {
                 lDblPesoInicial = 0;
 

@@ -277,6 +277,21 @@ namespace CalraVel.Tests.Brivalio
             Assert.True(bal.Peso(10.5) && bal.GetTara() == 2);
         }
 
+        // Fault mended: the axle count of a crossing was never stored, so EixosTotal stayed 0.
+        [Fact]
+        public void Trem_analisado_da_os_eixos_e_quantos_sao()
+        {
+            var bal = new WTRw { IsTrem = true };
+            var f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (string quadro in new[] { "00012340 ST\r\n", "lixo", "00005000 ST\r\n" })
+                typeof(WTRw).GetMethod("iniciaProcessoDeDado", f).Invoke(bal, new object[] { quadro });
+            for (int i = 0; i < 4; i++)
+                typeof(WTRw).GetMethod("tmrTrem_Tick", f).Invoke(bal, new object[] { null, null });
+            bal.AnalisarLeituras();
+            Assert.Equal(2, bal.EixosTotal);
+            Assert.Equal(new[] { 12340d, 5000d }, bal.Eixo.Take(2));
+        }
+
         // Fault mended: over TCP the request/reply (the counting scale's) gave "" without sending.
         [Fact]
         public void Pedido_e_resposta_pela_tcp()

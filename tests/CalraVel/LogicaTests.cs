@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -59,6 +60,37 @@ namespace CalraVel.Tests.CalraVel
             MethodInfo formatS = Programa.Metodo("mdlDigitar", "FormatS", typeof(string), typeof(int), typeof(char), alinhaMento, typeof(bool), typeof(string));
 
             Assert.Equal(esperado, formatS.Invoke(null, new object[] { texto, tamanho, caractere, Enum.ToObject(alinhaMento, alinhamento), true, "" }));
+        }
+
+        // Fault mended: the string was taken by value, so the caller's text never changed.
+        [Theory]
+        [InlineData(2, 'Z', null, "aZcd")]
+        [InlineData(3, "XYZ", null, "abXY")]
+        [InlineData(2, "XYZ", 2, "aXYd")]
+        public void MidStatement_TrocaNoTextoDeQuemChama(int inicio, object troca, object tamanho, string esperado)
+        {
+            var tipos = new[] { typeof(string).MakeByRefType(), typeof(int), troca.GetType(), typeof(int) }.Take(tamanho == null ? 3 : 4).ToArray();
+            var args = new[] { "abcd", inicio, troca, tamanho }.Take(tipos.Length).ToArray();
+            Programa.Metodo("Simulate", "MidStatement", tipos).Invoke(null, args);
+            Assert.Equal(esperado, args[0]);
+        }
+
+        // Fault mended: a composition added after the weighing summed the first axles again.
+        [Fact]
+        public void Composicao_NovaDepoisDaPesagem_SomaOsSeusEixos()
+        {
+            Type tipo = Programa.Assembly.GetType("CalraVel.clsComposicao", true);
+            object composicoes = Activator.CreateInstance(tipo, true);
+            void Definir(string nome, object valor) => tipo.GetProperty(nome).SetValue(composicoes, valor);
+            tipo.GetMethod("Add").Invoke(composicoes, null);
+            Definir("Eixos", (short)2);
+            Definir("EixoPesado", new double[] { 1000, 2000, 3000, 4000 });
+            Definir("JaPesou", true);
+            tipo.GetMethod("Update").Invoke(composicoes, null);
+            tipo.GetMethod("Add").Invoke(composicoes, null);
+            Definir("Eixos", (short)2);
+            tipo.GetMethod("Update").Invoke(composicoes, null);
+            Assert.Equal("7000", tipo.GetProperty("Bruto").GetValue(composicoes));
         }
     }
 }
