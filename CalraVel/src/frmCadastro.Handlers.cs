@@ -142,7 +142,7 @@ namespace CalraVel
 			
 			if (!isFormatarCnpjCpf)
 			{
-				if (!char.IsNumber(e.KeyChar))
+				if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
 				{
 					e.Handled = true;
 				}
