@@ -212,6 +212,10 @@ namespace CalraVel
                         pesoInfDiff = PesoLiqS - pesoConferencia;
                         blnReg = true;
                     }
+                    else
+                    {
+                        return false;
+                    }
                 }
             }
             else if (!toleranciaPermitida && PesoInfStatus != "Ok")

@@ -70,6 +70,21 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 Assert.Contains("SAIDA", impressora.Texto());
             }
         }
+
+        // Fault mended: out of the conference tolerance with no authorisation allowed, the exit was refused and still saved.
+        [Fact]
+        public void ConferenciaForaDaTolerancia_SemAutorizacao_SaidaRecusada()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(ConferenciaESaidaRecusada), "Pesagem não permitida, peso fora da tolerância em relação ao peso de conferência",
+                      "PesagemTresEtapas=1");
+
+                Assert.True(p.Escalar("SELECT pesobrutos FROM Pesagens WHERE placa = 'CFT1234'") is DBNull);
+                Assert.DoesNotContain("SAIDA", impressora.Texto());
+            }
+        }
     }
 
     /// <summary>
@@ -168,6 +183,16 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
             return null;
         }
+    }
+
+    public sealed class ConferenciaESaidaRecusada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("CFT1234"), Clicar("btnPesar"), Limpa,
+            DaLista("CFT1234"), Clicar("btnPesar"), Limpa,
+            DaLista("CFT1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa
+        };
     }
 
     public sealed class EntradaConferenciaESaida : RoteiroDePesagem
