@@ -758,8 +758,8 @@ namespace CalraVel
 
         /// <summary>
         /// Creates or updates the row for this plate in PlacasRegistradas. When more than one row
-        /// matches, nothing is written, to avoid choosing between duplicates. A non-numeric tare
-        /// leaves the tare unchanged.
+        /// matches, nothing is written, to avoid choosing between duplicates. Only SetTara writes the
+        /// tare, and a non-numeric tare leaves it unchanged.
         /// </summary>
         private void RegistrarPlaca(bool SetTara)
         {
@@ -779,7 +779,7 @@ namespace CalraVel
                 }
                 string strSql = "";
                 // Se a placa existir no banco
-                if (lblnUsandoCodigoDeAcesso)
+                if (!lblnUsandoCodigoDeAcesso)
                 {
                     // Single quotes are doubled so the text cannot end the SQL string literal.
                     strSql = "SELECT * FROM PlacasRegistradas WHERE placa='" + (dcmbPlaca.Text ?? "").Replace("'", "''") + "'";
@@ -830,7 +830,7 @@ namespace CalraVel
                     {
                         mdlDados.rscmdPlacasRegistradas.SetFields("CODSETOR", CodSetor);
                     }
-                    if (Simulate.IsNumeric(txtTara.Text))
+                    if (SetTara && Simulate.IsNumeric(txtTara.Text))
                     {
                         mdlDados.rscmdPlacasRegistradas.SetFields("Tara", dblTara);
                     }

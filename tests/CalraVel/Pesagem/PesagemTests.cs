@@ -92,6 +92,23 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        // Faults mended: the entry (which does not set the tare) wrote 0 over the plate's registered tare, and the plate
+        // was looked up by access code without codes and by plate with them (a new code of a known plate was not kept).
+        [Fact]
+        public void PlacaCadastradaNaEntrada_TaraDoCadastroMantida_CodigoDeAcessoNovoGanhaSuaLinha()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(EntradasDePlacasCadastradas), null,
+                      "INSERT INTO PlacasRegistradas (placa, cod_acesso, tara) VALUES ('TAP1234', 'TAP1234', 700), ('TAG1234', 'TAG1', 0)");
+
+                Assert.Equal(1L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens WHERE placa = 'TAP1234'")));
+                Assert.Equal(700d, Convert.ToDouble(p.Escalar("SELECT tara FROM PlacasRegistradas WHERE placa = 'TAP1234'")));
+                Assert.Equal("TAG1 TAG2", Convert.ToString(p.Escalar("SELECT GROUP_CONCAT(cod_acesso ORDER BY cod_acesso SEPARATOR ' ') FROM PlacasRegistradas WHERE placa = 'TAG1234'")));
+            }
+        }
+
         [Fact]
         public void QuatroEtapas_CavaloComCarreta_CavaloSaiSo_VoltaSo_SaiComACarreta_CadaEtapaComSuasDatas()
         {
@@ -366,6 +383,17 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         {
             Placa("ABC1234"), Clicar("btnPesar"), Limpa,
             DaLista("ABC1234"), Clicar("btnPesar"), Limpa
+        };
+    }
+
+    /// <summary>A plate with a registered tare, a tare typed; then, with access codes in use, a plate whose new code the reader gave.</summary>
+    public sealed class EntradasDePlacasCadastradas : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("TAP1234"), Digitar("txtTara", "650"), Clicar("btnPesar"), Limpa,
+            f => { Membro(f, "lblnUsandoCodigoDeAcesso").SetValue(f, true); return true; }, Placa("TAG1234"),
+            f => { Membro(f, "lStrCodAcesso").SetValue(f, "TAG2"); return true; }, Clicar("btnPesar"), Limpa
         };
     }
 
