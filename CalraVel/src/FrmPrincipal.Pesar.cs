@@ -418,7 +418,7 @@ namespace CalraVel
 
                 if (modDeclara.pBlnMandaEmail)
                 {
-                    if (lEmailTransp.EnviaNaEntrada || lEmailEmpresa.EnviaNaSaida)
+                    if (lEmailTransp.EnviaNaEntrada || lEmailEmpresa.EnviaNaEntrada)
                     {
                         EnviarEmail(lIntTipoPesagem, lLngTiquete);
                     }
