@@ -1110,15 +1110,15 @@ namespace CalraVel
             else
             if (CampoP >= 100 && CampoP < 110)
             {
-                lStrRetorno = DadosPreProducao(rsPesagens, CampoP);
+                lStrRetorno = DadosPreProducao(rsPesagens, CampoP, tamanhoDaLinha);
             }
             else if (CampoP >= 110 && CampoP < 120)
             {
-                lStrRetorno = DadosPreProducao(rsPesagens, CampoP);
+                lStrRetorno = DadosPreProducao(rsPesagens, CampoP, tamanhoDaLinha);
             }
             else if (CampoP >= 120 && CampoP < 140)
             {
-                lStrRetorno = DadosOrdemDeProducao(rsPesagens, CampoP);
+                lStrRetorno = DadosOrdemDeProducao(rsPesagens, CampoP, tamanhoDaLinha);
             }
             else if (CampoP >= 140 && CampoP < 160)
             {
@@ -1126,7 +1126,7 @@ namespace CalraVel
             }
             else if (CampoP >= 160 && CampoP < 180)
             {
-                lStrRetorno = DadosPedidos(rsPesagens, CampoP);
+                lStrRetorno = DadosPedidos(rsPesagens, CampoP, tamanhoDaLinha);
             }
             else if (CampoP >= 180 && CampoP < 200)
             {
@@ -1222,7 +1222,7 @@ namespace CalraVel
             return mdlDigitar.FormatS(lDblTotal.ToString(modDeclara.pStrMasc), TAMANHO_PESO, ' ', mdlDigitar.AlinhaMento.Direita);
         }
 
-        private static string DadosPreProducao(clsBanco.clsBanco rsPesagens, int aShtCampo)
+        private static string DadosPreProducao(clsBanco.clsBanco rsPesagens, int aShtCampo, int tamanhoDaLinha)
         {
             if (aShtCampo == 100)
             {
@@ -1246,7 +1246,7 @@ namespace CalraVel
             }
             else if (aShtCampo == 105)
             {
-                CampoPrint[aShtCampo] = ListaDeTiras(rsPesagens);
+                CampoPrint[aShtCampo] = ListaDeTiras(rsPesagens, tamanhoDaLinha);
             }
             else if (aShtCampo == 110)
             {
@@ -1292,7 +1292,7 @@ namespace CalraVel
             return CampoPrint[aShtCampo];
         }
 
-        private static string ListaDeTiras(clsBanco.clsBanco rsPesagens)
+        private static string ListaDeTiras(clsBanco.clsBanco rsPesagens, int tamanhoDaLinha)
         {
             int i = 0;
             string retorno = "";
@@ -1308,7 +1308,7 @@ namespace CalraVel
             {
                 if (mdlDados.rscmdSubPesagens.GetInt("procstatus") != (int)clsSubPesagem.MyProcStatus.danifica)
                 {
-                    retorno += new string(' ', LinhaPronta[numLinha].Length);
+                    retorno += new string(' ', tamanhoDaLinha);
                     retorno += mdlDigitar.FormatS(Convert.ToString(i + 1), 4) + "|";
                     retorno += mdlDigitar.FormatS(rsPesagens.GetString("largura"), 14) + "|";
                     retorno += Environment.NewLine;
@@ -1321,7 +1321,7 @@ namespace CalraVel
             return retorno;
         }
 
-        private static string DadosOrdemDeProducao(clsBanco.clsBanco rsPesagens, int aShtCampo)
+        private static string DadosOrdemDeProducao(clsBanco.clsBanco rsPesagens, int aShtCampo, int tamanhoDaLinha)
         {
             switch (aShtCampo)
             {
@@ -1344,7 +1344,7 @@ namespace CalraVel
                     CampoPrint[aShtCampo] = mdlDigitar.FormatS(rsPesagens.GetString("Identificacao"), TAMANHO_SISTEMA, ' ', mdlDigitar.AlinhaMento.Esquerda);
                     break;
                 case 126:
-                    CampoPrint[aShtCampo] = ListaDeItensDeOp();
+                    CampoPrint[aShtCampo] = ListaDeItensDeOp(tamanhoDaLinha);
                     break;
                 case 127:
                     CampoPrint[aShtCampo] = mdlDigitar.FormatS(rsPesagens.GetString("codempresa"), TAMANHO_NUM);
@@ -1353,7 +1353,7 @@ namespace CalraVel
             return CampoPrint[aShtCampo];
         }
 
-        private static string ListaDeItensDeOp()
+        private static string ListaDeItensDeOp(int tamanhoDaLinha)
         {
             int i = 0;
             string retorno = "";
@@ -1368,7 +1368,7 @@ namespace CalraVel
 
             for (i = 0; i < mdlDados.rscmdItensDeOp.RecordCount; i++)
             {
-                retorno += new string(' ', LinhaPronta[numLinha].Length);
+                retorno += new string(' ', tamanhoDaLinha);
                 retorno += mdlDigitar.FormatS(Convert.ToString(i + 1), 4) + "|";
                 retorno += mdlDigitar.FormatS(mdlDados.rscmdItensDeOp.GetString("exprproduto"), TAMANHO_NOME, ' ', mdlDigitar.AlinhaMento.Esquerda) + "|";
                 retorno += mdlDigitar.FormatS(mdlDados.rscmdItensDeOp.GetString("pesoalvo"), 15) + "|";
@@ -1428,7 +1428,7 @@ namespace CalraVel
             return CampoPrint[aShtCampo];
         }
 
-        private static string DadosPedidos(clsBanco.clsBanco rsPesagens, int aShtCampo)
+        private static string DadosPedidos(clsBanco.clsBanco rsPesagens, int aShtCampo, int tamanhoDaLinha)
         {
             switch (aShtCampo)
             {
@@ -1451,7 +1451,7 @@ namespace CalraVel
                     CampoPrint[aShtCampo] = mdlDigitar.FormatS(mdlDados.rscmdPedidos.GetString("Identificacao"), TAMANHO_SISTEMA, ' ', mdlDigitar.AlinhaMento.Esquerda);
                     break;
                 case 166:
-                    CampoPrint[aShtCampo] = ListaDeItensDePedido();
+                    CampoPrint[aShtCampo] = ListaDeItensDePedido(tamanhoDaLinha);
                     break;
                 case 167:
                     CampoPrint[aShtCampo] = mdlDigitar.FormatS(mdlDados.rscmdPedidos.GetString("codempresa"), TAMANHO_NUM);
@@ -1460,7 +1460,7 @@ namespace CalraVel
             return CampoPrint[aShtCampo];
         }
 
-        private static string ListaDeItensDePedido()
+        private static string ListaDeItensDePedido(int tamanhoDaLinha)
         {
             int i = 0;
             string retorno = "";
@@ -1475,7 +1475,7 @@ namespace CalraVel
 
             for (i = 0; i < mdlDados.rscmdItensDePedido.RecordCount; i++)
             {
-                retorno += new string(' ', LinhaPronta[numLinha].Length);
+                retorno += new string(' ', tamanhoDaLinha);
                 retorno += mdlDigitar.FormatS(Convert.ToString(i + 1), 4) + "|";
                 retorno += mdlDigitar.FormatS(mdlDados.rscmdItensDePedido.GetString("exprproduto"), TAMANHO_NOME, ' ', mdlDigitar.AlinhaMento.Esquerda) + "|";
                 retorno += mdlDigitar.FormatS(mdlDados.rscmdItensDePedido.GetString("pesoalvo"), 15) + "|";
