@@ -660,8 +660,7 @@ namespace CalraVel
 				clsErro.Acao = "Abrindo a tabela \"ItensDeOp\"";
 				mdlDados.rscmdItensDeOp.Open(SqlItens("io.op = " + lLngOp));
 				clsErro.Acao = "Abrindo a tabela \"SubItensDeOp\"";
-				// Sub-items are opened with op = -1 rather than the selected OP.
-				mdlDados.rscmdSubItensDeOp.Open(QuerysEmGeral.SqlSubItens("sio.op = " + -1));
+				mdlDados.rscmdSubItensDeOp.Open(QuerysEmGeral.SqlSubItens("sio.op = " + lLngOp));
 				btnAdicionar.Enabled = modDeclara.pblPermCriarOp;
 				if (mdlDados.rscmdItensDeOp.RecordCount > 0)
 				{
@@ -721,6 +720,8 @@ namespace CalraVel
 				txtCodSetor.Text = System.Convert.ToString(mdlDados.rscmdItensDeOp.Fields("codsetor"));
 				DadosSetor();
 				clsErro.Acao = "Abrindo a tabela \"SubItensDeOp\"";
+				// Only the chosen item's sub-items, which Excluir deletes with it.
+				mdlDados.rscmdSubItensDeOp.Filter = "item = " + System.Convert.ToString(mdlDados.rscmdItensDeOp.Fields("item"));
 			}
 			catch (Exception ex)
 			{
@@ -850,7 +851,7 @@ namespace CalraVel
 						MessageBox.Show("Item não pode ser alterado pois já foi concluído");
 						return false;
 					}
-					else if ((modDeclara.OpStatus)mdlDados.rscmdItensDeOp.Fields("status_item") == modDeclara.OpStatus.EmProducao)
+					else if ((modDeclara.OpStatus)System.Convert.ToInt32(mdlDados.rscmdItensDeOp.Fields("status_item")) == modDeclara.OpStatus.EmProducao)
 					{
 						MessageBox.Show("Item não pode ser alterado pois já está em produção");
 						return false;
@@ -1268,7 +1269,7 @@ namespace CalraVel
 					lBlnEvento = true;
 					return;
 				}
-				else if ((modDeclara.OpStatus)mdlDados.rscmdItensDeOp.Fields("status_item") == modDeclara.OpStatus.EmProducao)
+				else if ((modDeclara.OpStatus)System.Convert.ToInt32(mdlDados.rscmdItensDeOp.Fields("status_item")) == modDeclara.OpStatus.EmProducao)
 				{
 					MessageBox.Show("Item não pode ser excluído pois já está em produção");
 					lBlnEvento = true;
