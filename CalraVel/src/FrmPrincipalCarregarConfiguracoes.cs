@@ -337,8 +337,15 @@ namespace CalraVel
             // before any flag below is reset.
             modDeclara.pTspTipoSubPesagem = (modDeclara.TipoSubPesagem)Convert.ToInt16(modDeclara.oClsIni.ReadINI(My.MyApplication.Application.Info.Title, "Config", "TipoSubPesagem", Convert.ToString(0)));
 
-            // The axle link is closed on every load. Only the dedicated-scale mode reopens it.
-            if (rdEpe.Conectado)
+            // The axle link is closed on every load. Only the dedicated-scale mode reopens it. The first
+            // scale's reader, which the other estimating modes reuse, stays with its scale, and the
+            // dedicated link gets a reader of its own again.
+            if (rdEpe == pRdBal.Bapp(0))
+            {
+                rdEpe = new Brivalio.WTRw();
+                rdEpe.NovoEixo += rdEpe_NovoEixo;
+            }
+            else if (rdEpe.Conectado)
             {
                 rdEpe.Desconectar();
             }

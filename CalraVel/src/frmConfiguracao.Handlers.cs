@@ -60,6 +60,7 @@ namespace CalraVel
 				}
 
 				oFrmConfigPesagens = new frmConfigPesagens(Campos);
+				oFrmConfigPesagens.cmbBaudRate1.Items.AddRange(baudRates);
 				// Sub-weighing types: the stored TipoSubPesagem value is the enum code.
 				listaTipoDePesagem = new ListaOrganizadorDeIndices();
 				foreach (modDeclara.TipoSubPesagem tipo in Enum.GetValues(typeof(modDeclara.TipoSubPesagem)))
