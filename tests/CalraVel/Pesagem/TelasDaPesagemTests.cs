@@ -185,13 +185,14 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         }
     }
 
+    /// <summary>Entry, conference, then the exit with 1000 kg of exit tare: its net is 1000 kg below the conference's.</summary>
     public sealed class ConferenciaESaidaRecusada : RoteiroDePesagem
     {
         protected override Func<Form, bool>[] Passos() => new[]
         {
             Placa("CFT1234"), Clicar("btnPesar"), Limpa,
             DaLista("CFT1234"), Clicar("btnPesar"), Limpa,
-            DaLista("CFT1234"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa
+            DaLista("CFT1234"), Digitar("txtTaraSaida", "1000"), Clicar("btnPesar"), Clicar("btnCancelar"), Limpa
         };
     }
 
