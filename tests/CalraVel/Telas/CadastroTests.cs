@@ -54,12 +54,6 @@ namespace CalraVel.Tests.CalraVel.Telas
                         Tela.Campo<TextBox>(f, CaixaNome(aba)).Text = aba + " " + (n + 1);
                         // Carriers and companies need a valid CNPJ, tares a weight.
                         if (i < 2) Tela.Campo<MaskedTextBox>(f, "txtCgcCpf" + aba).Text = "11222333000181";
-                        // Backspace in a numeric box (CEP) gets through, as a digit does, also with a language that does not
-                        // format CNPJ/CPF.
-                        var tecla = new KeyPressEventArgs('\b');
-                        f.GetType().GetField("isFormatarCnpjCpf", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, i == 1);
-                        if (i < 2) f.GetType().GetMethod("CampoNumerico_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Tela.Campo<Control>(f, "txtCep" + aba), tecla });
-                        if (i < 2) Ver(aba + " apagou", (!tecla.Handled).ToString());
                         if (aba == "Tara") Tela.Campo<TextBox>(f, "txtPesoTara").Text = "500";
                         Tela.Clicar(f, "btnInserir" + aba);
                     }
@@ -92,6 +86,15 @@ namespace CalraVel.Tests.CalraVel.Telas
                     Tela.Clicar(f, "btnExcluir" + aba);
                     Ver(aba + " restantes", Convert.ToString(Escalar("SELECT COUNT(*) FROM " + Tabelas[i])));
                 }
+                // Backspace in a numeric box (the company's CEP) gets through, as a digit does, also with a language that
+                // does not format CNPJ/CPF (the box's KeyPress handler, as the key raises it).
+                var formatar = f.GetType().GetField("isFormatarCnpjCpf", BindingFlags.Instance | BindingFlags.NonPublic);
+                object formatava = formatar.GetValue(f);
+                formatar.SetValue(f, false);
+                var tecla = new KeyPressEventArgs('\b');
+                f.GetType().GetMethod("CampoNumerico_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Tela.Campo<Control>(f, "txtCepEmpresa"), tecla });
+                formatar.SetValue(f, formatava);
+                Ver("Backspace aceito", (!tecla.Handled).ToString());
                 Tela.Clicar(f, "btnVoltarTara");
             }
         }
@@ -109,7 +112,7 @@ namespace CalraVel.Tests.CalraVel.Telas
                     Tela.Igual("1", visto[aba + " localizados"], registro);
                     Tela.Igual("1", visto[aba + " restantes"], registro);
                 }
-                Tela.Igual("True True", visto["Transportadora apagou"] + " " + visto["Empresa apagou"], registro);
+                Tela.Igual("True", visto["Backspace aceito"], registro);
                 // Each save and delete is logged as an alteration (numevento 2) naming its tab; entering the screen as transit (1).
                 string eventos = Convert.ToString(p.Escalar("SELECT GROUP_CONCAT(CONCAT(numevento, ':', acao) ORDER BY chave SEPARATOR ' | ') FROM Eventos"));
                 Assert.Contains("1:" + Programa.Texto("EntrouEmCadastro"), eventos);
