@@ -1321,6 +1321,9 @@ namespace Brivalio
                 case Indicador.Editavel:
                     vWeighed = LerEditavel(lStrDado);
                     break;
+                case Indicador.CONFIANCA:
+                    vWeighed = LerConfiantec(lStrDado);
+                    break;
             }
 
             // A failed parse counts toward the communication timeout like a missing frame. About
@@ -2948,8 +2951,7 @@ namespace Brivalio
             }
             if (Winsock1.isConectado)
             {
-                lStrDado = Winsock1.Dado;
-                string temp = lStrDado;
+                string temp = Winsock1.Dado;
                 if (StringCompleta(temp))
                 {
                     TMOut = 0;

@@ -50,7 +50,7 @@ namespace CalraVel.Tests.Brivalio
         {
             aIntPorta = aSim.Escutar(0);
             var bal = new WTRw();
-            if (aSim.Modelo == M.Editavel)
+            if (aSim.Modelo == M.Editavel || aSim.Modelo == M.CONFIANCA)
             {
                 bal.BytesDeSincronizacao = "\r\n";
                 bal.ByteInicial = 6;
@@ -79,7 +79,7 @@ namespace CalraVel.Tests.Brivalio
         [InlineData(new[] { M.wtbalDigitron }, true, true, true, true)]
         [InlineData(new[] { M.W11 }, true, true, false, true)]
         [InlineData(new[] { M.CONTADORA_520 }, false, true, false, true)]
-        [InlineData(new[] { M.Editavel }, false, false, false, true)]
+        [InlineData(new[] { M.Editavel, M.CONFIANCA }, false, false, false, true)]
         public void Le_peso_sinal_estabilidade_e_bruto_liquido_por_familia(M[] aModelos, bool aBlnEstab, bool aBlnLiq, bool aBlnOl, bool aBlnSinal)
         {
             foreach (var modelo in aModelos)
@@ -290,6 +290,35 @@ namespace CalraVel.Tests.Brivalio
             bal.AnalisarLeituras();
             Assert.Equal(2, bal.EixosTotal);
             Assert.Equal(new[] { 12340d, 5000d }, bal.Eixo.Take(2));
+        }
+
+        // Fault mended: a piece of the next frame, come in before the reading was taken, stood in place of the complete
+        // frame, so that reading failed.
+        [Fact]
+        public void Quadro_seguido_de_um_pedaco_le_o_quadro()
+        {
+            var escuta = new TcpListener(IPAddress.Loopback, 0);
+            escuta.Start();
+            var bal = new WTRw();
+            try
+            {
+                bal.ComunicarTcp((int)M.WT21, "127.0.0.1", ((IPEndPoint)escuta.LocalEndpoint).Port);
+                using (var c = escuta.AcceptTcpClient())
+                {
+                    string quadro = new Simulador(M.WT21) { Peso = 1250 }.Quadro();
+                    foreach (string parte in new[] { quadro, quadro.Substring(0, 6) })
+                    {
+                        c.GetStream().Write(System.Text.Encoding.ASCII.GetBytes(parte), 0, parte.Length);
+                        Thread.Sleep(300);
+                    }
+                    Assert.True(bal.LerPeso() && bal.Peso(1250));
+                }
+            }
+            finally
+            {
+                bal.Desconectar();
+                escuta.Stop();
+            }
         }
 
         // Fault mended: over TCP the request/reply (the counting scale's) gave "" without sending.
