@@ -148,7 +148,7 @@ namespace CalraVel
                 }
                 else
                 {
-                    LerArquivo(impressoras[0], rsPesagens, aBlnEmail, isAcumulacao, pesarPorEixo);
+                    LerArquivo(lImpressoras[0], rsPesagens, aBlnEmail, isAcumulacao, pesarPorEixo);
                 }
 
                 if (lngState == clsBanco.clsBanco.adStateEnum.adStateClosed)
@@ -1310,7 +1310,7 @@ namespace CalraVel
                 {
                     retorno += new string(' ', tamanhoDaLinha);
                     retorno += mdlDigitar.FormatS(Convert.ToString(i + 1), 4) + "|";
-                    retorno += mdlDigitar.FormatS(rsPesagens.GetString("largura"), 14) + "|";
+                    retorno += mdlDigitar.FormatS(mdlDados.rscmdSubPesagens.GetString("largura"), 14) + "|";
                     retorno += Environment.NewLine;
                 }
                 mdlDados.rscmdSubPesagens.MoveNext();
@@ -1869,7 +1869,7 @@ namespace CalraVel
                             atualX += lImgReferencia.Width + espaco;
 
                             // verificando se o a maior imagem está na fileira atual
-                            alturaDaLinha = DefinirAltura(alturaDaLinha, _workingPointY + lImgReferencia.Height);
+                            alturaDaLinha = DefinirAltura(alturaDaLinha, lImgReferencia.Height);
                         }
                         catch (Exception)
                         {

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -91,6 +94,29 @@ namespace CalraVel.Tests.CalraVel
             Definir("Eixos", (short)2);
             tipo.GetMethod("Update").Invoke(composicoes, null);
             Assert.Equal("7000", tipo.GetProperty("Bruto").GetValue(composicoes));
+        }
+
+        // Fault mended: on the Windows driver a barcode below the top took its own position into its height, so the lines
+        // after it went that much further down, here onto a second page.
+        [Fact]
+        public void CodigoDeBarrasPeloDriverDoWindows_LinhasSeguintesLogoAbaixo()
+        {
+            Type impressao = Programa.Assembly.GetType("CalraVel.mdlImpressao", true);
+            void Definir(string nome, object valor) => impressao.GetField(nome, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, valor);
+            // A text line, two QR codes (100 points high each), a text line: 240 points, on a page 300 high.
+            Definir("LinhaPronta", new List<string> { "Topo", "111", "222", "Fim" });
+            Definir("Comando", new List<string> { "", "C1", "C1", "" });
+            Definir("lIntImprimindoLinha", 0);
+            object impressora = Activator.CreateInstance(Programa.Assembly.GetType("CalraVel.Modelo.Impressora", true));
+            impressora.GetType().GetProperty("Copias").SetValue(impressora, 1);
+            Definir("impressoraImp", impressora);
+            using (var folha = new Bitmap(400, 400))
+            using (var g = Graphics.FromImage(folha))
+            {
+                var pagina = new PrintPageEventArgs(g, new Rectangle(0, 0, 400, 300), new Rectangle(0, 0, 400, 400), new PageSettings());
+                Programa.Metodo("mdlImpressao", "ImprimirWindows", typeof(object), typeof(PrintPageEventArgs)).Invoke(null, new object[] { null, pagina });
+                Assert.False(pagina.HasMorePages);
+            }
         }
     }
 }
