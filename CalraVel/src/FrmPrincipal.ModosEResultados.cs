@@ -788,6 +788,7 @@ namespace CalraVel
 				AtualizarForm.SetText(lblBrS, PesoBrutoS.ToString(modDeclara.pStrMasc));
 
 				PesoLiq = PesoLiqS;
+				PesoLiqUso = PesoLiqE;
 				dblTotalLiq = TotalLiq;
 				dblPesoCorrigido = PesoCorrigido;
 				// With loss factors in use, the value label is left as already set and not

@@ -314,13 +314,13 @@ namespace CalraVel
                 }
             }
 
-            return true;
+            return lBlnRegistrouPesagem;
         }
 
         private bool pesarSaidaDaEmpresa()
         {
             lBlnRegistrouPesagem = RegistrarSaidaDaEmpresa();
-            return true;
+            return lBlnRegistrouPesagem;
         }
 
         #endregion "Pesagem de Saída"
@@ -346,7 +346,7 @@ namespace CalraVel
                     MostrarNoPainel(Strings.PesagemFinalRealizada + " " + lDblPesoCorrigido.ToString(modDeclara.pStrMasc) + " " + modDeclara.pStrUnidadePeso + "");
                 }
             }
-            return true;
+            return lBlnRegistrouPesagem;
         }
 
         #endregion "Pesagem de Cavalo Saída"

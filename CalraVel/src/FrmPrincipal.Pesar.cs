@@ -660,7 +660,7 @@ namespace CalraVel
                 lBlnRegistrouPesagem = RegistrarPesagem(false, lIntTipoPesagem);
             }
 
-            return true;
+            return lBlnRegistrouPesagem;
         }
 
         private bool pesarEntradaCarreta(double sDblPeso, double dblTara)
@@ -713,7 +713,7 @@ namespace CalraVel
                 }
             }
 
-            return true;
+            return lBlnRegistrouPesagem;
         }
     }
 }

@@ -109,6 +109,38 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             }
         }
 
+        // Fault mended: a truck found waiting for the company to register its leaving showed an entry net of 0.
+        [Fact]
+        public void SaidaDaEmpresaAposAPesagem_MostraOLiquidoDeEntrada_ELiberaOCaminhao()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                Pesar(p, impressora, typeof(SaidaDaEmpresaRegistrada), null, "SaidaEmpresa=1");
+
+                Assert.Equal("1 0", Convert.ToString(p.Escalar("SELECT CONCAT_WS(' ', status, status_trans) FROM Pesagens WHERE placa = 'EMP1234'")));
+            }
+        }
+
+        // Fault mended: an entry the database refused was told as done: its ticket printed and the window cleared as after a
+        // weighing.
+        [Fact]
+        public void EntradaRecusadaPeloBanco_ErroMostrado_SemTiquete()
+        {
+            using (var p = new Partida(comBanco: true))
+            using (var impressora = new Impressora())
+            {
+                p.Executar();
+                p.Escalar("CREATE TRIGGER recusa BEFORE INSERT ON Pesagens FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'recusada'");
+                Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta, "impentrada=1");
+                p.Roteiro = typeof(EntradaRecusada).AssemblyQualifiedName;
+
+                Assert.Contains("MessageBox: " + Programa.Texto("ErroAoSalvarDadosPesagemNaoRegistrada"), p.Executar().Registro);
+                Assert.Equal(0L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens")));
+                Assert.Equal("", impressora.Texto());
+            }
+        }
+
         [Fact]
         public void QuatroEtapas_CavaloComCarreta_CavaloSaiSo_VoltaSo_SaiComACarreta_CadaEtapaComSuasDatas()
         {
@@ -384,6 +416,25 @@ namespace CalraVel.Tests.CalraVel.Pesagem
             Placa("ABC1234"), Clicar("btnPesar"), Limpa,
             DaLista("ABC1234"), Clicar("btnPesar"), Limpa
         };
+    }
+
+    /// <summary>
+    /// Entry and exit; then, the truck found waiting for the company to register its leaving: the entry's net is its gross
+    /// (no tare), and the leaving is registered.
+    /// </summary>
+    public sealed class SaidaDaEmpresaRegistrada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[]
+        {
+            Placa("EMP1234"), Clicar("btnPesar"), Limpa,
+            Placa("EMP1234"), Clicar("btnPesar"), Limpa,
+            Placa("EMP1234"), f => Campo(f, "lblBrE").Text != "" && Campo(f, "lblLqE").Text == Campo(f, "lblBrE").Text, Clicar("btnPesar"), Limpa
+        };
+    }
+
+    public sealed class EntradaRecusada : RoteiroDePesagem
+    {
+        protected override Func<Form, bool>[] Passos() => new[] { Placa("REC1234"), Clicar("btnPesar"), Limpa };
     }
 
     /// <summary>A plate with a registered tare, a tare typed; then, with access codes in use, a plate whose new code the reader gave.</summary>
