@@ -135,7 +135,9 @@ namespace CalraVel.Tests.CalraVel.Pesagem
                 Configurar("TipoImpressora=5", "FormatoImpressora=1", "IpImp=127.0.0.1", "PortaTcpImp=" + impressora.Porta, "impentrada=1");
                 p.Roteiro = typeof(EntradaRecusada).AssemblyQualifiedName;
 
-                Assert.Contains("MessageBox: " + Programa.Texto("ErroAoSalvarDadosPesagemNaoRegistrada"), p.Executar().Registro);
+                string[] registro = p.Executar().Registro;
+                Assert.Contains("MessageBox: " + Programa.Texto("ErroAoSalvarDadosPesagemNaoRegistrada"), registro);
+                Assert.DoesNotContain(registro, t => t.EndsWith("não concluído"));
                 Assert.Equal(0L, Convert.ToInt64(p.Escalar("SELECT COUNT(*) FROM Pesagens")));
                 Assert.Equal("", impressora.Texto());
             }
@@ -432,9 +434,10 @@ namespace CalraVel.Tests.CalraVel.Pesagem
         };
     }
 
+    /// <summary>The entry weighed; the window keeps it for another try.</summary>
     public sealed class EntradaRecusada : RoteiroDePesagem
     {
-        protected override Func<Form, bool>[] Passos() => new[] { Placa("REC1234"), Clicar("btnPesar"), Limpa };
+        protected override Func<Form, bool>[] Passos() => new[] { Placa("REC1234"), Clicar("btnPesar"), f => Campo(f, "dcmbPlaca").Text == "REC1234" };
     }
 
     /// <summary>A plate with a registered tare, a tare typed; then, with access codes in use, a plate whose new code the reader gave.</summary>
