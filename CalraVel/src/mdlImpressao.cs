@@ -1246,7 +1246,7 @@ namespace CalraVel
             }
             else if (aShtCampo == 105)
             {
-                CampoPrint[aShtCampo] = ListaDeTiras(rsPesagens, tamanhoDaLinha);
+                CampoPrint[aShtCampo] = ListaDeTiras(tamanhoDaLinha);
             }
             else if (aShtCampo == 110)
             {
@@ -1292,7 +1292,7 @@ namespace CalraVel
             return CampoPrint[aShtCampo];
         }
 
-        private static string ListaDeTiras(clsBanco.clsBanco rsPesagens, int tamanhoDaLinha)
+        private static string ListaDeTiras(int tamanhoDaLinha)
         {
             int i = 0;
             string retorno = "";
